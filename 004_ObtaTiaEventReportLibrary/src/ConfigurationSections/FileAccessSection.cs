@@ -1,0 +1,157 @@
+namespace ObtaTia.EventReportLibrary.ConfigurationSections
+{
+  #region Usings
+
+  using System;
+  using ConfigurationItems;
+  using DocumentLibrary;
+  
+  #endregion
+  /// <summary>
+  /// Diese Report - Erweiterung erzeugt einen Report ueber den FILE-Zugriffstyp
+  /// </summary>
+  public partial class FileAccessSection : EventReportSectionBase
+  {
+    #region Query
+    /// <summary>
+    /// Placeholder 0 is both the selected column and the sort key, 1 is the inner UNION of event
+    /// queries, 2 is an extra filter appended after the derived table alias.
+    /// </summary>
+    private const string cboxQueryDistinct = "SELECT DISTINCT {0} FROM ( {1} ) as NomQuery {2} ORDER BY {0} ASC";
+    /// <summary>
+    /// Serves twice: as the fifteen-parameter branch with a '-' in Param11, and as the per-box
+    /// condition template whose placeholder receives the escaped selection.
+    /// </summary>
+    private const string cboxQueryMainPre = @"
+UNION ALL
+SELECT DISTINCT ET_Events.EventTime as AccessTime, ET_Events.Computer as Computer,  
+       ET_Events.Param3 as NomFichier, ET_Events.Param14 as AccessType,ET_Events.Param15 as Privilege, 
+       ET_Events.Type as TypeAccess, ET_Events.Param8 as UserName, ET_Events.Param9 as Domaine 
+FROM ET_Events
+WHERE ET_Events.EventId = 560 
+AND ET_Events.Source = 'Security' 
+AND ET_Events.Param2 = 'File'
+AND ET_Events.ParamCount =  15 
+AND ET_Events.Param11 = '-'
+{0}
+";
+    /// <summary>
+    /// Starts the union without a leading UNION keyword, so BuildMainQuery must append it first;
+    /// the same text also serves as a condition template for the computer box.
+    /// </summary>
+    private const string cboxQueryMainPre4 = @"
+SELECT DISTINCT  ET_Events.EventTime as AccessTime, ET_Events.Computer as Computer,  
+       ET_Events.Param3 as NomFichier, ET_Events.Param15 as AccessType, ET_Events.Param16 as Privilege,
+       ET_Events.Type as TypeAccess, ET_Events.Param9 as UserName, ET_Events.Param10 AS Domaine 
+FROM ET_Events
+WHERE ET_Events.EventId = 560 
+AND ET_Events.Source = 'Security' 
+AND ET_Events.Param2 = 'File'
+AND (ET_Events.ParamCount =  17 OR ET_Events.ParamCount =  18)  
+AND ET_Events.Param12 = '-'
+{0}
+";
+    /// <summary>
+    /// Reads user and domain from Param12 and Param13 when Param12 is not '-', unlike the
+    /// 17/18-parameter branch above.
+    /// </summary>
+    private const string cboxQueryMainPre5 = @"
+UNION
+SELECT DISTINCT ET_Events.EventTime as AccessTime, ET_Events.Computer as Computer,  
+       ET_Events.Param3 as NomFichier, ET_Events.Param15 as AccessType, ET_Events.Param16 as Privilege, 
+       ET_Events.Type as TypeAccess, ET_Events.Param12 as UserName, ET_Events.Param13 as Domaine 
+FROM ET_Events
+WHERE ET_Events.EventId = 560 
+AND ET_Events.Source = 'Security' 
+AND ET_Events.Param2 = 'File'
+AND (ET_Events.ParamCount =  17 OR ET_Events.ParamCount =  18)  
+AND  ET_Events.Param12 <> '-'
+{0}
+";
+    /// <summary>
+    /// Fifteen-parameter counterpart of the branch above, reading user and domain from Param11 and
+    /// Param12.
+    /// </summary>
+    private const string cboxQueryMainPre6 = @"
+UNION
+SELECT DISTINCT ET_Events.EventTime as AccessTime, ET_Events.Computer as Computer,  
+       ET_Events.Param3 as NomFichier, ET_Events.Param14 as AccessType, ET_Events.Param15 as Privilege,  
+       ET_Events.Type as TypeAccess, ET_Events.Param11 as UserName, ET_Events.Param12 as Domaine 
+FROM ET_Events
+WHERE ET_Events.EventId = 560 
+AND ET_Events.Source = 'Security' 
+AND ET_Events.Param2 = 'File'
+AND ET_Events.ParamCount =  15 
+AND  ET_Events.Param11 <> '-'
+{0}
+";
+    #endregion
+
+    /// <summary>
+    /// Konstruktor
+    /// </summary>
+    public FileAccessSection()
+    {
+      this.InitializeComponent();
+    }
+
+    protected override void UpdateQueries()
+    {
+      // Must run before the queries are built, because GetLocalCondition reads what it prepares.
+      this.AddGlobalConditions();
+      this.cboxMainQueryFileName.Query = BuildMainQuery( cboxMainQueryFileName, Translate.FileAccessSectionTexts.C_SPLASH_FILENAME );
+      this.cboxMainQueryFileAccessType.Query = BuildMainQuery( cboxMainQueryFileAccessType, Translate.FileAccessSectionTexts.C_SPLASH_ACCESS_TYPE );
+      this.cboxMainQueryFileUserName.Query = BuildMainQuery( cboxMainQueryFileUserName, Translate.FileAccessSectionTexts.C_SPLASH_USER_NAME );
+      this.cboxMainQueryFileComputer.Query = BuildMainQuery( cboxMainQueryFileComputer, Translate.FileAccessSectionTexts.C_SPLASH_COMPUTER );
+      this.cboxMainQueryFileDomain.Query = BuildMainQuery( cboxMainQueryFileDomain, Translate.FileAccessSectionTexts.C_SPLASH_DOMAIN );
+    }
+    private string BuildMainQuery( CheckComboConfig excludedBox, string elementName )
+    {
+      string qryConditions = string.Empty;
+      string qryElements = string.Empty;
+      string mainQry = string.Empty;
+      qryElements += AddConditions( cboxMainQueryFileAccessType, excludedBox, cboxQueryMainPre );
+      qryElements += AddConditions( cboxMainQueryFileComputer, excludedBox, cboxQueryMainPre4 );
+      qryElements += AddConditions( cboxMainQueryFileDomain, excludedBox, cboxQueryMainPre5 );
+      // Turns the local condition's second placeholder into the first, so each branch's
+      // string.Format fills it.
+      qryElements += GetLocalCondition( excludedBox ).Replace("{1}","{0}");
+      qryConditions = AddConditions( cboxMainQueryFileName, excludedBox, cboxQueryMainPre6 );
+      qryConditions += AddConditions( cboxMainQueryFileUserName, excludedBox, cboxQueryMainPre6 );
+      // The order matters: the branch starting with UNION ALL has to follow the one starting
+      // without a keyword, otherwise the SQL opens with UNION.
+      mainQry += string.Format( cboxQueryMainPre, qryElements + qryConditions );
+      qryConditions = AddConditions( cboxMainQueryFileName, excludedBox, cboxQueryMainPre );
+      qryConditions += AddConditions( cboxMainQueryFileUserName, excludedBox, cboxQueryMainPre );
+      mainQry += string.Format( cboxQueryMainPre4, qryElements + qryConditions );
+
+      qryConditions = AddConditions( cboxMainQueryFileName, excludedBox, cboxQueryMainPre );
+      qryConditions += AddConditions( cboxMainQueryFileUserName, excludedBox, cboxQueryMainPre );
+      mainQry += string.Format( cboxQueryMainPre5, qryElements + qryConditions );
+      qryConditions = AddConditions( cboxMainQueryFileName, excludedBox, cboxQueryMainPre );
+      qryConditions += AddConditions( cboxMainQueryFileUserName, excludedBox, cboxQueryMainPre );
+
+      mainQry += string.Format( cboxQueryMainPre6, qryElements + qryConditions );
+      // Only the access-type list drops rows whose type is SUCCESS AUDIT.
+      return string.Format( cboxQueryDistinct, 
+        elementName, 
+        mainQry,
+        (elementName == Translate.FileAccessSectionTexts.C_SPLASH_ACCESS_TYPE) ? "AND SQRY.TypeAccess NOT LIKE 'SUCCESS AUDIT'" : string.Empty 
+        );
+    }
+
+    /// <summary>
+    /// Returns an empty string when the box is empty, unchecked or is the list being filled, so a
+    /// list is never narrowed by its own selection.
+    /// </summary>
+    private string AddConditions( CheckComboConfig box, CheckComboConfig excludedBox, string condition )
+    {
+      if( box.SelectedText == string.Empty || !box.Checked || object.ReferenceEquals( excludedBox, box ) )
+      {
+        return string.Empty;
+      }
+      // Doubles single quotes, so a name like O'Brien becomes O''Brien inside the SQL literal.
+      return string.Format( condition, box.SelectedText.Replace( "'", "''" ) );
+    }
+  }
+}

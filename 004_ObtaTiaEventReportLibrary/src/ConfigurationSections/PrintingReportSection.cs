@@ -1,0 +1,47 @@
+using System.Windows.Forms;
+using ObtaTia.DocumentLibrary.ConfigurationControls;
+
+namespace ObtaTia.EventReportLibrary.ConfigurationSections
+{
+    public partial class PrintingReportSection : EventReportSectionBase
+    {
+
+		#region Constructors
+
+        public PrintingReportSection()
+        {
+            //
+            // Please don't modify these lines.
+            //
+            InitializeComponent();
+        }
+
+		#endregion
+
+		#region Overrides
+
+		protected override void UpdateQueries()
+		{
+            AddGlobalConditions();
+
+            // Height and Width conditions are added on every call, whatever the state of the width
+            // and height controls.
+            LocalConditions.Add(new ConditionListItem("Height"));
+            LocalConditions.Add(new ConditionListItem("Width"));
+
+            // These condition names must match the names given to GenerateQuery below, and differ
+            // from each control's DisplayMember.
+            AddLocalCondition(pageSize, "PageSize");
+            AddLocalCondition(tempName, "PrintingTemp");
+            AddLocalCondition(LandingPosition, "Landingposition");
+
+			GenerateQuery(pageSize, "PageSize");
+			GenerateQuery(tempName , "PrintingTemp");
+			GenerateQuery(LandingPosition , "Landingposition");
+		}
+
+		#endregion
+
+
+    }
+}

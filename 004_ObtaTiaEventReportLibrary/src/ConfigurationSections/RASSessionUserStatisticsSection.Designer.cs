@@ -1,0 +1,377 @@
+namespace ObtaTia.EventReportLibrary.ConfigurationSections
+{
+    partial class RASSessionUserStatisticsSection
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RASSessionUserStatisticsSection));
+            ObtaTia.DocumentLibrary.DatabaseConnectionSettings databaseConnectionSettings1 = new ObtaTia.DocumentLibrary.DatabaseConnectionSettings();
+            ObtaTia.DocumentLibrary.DatabaseConnectionSettings databaseConnectionSettings2 = new ObtaTia.DocumentLibrary.DatabaseConnectionSettings();
+            ObtaTia.DocumentLibrary.DatabaseConnectionSettings databaseConnectionSettings3 = new ObtaTia.DocumentLibrary.DatabaseConnectionSettings();
+            ObtaTia.DocumentLibrary.DatabaseConnectionSettings databaseConnectionSettings4 = new ObtaTia.DocumentLibrary.DatabaseConnectionSettings();
+            ObtaTia.DocumentLibrary.DatabaseConnectionSettings databaseConnectionSettings5 = new ObtaTia.DocumentLibrary.DatabaseConnectionSettings();
+            this.SplitPanel = new System.Windows.Forms.SplitContainer();
+            this.UserIDCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
+            this.SessionStartCheckOperatorListConfigBase1 = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
+            this.MinimumConnectionCheckOperatorListConfigBase1 = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
+            this.CallerStationIDCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
+            this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
+            this.SessionDurationCheckOperatorListConfigBase1 = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
+            this.IncludeNulled = new ObtaTia.ConfigurationItems.CheckComboConfig();
+            this.HideNulledCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
+            this.CalledStationIDCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
+            this.SplitPanel.Panel1.SuspendLayout();
+            this.SplitPanel.Panel2.SuspendLayout();
+            this.SplitPanel.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.UserIDCheckComboConfigBase1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CallerStationIDCheckComboConfigBase1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.IncludeNulled)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.HideNulledCheckComboConfigBase1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CalledStationIDCheckComboConfigBase1)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // SplitPanel
+            // 
+            this.SplitPanel.AccessibleDescription = null;
+            this.SplitPanel.AccessibleName = null;
+            resources.ApplyResources(this.SplitPanel, "SplitPanel");
+            this.SplitPanel.BackgroundImage = null;
+            this.SplitPanel.Font = null;
+            this.SplitPanel.Name = "SplitPanel";
+            // 
+            // SplitPanel.Panel1
+            // 
+            this.SplitPanel.Panel1.AccessibleDescription = null;
+            this.SplitPanel.Panel1.AccessibleName = null;
+            resources.ApplyResources(this.SplitPanel.Panel1, "SplitPanel.Panel1");
+            this.SplitPanel.Panel1.BackgroundImage = null;
+            this.SplitPanel.Panel1.Controls.Add(this.UserIDCheckComboConfigBase1);
+            this.SplitPanel.Panel1.Controls.Add(this.SessionStartCheckOperatorListConfigBase1);
+            this.SplitPanel.Panel1.Controls.Add(this.MinimumConnectionCheckOperatorListConfigBase1);
+            this.SplitPanel.Panel1.Controls.Add(this.CallerStationIDCheckComboConfigBase1);
+            this.SplitPanel.Panel1.Font = null;
+            // 
+            // SplitPanel.Panel2
+            // 
+            this.SplitPanel.Panel2.AccessibleDescription = null;
+            this.SplitPanel.Panel2.AccessibleName = null;
+            resources.ApplyResources(this.SplitPanel.Panel2, "SplitPanel.Panel2");
+            this.SplitPanel.Panel2.BackgroundImage = null;
+            this.SplitPanel.Panel2.Controls.Add(this.labelControl1);
+            this.SplitPanel.Panel2.Controls.Add(this.SessionDurationCheckOperatorListConfigBase1);
+            this.SplitPanel.Panel2.Controls.Add(this.IncludeNulled);
+            this.SplitPanel.Panel2.Controls.Add(this.HideNulledCheckComboConfigBase1);
+            this.SplitPanel.Panel2.Controls.Add(this.CalledStationIDCheckComboConfigBase1);
+            this.SplitPanel.Panel2.Font = null;
+            // 
+            // UserIDCheckComboConfigBase1
+            // 
+            this.UserIDCheckComboConfigBase1.AccessibleDescription = null;
+            this.UserIDCheckComboConfigBase1.AccessibleName = null;
+            resources.ApplyResources(this.UserIDCheckComboConfigBase1, "UserIDCheckComboConfigBase1");
+            this.UserIDCheckComboConfigBase1.BackgroundImage = null;
+            this.UserIDCheckComboConfigBase1.CheckBox = true;
+            this.UserIDCheckComboConfigBase1.Checked = false;
+            this.UserIDCheckComboConfigBase1.ComboBox = true;
+            this.UserIDCheckComboConfigBase1.ComboBoxItemsSorted = false;
+            this.UserIDCheckComboConfigBase1.ComboBoxPosition = 125;
+            this.UserIDCheckComboConfigBase1.ComboBoxSubstringChar = "/";
+            this.UserIDCheckComboConfigBase1.ComboBoxSubstringItems = false;
+            this.UserIDCheckComboConfigBase1.ComboBoxSubstringLeftRemove = true;
+            databaseConnectionSettings1.ConnectionString = null;
+            databaseConnectionSettings1.DatabaseProvider = null;
+            this.UserIDCheckComboConfigBase1.DatabaseConfiguration = databaseConnectionSettings1;
+            this.UserIDCheckComboConfigBase1.DisplayMember = "Name";
+            this.UserIDCheckComboConfigBase1.Grayed = false;
+            this.UserIDCheckComboConfigBase1.IdValue = null;
+            this.UserIDCheckComboConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
+            this.UserIDCheckComboConfigBase1.Name = "UserIDCheckComboConfigBase1";
+            this.UserIDCheckComboConfigBase1.ParentDisplayName = null;
+            this.UserIDCheckComboConfigBase1.Query = null;
+            this.UserIDCheckComboConfigBase1.ReceiveNotifications = true;
+            this.UserIDCheckComboConfigBase1.SelectedIndex = -1;
+            this.UserIDCheckComboConfigBase1.SelectedText = "";
+            this.UserIDCheckComboConfigBase1.SendNotifications = true;
+            this.UserIDCheckComboConfigBase1.TextEditDisabled = false;
+            this.UserIDCheckComboConfigBase1.UseInternalValue = false;
+            // 
+            // SessionStartCheckOperatorListConfigBase1
+            // 
+            this.SessionStartCheckOperatorListConfigBase1.AccessibleDescription = null;
+            this.SessionStartCheckOperatorListConfigBase1.AccessibleName = null;
+            resources.ApplyResources(this.SessionStartCheckOperatorListConfigBase1, "SessionStartCheckOperatorListConfigBase1");
+            this.SessionStartCheckOperatorListConfigBase1.BackgroundImage = null;
+            this.SessionStartCheckOperatorListConfigBase1.CheckBox = true;
+            this.SessionStartCheckOperatorListConfigBase1.Checked = false;
+            this.SessionStartCheckOperatorListConfigBase1.ComboBox = false;
+            this.SessionStartCheckOperatorListConfigBase1.ComboBoxPosition = 125;
+            this.SessionStartCheckOperatorListConfigBase1.DefaultUnit = -1;
+            this.SessionStartCheckOperatorListConfigBase1.Grayed = false;
+            this.SessionStartCheckOperatorListConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
+            this.SessionStartCheckOperatorListConfigBase1.Name = "SessionStartCheckOperatorListConfigBase1";
+            this.SessionStartCheckOperatorListConfigBase1.Operator = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.Operators.IsOlderThan;
+            this.SessionStartCheckOperatorListConfigBase1.ParentDisplayName = null;
+            this.SessionStartCheckOperatorListConfigBase1.ReceiveNotifications = false;
+            this.SessionStartCheckOperatorListConfigBase1.SelectedIndex = -1;
+            this.SessionStartCheckOperatorListConfigBase1.SelectedText = "";
+            this.SessionStartCheckOperatorListConfigBase1.SendNotifications = false;
+            this.SessionStartCheckOperatorListConfigBase1.TextEditDisabled = false;
+            this.SessionStartCheckOperatorListConfigBase1.Unit = "2";
+            this.SessionStartCheckOperatorListConfigBase1.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.ShowIfUsed;
+            this.SessionStartCheckOperatorListConfigBase1.UseInternalValue = false;
+            this.SessionStartCheckOperatorListConfigBase1.ValueType = System.TypeCode.Int32;
+            // 
+            // MinimumConnectionCheckOperatorListConfigBase1
+            // 
+            this.MinimumConnectionCheckOperatorListConfigBase1.AccessibleDescription = null;
+            this.MinimumConnectionCheckOperatorListConfigBase1.AccessibleName = null;
+            resources.ApplyResources(this.MinimumConnectionCheckOperatorListConfigBase1, "MinimumConnectionCheckOperatorListConfigBase1");
+            this.MinimumConnectionCheckOperatorListConfigBase1.BackgroundImage = null;
+            this.MinimumConnectionCheckOperatorListConfigBase1.CheckBox = true;
+            this.MinimumConnectionCheckOperatorListConfigBase1.Checked = false;
+            this.MinimumConnectionCheckOperatorListConfigBase1.ComboBox = false;
+            this.MinimumConnectionCheckOperatorListConfigBase1.ComboBoxPosition = 125;
+            this.MinimumConnectionCheckOperatorListConfigBase1.DefaultUnit = -1;
+            this.MinimumConnectionCheckOperatorListConfigBase1.Grayed = false;
+            this.MinimumConnectionCheckOperatorListConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
+            this.MinimumConnectionCheckOperatorListConfigBase1.Name = "MinimumConnectionCheckOperatorListConfigBase1";
+            this.MinimumConnectionCheckOperatorListConfigBase1.Operator = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.Operators.IsOlderThan;
+            this.MinimumConnectionCheckOperatorListConfigBase1.ParentDisplayName = null;
+            this.MinimumConnectionCheckOperatorListConfigBase1.ReceiveNotifications = false;
+            this.MinimumConnectionCheckOperatorListConfigBase1.SelectedIndex = -1;
+            this.MinimumConnectionCheckOperatorListConfigBase1.SelectedText = "";
+            this.MinimumConnectionCheckOperatorListConfigBase1.SendNotifications = false;
+            this.MinimumConnectionCheckOperatorListConfigBase1.TextEditDisabled = false;
+            this.MinimumConnectionCheckOperatorListConfigBase1.Unit = "5";
+            this.MinimumConnectionCheckOperatorListConfigBase1.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.ShowIfUsed;
+            this.MinimumConnectionCheckOperatorListConfigBase1.UseInternalValue = false;
+            this.MinimumConnectionCheckOperatorListConfigBase1.ValueType = System.TypeCode.Int32;
+            // 
+            // CallerStationIDCheckComboConfigBase1
+            // 
+            this.CallerStationIDCheckComboConfigBase1.AccessibleDescription = null;
+            this.CallerStationIDCheckComboConfigBase1.AccessibleName = null;
+            resources.ApplyResources(this.CallerStationIDCheckComboConfigBase1, "CallerStationIDCheckComboConfigBase1");
+            this.CallerStationIDCheckComboConfigBase1.BackgroundImage = null;
+            this.CallerStationIDCheckComboConfigBase1.CheckBox = true;
+            this.CallerStationIDCheckComboConfigBase1.Checked = false;
+            this.CallerStationIDCheckComboConfigBase1.ComboBox = true;
+            this.CallerStationIDCheckComboConfigBase1.ComboBoxItemsSorted = false;
+            this.CallerStationIDCheckComboConfigBase1.ComboBoxPosition = 125;
+            this.CallerStationIDCheckComboConfigBase1.ComboBoxSubstringChar = "/";
+            this.CallerStationIDCheckComboConfigBase1.ComboBoxSubstringItems = false;
+            this.CallerStationIDCheckComboConfigBase1.ComboBoxSubstringLeftRemove = true;
+            databaseConnectionSettings2.ConnectionString = null;
+            databaseConnectionSettings2.DatabaseProvider = null;
+            this.CallerStationIDCheckComboConfigBase1.DatabaseConfiguration = databaseConnectionSettings2;
+            this.CallerStationIDCheckComboConfigBase1.DisplayMember = "Name";
+            this.CallerStationIDCheckComboConfigBase1.Grayed = false;
+            this.CallerStationIDCheckComboConfigBase1.IdValue = null;
+            this.CallerStationIDCheckComboConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
+            this.CallerStationIDCheckComboConfigBase1.Name = "CallerStationIDCheckComboConfigBase1";
+            this.CallerStationIDCheckComboConfigBase1.ParentDisplayName = null;
+            this.CallerStationIDCheckComboConfigBase1.Query = null;
+            this.CallerStationIDCheckComboConfigBase1.ReceiveNotifications = true;
+            this.CallerStationIDCheckComboConfigBase1.SelectedIndex = -1;
+            this.CallerStationIDCheckComboConfigBase1.SelectedText = "";
+            this.CallerStationIDCheckComboConfigBase1.SendNotifications = true;
+            this.CallerStationIDCheckComboConfigBase1.TextEditDisabled = false;
+            this.CallerStationIDCheckComboConfigBase1.UseInternalValue = false;
+            // 
+            // labelControl1
+            // 
+            this.labelControl1.AccessibleDescription = null;
+            this.labelControl1.AccessibleName = null;
+            resources.ApplyResources(this.labelControl1, "labelControl1");
+            this.labelControl1.Name = "labelControl1";
+            // 
+            // SessionDurationCheckOperatorListConfigBase1
+            // 
+            this.SessionDurationCheckOperatorListConfigBase1.AccessibleDescription = null;
+            this.SessionDurationCheckOperatorListConfigBase1.AccessibleName = null;
+            resources.ApplyResources(this.SessionDurationCheckOperatorListConfigBase1, "SessionDurationCheckOperatorListConfigBase1");
+            this.SessionDurationCheckOperatorListConfigBase1.BackgroundImage = null;
+            this.SessionDurationCheckOperatorListConfigBase1.CheckBox = false;
+            this.SessionDurationCheckOperatorListConfigBase1.Checked = true;
+            this.SessionDurationCheckOperatorListConfigBase1.ComboBox = false;
+            this.SessionDurationCheckOperatorListConfigBase1.ComboBoxPosition = 115;
+            this.SessionDurationCheckOperatorListConfigBase1.DefaultUnit = -1;
+            this.SessionDurationCheckOperatorListConfigBase1.Grayed = false;
+            this.SessionDurationCheckOperatorListConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
+            this.SessionDurationCheckOperatorListConfigBase1.Name = "SessionDurationCheckOperatorListConfigBase1";
+            this.SessionDurationCheckOperatorListConfigBase1.Operator = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.Operators.IsOlderThan;
+            this.SessionDurationCheckOperatorListConfigBase1.ParentDisplayName = null;
+            this.SessionDurationCheckOperatorListConfigBase1.ReceiveNotifications = false;
+            this.SessionDurationCheckOperatorListConfigBase1.SelectedIndex = -1;
+            this.SessionDurationCheckOperatorListConfigBase1.SelectedText = "";
+            this.SessionDurationCheckOperatorListConfigBase1.SendNotifications = false;
+            this.SessionDurationCheckOperatorListConfigBase1.TextEditDisabled = false;
+            this.SessionDurationCheckOperatorListConfigBase1.Unit = "4";
+            this.SessionDurationCheckOperatorListConfigBase1.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.ShowIfUsed;
+            this.SessionDurationCheckOperatorListConfigBase1.UseInternalValue = false;
+            this.SessionDurationCheckOperatorListConfigBase1.ValueType = System.TypeCode.Int32;
+            this.SessionDurationCheckOperatorListConfigBase1.OnChanged += new System.EventHandler(this.ConvertTime);
+            // 
+            // IncludeNulled
+            // 
+            this.IncludeNulled.AccessibleDescription = null;
+            this.IncludeNulled.AccessibleName = null;
+            resources.ApplyResources(this.IncludeNulled, "IncludeNulled");
+            this.IncludeNulled.BackgroundImage = null;
+            this.IncludeNulled.CheckBox = true;
+            this.IncludeNulled.Checked = false;
+            this.IncludeNulled.ComboBox = true;
+            this.IncludeNulled.ComboBoxItemsSorted = false;
+            this.IncludeNulled.ComboBoxPosition = 115;
+            this.IncludeNulled.ComboBoxSubstringChar = "/";
+            this.IncludeNulled.ComboBoxSubstringItems = false;
+            this.IncludeNulled.ComboBoxSubstringLeftRemove = true;
+            databaseConnectionSettings3.ConnectionString = null;
+            databaseConnectionSettings3.DatabaseProvider = null;
+            this.IncludeNulled.DatabaseConfiguration = databaseConnectionSettings3;
+            this.IncludeNulled.DisplayMember = "Name";
+            this.IncludeNulled.Grayed = false;
+            this.IncludeNulled.IdValue = null;
+            this.IncludeNulled.MaximumSize = new System.Drawing.Size(500, 200);
+            this.IncludeNulled.Name = "IncludeNulled";
+            this.IncludeNulled.ParentDisplayName = null;
+            this.IncludeNulled.Query = null;
+            this.IncludeNulled.ReceiveNotifications = true;
+            this.IncludeNulled.SelectedIndex = -1;
+            this.IncludeNulled.SelectedText = "";
+            this.IncludeNulled.SendNotifications = true;
+            this.IncludeNulled.TextEditDisabled = false;
+            this.IncludeNulled.UseInternalValue = false;
+            // 
+            // HideNulledCheckComboConfigBase1
+            // 
+            this.HideNulledCheckComboConfigBase1.AccessibleDescription = null;
+            this.HideNulledCheckComboConfigBase1.AccessibleName = null;
+            resources.ApplyResources(this.HideNulledCheckComboConfigBase1, "HideNulledCheckComboConfigBase1");
+            this.HideNulledCheckComboConfigBase1.BackgroundImage = null;
+            this.HideNulledCheckComboConfigBase1.CheckBox = true;
+            this.HideNulledCheckComboConfigBase1.Checked = false;
+            this.HideNulledCheckComboConfigBase1.ComboBox = true;
+            this.HideNulledCheckComboConfigBase1.ComboBoxItems.AddRange(new object[] {
+            resources.GetString("HideNulledCheckComboConfigBase1.ComboBoxItems"),
+            resources.GetString("HideNulledCheckComboConfigBase1.ComboBoxItems1")});
+            this.HideNulledCheckComboConfigBase1.ComboBoxItemsSorted = false;
+            this.HideNulledCheckComboConfigBase1.ComboBoxPosition = 115;
+            this.HideNulledCheckComboConfigBase1.ComboBoxSubstringChar = "/";
+            this.HideNulledCheckComboConfigBase1.ComboBoxSubstringItems = false;
+            this.HideNulledCheckComboConfigBase1.ComboBoxSubstringLeftRemove = true;
+            databaseConnectionSettings4.ConnectionString = null;
+            databaseConnectionSettings4.DatabaseProvider = null;
+            this.HideNulledCheckComboConfigBase1.DatabaseConfiguration = databaseConnectionSettings4;
+            this.HideNulledCheckComboConfigBase1.DisplayMember = null;
+            this.HideNulledCheckComboConfigBase1.Grayed = false;
+            this.HideNulledCheckComboConfigBase1.IdValue = null;
+            this.HideNulledCheckComboConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
+            this.HideNulledCheckComboConfigBase1.Name = "HideNulledCheckComboConfigBase1";
+            this.HideNulledCheckComboConfigBase1.ParentDisplayName = null;
+            this.HideNulledCheckComboConfigBase1.Query = null;
+            this.HideNulledCheckComboConfigBase1.ReceiveNotifications = false;
+            this.HideNulledCheckComboConfigBase1.SelectedIndex = 0;
+            this.HideNulledCheckComboConfigBase1.SelectedText = "Hide Only Ended";
+            this.HideNulledCheckComboConfigBase1.SendNotifications = false;
+            this.HideNulledCheckComboConfigBase1.TextEditDisabled = true;
+            this.HideNulledCheckComboConfigBase1.UseInternalValue = false;
+            this.HideNulledCheckComboConfigBase1.OnChanged += new System.EventHandler(this.ChangeConversionEncysorMode);
+            // 
+            // CalledStationIDCheckComboConfigBase1
+            // 
+            this.CalledStationIDCheckComboConfigBase1.AccessibleDescription = null;
+            this.CalledStationIDCheckComboConfigBase1.AccessibleName = null;
+            resources.ApplyResources(this.CalledStationIDCheckComboConfigBase1, "CalledStationIDCheckComboConfigBase1");
+            this.CalledStationIDCheckComboConfigBase1.BackgroundImage = null;
+            this.CalledStationIDCheckComboConfigBase1.CheckBox = false;
+            this.CalledStationIDCheckComboConfigBase1.Checked = true;
+            this.CalledStationIDCheckComboConfigBase1.ComboBox = true;
+            this.CalledStationIDCheckComboConfigBase1.ComboBoxItems.AddRange(new object[] {
+            resources.GetString("CalledStationIDCheckComboConfigBase1.ComboBoxItems"),
+            resources.GetString("CalledStationIDCheckComboConfigBase1.ComboBoxItems1"),
+            resources.GetString("CalledStationIDCheckComboConfigBase1.ComboBoxItems2"),
+            resources.GetString("CalledStationIDCheckComboConfigBase1.ComboBoxItems3"),
+            resources.GetString("CalledStationIDCheckComboConfigBase1.ComboBoxItems4")});
+            this.CalledStationIDCheckComboConfigBase1.ComboBoxItemsSorted = false;
+            this.CalledStationIDCheckComboConfigBase1.ComboBoxPosition = 115;
+            this.CalledStationIDCheckComboConfigBase1.ComboBoxSubstringChar = "/";
+            this.CalledStationIDCheckComboConfigBase1.ComboBoxSubstringItems = false;
+            this.CalledStationIDCheckComboConfigBase1.ComboBoxSubstringLeftRemove = true;
+            databaseConnectionSettings5.ConnectionString = null;
+            databaseConnectionSettings5.DatabaseProvider = null;
+            this.CalledStationIDCheckComboConfigBase1.DatabaseConfiguration = databaseConnectionSettings5;
+            this.CalledStationIDCheckComboConfigBase1.DisplayMember = null;
+            this.CalledStationIDCheckComboConfigBase1.Grayed = false;
+            this.CalledStationIDCheckComboConfigBase1.IdValue = null;
+            this.CalledStationIDCheckComboConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
+            this.CalledStationIDCheckComboConfigBase1.Name = "CalledStationIDCheckComboConfigBase1";
+            this.CalledStationIDCheckComboConfigBase1.ParentDisplayName = null;
+            this.CalledStationIDCheckComboConfigBase1.Query = null;
+            this.CalledStationIDCheckComboConfigBase1.ReceiveNotifications = false;
+            this.CalledStationIDCheckComboConfigBase1.SelectedIndex = 0;
+            this.CalledStationIDCheckComboConfigBase1.SelectedText = "Show Actual Phone Numbers";
+            this.CalledStationIDCheckComboConfigBase1.SendNotifications = false;
+            this.CalledStationIDCheckComboConfigBase1.TextEditDisabled = true;
+            this.CalledStationIDCheckComboConfigBase1.UseInternalValue = false;
+            // 
+            // RASSessionUserStatisticsSection
+            // 
+            this.AccessibleDescription = null;
+            this.AccessibleName = null;
+            resources.ApplyResources(this, "$this");
+            this.BackgroundImage = null;
+            this.Controls.Add(this.SplitPanel);
+            this.Name = "RASSessionUserStatisticsSection";
+            this.ReceiveNotifications = true;
+            this.Load += new System.EventHandler(this.RASSessionUserStatisticsSection_Load);
+            this.SplitPanel.Panel1.ResumeLayout(false);
+            this.SplitPanel.Panel2.ResumeLayout(false);
+            this.SplitPanel.Panel2.PerformLayout();
+            this.SplitPanel.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.UserIDCheckComboConfigBase1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CallerStationIDCheckComboConfigBase1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.IncludeNulled)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.HideNulledCheckComboConfigBase1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CalledStationIDCheckComboConfigBase1)).EndInit();
+            this.ResumeLayout(false);
+        }
+        #endregion
+
+        private System.Windows.Forms.SplitContainer SplitPanel;
+        private ObtaTia.ConfigurationItems.CheckComboConfig UserIDCheckComboConfigBase1;
+        private ObtaTia.ConfigurationItems.CheckOperatorListConfig SessionStartCheckOperatorListConfigBase1;
+        private ObtaTia.ConfigurationItems.CheckOperatorListConfig MinimumConnectionCheckOperatorListConfigBase1;
+        private ObtaTia.ConfigurationItems.CheckComboConfig CallerStationIDCheckComboConfigBase1;
+        private DevExpress.XtraEditors.LabelControl labelControl1;
+        private ObtaTia.ConfigurationItems.CheckOperatorListConfig SessionDurationCheckOperatorListConfigBase1;
+        private ObtaTia.ConfigurationItems.CheckComboConfig IncludeNulled;
+        private ObtaTia.ConfigurationItems.CheckComboConfig HideNulledCheckComboConfigBase1;
+        private ObtaTia.ConfigurationItems.CheckComboConfig CalledStationIDCheckComboConfigBase1;
+
+    }
+}

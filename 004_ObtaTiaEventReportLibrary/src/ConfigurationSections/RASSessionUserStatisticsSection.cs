@@ -1,0 +1,65 @@
+using System;
+using DevExpress.XtraCharts;
+using DevExpress.XtraEditors;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraReports.UI;
+using ObtaTia.DocumentLibrary;
+using ObtaTia.DocumentLibrary.ConfigurationControls;
+using ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationSection;
+
+namespace ObtaTia.EventReportLibrary.ConfigurationSections
+{
+    public partial class RASSessionUserStatisticsSection : EventReportSectionBase
+    {
+        public RASSessionUserStatisticsSection()
+        {
+            InitializeComponent();
+        }
+
+        protected override void UpdateQueries()
+        {
+            // Global conditions go in first, and the local ones follow.
+            AddGlobalConditions();
+
+            // Drops rows whose YEAR is 0 and rows whose MONTH is 0, but keeps rows with a null
+            // MONTH.
+            LocalConditions.Add(new ConditionListItem("(ISCOMDATA.DBO.RASHistory.YEAR <> 0 and (ISCOMDATA.DBO.RASHistory.MONTH <> 0 OR ISCOMDATA.DBO.RASHistory.MONTH IS NULL))"));
+            LocalConditions.Add(new ConditionListItem("(ISCOMDATA.DBO.RASHistory.UserID IS NOT NULL OR ISCOMDATA.DBO.RASHistory.CallerStationID ISNULL OR	ISCOMDATA.DBO.RASHistory.ConnectTime IS NOT NULL OR ISCOMDATA.DBO.RASHistory.SessionDuration IS NOT NULL or ISCOMDATA.DBO.RASHistory.CalledStationID IS NOT NULL)"));
+
+            AddLocalCondition(UserIDCheckComboConfigBase1, "ISCOMDATA.DBO.RASHistory.UserID");
+            AddLocalCondition(IncludeNulled, "ISCOMDATA.DBO.RASHistory.CallerStationID");
+            AddLocalCondition(CallerStationIDCheckComboConfigBase1, "ISCOMDATA.DBO.RASHistory.CalledStationID");
+
+            GenerateQuery(UserIDCheckComboConfigBase1, "ISCOMDATA.DBO.RASHistory.UserID");
+            GenerateQuery(IncludeNulled, "ISCOMDATA.DBO.RASHistory.CallerStationID");
+            GenerateQuery(CallerStationIDCheckComboConfigBase1, "ISCOMDATA.DBO.RASHistory.CalledStationID");
+        }
+
+        /// <summary>
+        /// Called whenever the session duration changes, so the label beside it always shows that
+        /// duration in hours.
+        /// </summary>
+        private void ConvertTime(object sender, EventArgs e)
+        {
+            this.ConvertMinuteInHour(SessionDurationCheckOperatorListConfigBase1, labelControl1);
+        }
+
+        private void ChangeConversionEncysorMode(object sender, EventArgs e)
+        {
+            // The session duration filter is usable only while the hide checkbox is checked;
+            // unchecking it disables the duration control.
+            if (HideNulledCheckComboConfigBase1.Checked)
+                SessionDurationCheckOperatorListConfigBase1.Enabled = true;
+            else
+                SessionDurationCheckOperatorListConfigBase1.Enabled = false;
+        }
+
+        private void RASSessionUserStatisticsSection_Load(object sender, EventArgs e)
+        {
+            // Runs both handlers once on load so the duration filter's enabled state and the hours
+            // label match the starting values before any change event fires.
+            ChangeConversionEncysorMode(sender, e);
+            ConvertTime(sender, e);
+        }
+    }
+}

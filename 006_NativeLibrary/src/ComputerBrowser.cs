@@ -1,0 +1,86 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Xml.Serialization;
+
+namespace NativeLibrary
+{
+	/// <summary>
+	/// A static wrapper over the native computer browser state. Init must run before browsing.
+	/// </summary>
+	public class ComputerBrowser
+	{
+		private static bool initialized = false;
+
+		public static void Init()
+		{
+			Module1.InitComputerBrowser();
+			ComputerBrowser.initialized = true;
+		}
+
+		public static void Uninit()
+		{
+			Module1.UninitComputerBrowser();
+		}
+
+		public unsafe static IntPtr BrowserWindow
+		{
+			get
+			{
+				return new IntPtr(Module1.hBrowserWindow);
+			}
+			set
+			{
+				// Stores the raw handle in native state. The caller must keep the window alive
+				// while browsing uses it.
+				Module1.hBrowserWindow = ((NativeWindowHandle*)value.ToPointer());
+			}
+		}
+
+		public static bool IsBrowsingFinished
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				bool flag;
+				// The native flag is an int, and any nonzero value counts as finished.
+				if (Module1.bIsBrowsingFinished == 0)
+				{
+					flag = false;
+				}
+				else
+				{
+					flag = true;
+				}
+				return flag;
+			}
+			[param: MarshalAs(UnmanagedType.U1)]
+			set
+			{
+				if (value)
+				{
+					Module1.bIsBrowsingFinished = 1;
+				}
+				else
+				{
+					Module1.bIsBrowsingFinished = 0;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Passed straight through to the native browser without validation.
+		/// </summary>
+		public static uint AdSearchLevel
+		{
+			get
+			{
+				return Module1.AdSearchLevel;
+			}
+			set
+			{
+				Module1.AdSearchLevel = value;
+			}
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace NativeLibrary
+{
+	/// <summary>
+	/// Has no members.
+	/// </summary>
+	public class EmptyHolder
+	{
+	}
+}
