@@ -1,0 +1,50 @@
+using System.Data.Common;
+
+namespace ObtaTia.DocumentLibrary
+{
+    /// <summary>
+    /// A connection string and the invariant name of the ADO.NET provider it is for.
+    /// </summary>
+    public class DatabaseConnectionSettings
+    {
+        private string m_ConnectionString;
+        private string m_DatabaseProvider;
+
+        public DatabaseConnectionSettings()
+        {
+        }
+
+        public DatabaseConnectionSettings(string connectionString, string databaseProvider)
+        {
+            m_ConnectionString = connectionString;
+            m_DatabaseProvider = databaseProvider;
+        }
+
+        public string ConnectionString
+        {
+            get { return m_ConnectionString; }
+            set { m_ConnectionString = value; }
+        }
+
+        public string DatabaseProvider
+        {
+            get { return m_DatabaseProvider; }
+            set { m_DatabaseProvider = value; }
+        }
+
+        /// <summary>
+        /// A new closed connection from the provider's factory; null while the provider or the
+        /// connection string is missing.
+        /// </summary>
+        public DbConnection GetConnection()
+        {
+            if (string.IsNullOrEmpty(m_DatabaseProvider) || string.IsNullOrEmpty(m_ConnectionString))
+            {
+                return null;
+            }
+            DbConnection connection = DbProviderFactories.GetFactory(m_DatabaseProvider).CreateConnection();
+            connection.ConnectionString = m_ConnectionString;
+            return connection;
+        }
+    }
+}

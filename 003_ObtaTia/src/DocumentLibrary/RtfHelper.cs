@@ -1,0 +1,39 @@
+namespace ObtaTia.DocumentLibrary
+{
+    /// <summary>
+    /// Builds the RTF descriptions of a configuration: a section is a bold title over its lines,
+    /// each line a title and its value.
+    /// </summary>
+    public static class RtfHelper
+    {
+        private static string Escape(string text)
+        {
+            return (text ?? string.Empty).Replace(@"\", @"\\").Replace("{", @"\{").Replace("}", @"\}");
+        }
+
+        public static string GetSectionDescription(string title, string content)
+        {
+            return @"\b " + Escape(title) + @"\b0\par " + content;
+        }
+
+        public static string GetBoolSectionDescription(string title)
+        {
+            return Escape(title) + @"\par ";
+        }
+
+        public static string GetBoolSectionDescription(string title, string value)
+        {
+            return Escape(title) + " " + Escape(value) + @"\par ";
+        }
+
+        public static string GetTitleHeader(string title)
+        {
+            return string.IsNullOrEmpty(title) ? string.Empty : @"\b\fs24 " + Escape(title) + @"\fs20\b0\par ";
+        }
+
+        public static string GetFormatGlobalDescription(string description)
+        {
+            return @"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}\fs20 " + description + "}";
+        }
+    }
+}
