@@ -1093,4 +1093,13 @@ namespace DevExpress.XtraEditors
     public class XtraUserControl : UserControl
     {
     }
+
+    /// <summary>Message boxes, shown as WinForms message boxes.</summary>
+    public static class XtraMessageBox
+    {
+        public static DialogResult Show(IWin32Window owner, string text, string caption)
+        {
+            return MessageBox.Show(owner, text, caption);
+        }
+    }
 }

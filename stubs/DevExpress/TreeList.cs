@@ -60,6 +60,11 @@ namespace DevExpress.XtraTreeList
             return node;
         }
 
+        public void ExpandAll()
+        {
+            View.ExpandAll();
+        }
+
         /// <summary>Removes a node and its children.</summary>
         public void DeleteNode(TreeListNode node)
         {

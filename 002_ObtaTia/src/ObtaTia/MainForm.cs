@@ -52,6 +52,7 @@ namespace ObtaTia
 
             LoadFolders();
             LoadConfigurations();
+            navigationTree.ExpandAll();
         }
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace ObtaTia.DocumentLibrary
 
         public static string GetBoolSectionDescription(string title, string value)
         {
-            return Escape(title) + " " + Escape(value) + @"\par ";
+            return Escape((title ?? string.Empty).TrimEnd()) + " " + Escape(value) + @"\par ";
         }
 
         public static string GetTitleHeader(string title)

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using ADODB;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraEditors;
