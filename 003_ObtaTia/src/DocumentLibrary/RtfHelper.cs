@@ -1,3 +1,5 @@
+using System.Text.RegularExpressions;
+
 namespace ObtaTia.DocumentLibrary
 {
     /// <summary>
@@ -34,6 +36,22 @@ namespace ObtaTia.DocumentLibrary
         public static string GetFormatGlobalDescription(string description)
         {
             return @"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}\fs20 " + description + "}";
+        }
+
+        /// <summary>
+        /// The text of an RTF description, a line for each paragraph.
+        /// </summary>
+        public static string GetPlainText(string rtf)
+        {
+            if (string.IsNullOrEmpty(rtf))
+            {
+                return string.Empty;
+            }
+            string text = Regex.Replace(rtf, @"\{\\fonttbl[^}]*}}", string.Empty);
+            text = Regex.Replace(text, @"\\par ?", "\n");
+            text = Regex.Replace(text, @"\\([a-z]+)-?[0-9]* ?", string.Empty);
+            text = Regex.Replace(text, @"(?<!\\)[{}]", string.Empty);
+            return text.Replace(@"\{", "{").Replace(@"\}", "}").Replace(@"\\", @"\").Trim();
         }
     }
 }

@@ -8,7 +8,6 @@ using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
 using ObtaTia.DocumentConfigurations.ConfigurationSections;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
-using ObtaTia.DocumentLibrary.ConfigurationItems;
 
 namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
 {

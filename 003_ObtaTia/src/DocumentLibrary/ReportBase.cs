@@ -1,0 +1,71 @@
+using System.ComponentModel;
+using System.Drawing.Printing;
+using DevExpress.XtraReports.UI;
+using ObtaTia.DocumentLibrary.DocumentForms;
+
+namespace ObtaTia.DocumentLibrary
+{
+    /// <summary>
+    /// Base of the program's reports: the report header prints the configuration's title and
+    /// description, the page footer its footer descriptions.
+    /// </summary>
+    public class ReportBase : XtraReport
+    {
+        public string Description;
+        public string Title;
+        public string DescriptionReportFooter;
+        public string PageFooterDescription;
+        public BackgroundWorker WorkerThread;
+        public DocumentForm ReportForm;
+        public bool SimplifiedDesign;
+
+        private XRColumnSortOrder m_GroupFieldSortOrder = XRColumnSortOrder.Ascending;
+        private readonly XRLabel titleLabel = new XRLabel();
+        private readonly XRLabel descriptionLabel = new XRLabel();
+        private readonly XRLabel footerLabel = new XRLabel();
+        private readonly XRLabel pageFooterLabel = new XRLabel();
+
+        public ReportBase()
+        {
+            ReportHeaderBand reportHeader = new ReportHeaderBand();
+            reportHeader.Controls.AddRange(new XRControl[] { titleLabel, descriptionLabel });
+            PageFooterBand pageFooter = new PageFooterBand();
+            pageFooter.Controls.AddRange(new XRControl[] { footerLabel, pageFooterLabel });
+            Bands.AddRange(new Band[] { reportHeader, pageFooter });
+
+            titleLabel.BeforePrint += delegate(object sender, PrintEventArgs e) { PrintText(titleLabel, Title, e); };
+            descriptionLabel.BeforePrint += delegate(object sender, PrintEventArgs e) { PrintText(descriptionLabel, RtfHelper.GetPlainText(Description), e); };
+            footerLabel.BeforePrint += delegate(object sender, PrintEventArgs e) { PrintText(footerLabel, RtfHelper.GetPlainText(DescriptionReportFooter), e); };
+            pageFooterLabel.BeforePrint += delegate(object sender, PrintEventArgs e) { PrintText(pageFooterLabel, PageFooterDescription, e); };
+        }
+
+        private static void PrintText(XRLabel label, string text, PrintEventArgs e)
+        {
+            label.Text = text;
+            e.Cancel = string.IsNullOrEmpty(text);
+        }
+
+        /// <summary>
+        /// The sort order of every group field of the report.
+        /// </summary>
+        public XRColumnSortOrder GroupFieldSortOrder
+        {
+            get { return m_GroupFieldSortOrder; }
+            set
+            {
+                m_GroupFieldSortOrder = value;
+                foreach (Band band in Bands)
+                {
+                    GroupHeaderBand header = band as GroupHeaderBand;
+                    if (header != null)
+                    {
+                        foreach (GroupField groupField in header.GroupFields)
+                        {
+                            groupField.SortOrder = value;
+                        }
+                    }
+                }
+            }
+        }
+    }
+}
