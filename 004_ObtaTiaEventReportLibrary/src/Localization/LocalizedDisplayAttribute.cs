@@ -11,6 +11,16 @@ namespace Localization
 		/// at run time.
 		/// </summary>
 		private static ResourceManager resManager = new ResourceManager("ObtaTia.EventReportLibrary.Properties.Resources", typeof(LocalizedDisplayAttribute).Assembly);
+        public LocalizedDisplayAttribute(string name, string baseId, int sortOrder)
+            : this(name, baseId, sortOrder, null)
+        {
+        }
+
+        public LocalizedDisplayAttribute(string name, string baseId, Security.SecurityTask task)
+            : this(name, baseId, (int)task, null)
+        {
+        }
+
         public LocalizedDisplayAttribute(string name, string baseId, int sortOrder, string helpId)
             : base(name, baseId, sortOrder, helpId)
         { 
