@@ -19,6 +19,11 @@ namespace ObtaTia.DocumentLibrary
         public DocumentForm ReportForm;
         public bool SimplifiedDesign;
 
+        /// <summary>
+        /// The band that opens the report, with the title and the description.
+        /// </summary>
+        protected readonly ReportHeaderBand ReportHeader = new ReportHeaderBand();
+
         private XRColumnSortOrder m_GroupFieldSortOrder = XRColumnSortOrder.Ascending;
         private readonly XRLabel titleLabel = new XRLabel();
         private readonly XRLabel descriptionLabel = new XRLabel();
@@ -27,11 +32,10 @@ namespace ObtaTia.DocumentLibrary
 
         public ReportBase()
         {
-            ReportHeaderBand reportHeader = new ReportHeaderBand();
-            reportHeader.Controls.AddRange(new XRControl[] { titleLabel, descriptionLabel });
+            ReportHeader.Controls.AddRange(new XRControl[] { titleLabel, descriptionLabel });
             PageFooterBand pageFooter = new PageFooterBand();
             pageFooter.Controls.AddRange(new XRControl[] { footerLabel, pageFooterLabel });
-            Bands.AddRange(new Band[] { reportHeader, pageFooter });
+            Bands.AddRange(new Band[] { ReportHeader, pageFooter });
 
             titleLabel.BeforePrint += delegate(object sender, PrintEventArgs e) { PrintText(titleLabel, Title, e); };
             descriptionLabel.BeforePrint += delegate(object sender, PrintEventArgs e) { PrintText(descriptionLabel, RtfHelper.GetPlainText(Description), e); };

@@ -14,7 +14,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
     using ObtaTia.EventReportLibrary.Reports;
     using ObtaTia.DocumentLibrary.DatabaseHelper;
     using ObtaTia.DocumentLibrary.DatabaseHelper.DatabaseSortConditionImplementation;
-    using ObtaTia.DocumentConfigurations.DocumentConfigurations.DatabaseReportConfiguration;
+    using ObtaTia.DocumentConfigurations;
 
     /// <summary>
     /// Configuration for the computer start, stop and unexpected shutdown report, optionally

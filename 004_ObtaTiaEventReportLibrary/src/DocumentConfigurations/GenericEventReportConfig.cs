@@ -14,7 +14,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
     using ObtaTia.EventReportLibrary.Reports;
     using ObtaTia.DocumentLibrary.DatabaseHelper;
     using ObtaTia.DocumentLibrary.DatabaseHelper.DatabaseSortConditionImplementation;
-    using ObtaTia.DocumentConfigurations.DocumentConfigurations.DatabaseReportConfiguration;
+    using ObtaTia.DocumentConfigurations;
 
     /// <summary>
     /// Configuration for the generic event report: filters logged events by source, category, event
@@ -108,19 +108,19 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
             base.Load(configuration);
             // Every field is read from the "Generic" section; missing entries fall back to no
             // filter, all event types enabled and the current detailed flag.
-            XmlSection section = GetSection("Generic");
+            XmlSection section = GetSection("GenericEventSection");
             _source = section.ReadStringBoolEx("Source", null);
             _category = section.ReadStringBoolEx("Category", null);
             _eventId = section.ReadIntBool("EventId", 0);
-            _userName = section.ReadStringBoolEx("UserName", null);
-            _computerName = section.ReadStringBoolEx("ComputerName", null);
-            _eventLogs = section.ReadString("EventLogs", String.Empty);
+            _userName = section.ReadStringBoolEx("Description", null);
+            _computerName = section.ReadStringBoolEx("Computer", null);
+            _eventLogs = section.ReadString("logs", String.Empty);
             _error = section.ReadBool("Error", true);
             _warning = section.ReadBool("Warning", true);
-            _info = section.ReadBool("Info", true);
-            _auditFailure = section.ReadBool("AuditFailure", true);
-            _auditSuccess = section.ReadBool("AuditSuccess", true);
-            _detailedReport = section.ReadBool("DetailedReport", _detailedReport);
+            _info = section.ReadBool("Information", true);
+            _auditFailure = section.ReadBool("ErrorAudit", true);
+            _auditSuccess = section.ReadBool("WarningAudit", true);
+            _detailedReport = section.ReadBool("Detailed", _detailedReport);
         }
 
         /// <summary>
@@ -222,7 +222,8 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
                 // Container and Transaction rows are never listed, whatever the type options are.
                 WhereAndTimeCondition = "Type NOT IN ('Container','Transaction')";
 
-                return GenerateSimpleQuery("LogName, EventTime DESC", _where.String); 
+                OrderClauseField = "LogName, EventTime DESC";
+                return GenerateSimpleQuery(GenericSqlQuery, _where.String); 
             }
         }
 

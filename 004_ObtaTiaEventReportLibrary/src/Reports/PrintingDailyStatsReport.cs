@@ -18,7 +18,7 @@ using Licensing;
 
 namespace ObtaTia.EventReportLibrary.Reports
 {
-    public class PrintingDailyStatsReport : DocumentConfigurations.EventReportBase
+    public class PrintingDailyStatsReport : ObtaTia.DocumentConfigurations.EventReportBase
     {
         private IContainer components;
         private QueryEventDesign DataSet;

@@ -15,7 +15,7 @@ namespace ObtaTia.EventReportLibrary.Reports
 	/// Per-user session statistics: a bar chart in the level-1 group header and one table row per
 	/// record, with four duration columns formatted as hours:minutes:seconds.
 	/// </summary>
-	public class RasSessionUserStatisticsReport : DocumentConfigurations.EventReportBase
+	public class RasSessionUserStatisticsReport : ObtaTia.DocumentConfigurations.EventReportBase
 	{
 		public string ValueDataMemberTitle { get; set; }
 		public string ValueGroupField { get; set; }

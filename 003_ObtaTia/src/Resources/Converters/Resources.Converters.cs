@@ -1,7 +1,7 @@
 using System;
 using ObtaTia.DocumentLibrary;
 
-namespace Resources.Converters
+namespace ObtaTia.DocumentLibrary.Converters
 {
     internal class ResourceTypeConverter : ResourceEnumConverter
     {
