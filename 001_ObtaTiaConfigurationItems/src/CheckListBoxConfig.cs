@@ -11,6 +11,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.ConfigurationControls;
+using DatabaseHelper = ObtaTia.DocumentLibrary.DatabaseHelper;
 namespace ObtaTia.ConfigurationItems
 {
 	public class CheckListBoxConfig : CheckBoxValueBase, ISupportInitialize

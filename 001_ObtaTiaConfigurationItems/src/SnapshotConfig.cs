@@ -179,9 +179,9 @@ namespace ObtaTia.ConfigurationItems
 
         public override void ReceiveChangeNotification(string SourceItem, ConfigurationControl configControl, object param)
         {
-            // Only database settings from the "DatabaseConfig" item trigger a reload, and a null
-            // or mistyped parameter is ignored.
-            if (SourceItem == "DatabaseConfig")
+            // Only database settings from the Database page trigger a reload, and a null or
+            // mistyped parameter is ignored.
+            if (SourceItem == DocumentLibrary.DatabaseHelper.SqlGenerator.ChangeNotificationSourceTypeName)
             {
                 DatabaseConnectionSettings temp = param as DatabaseConnectionSettings;
                 if (temp != null)

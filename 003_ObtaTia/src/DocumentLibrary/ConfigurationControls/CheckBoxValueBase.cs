@@ -12,6 +12,7 @@ namespace ObtaTia.DocumentLibrary.ConfigurationControls
         protected LabelControl ItemLabel;
         protected bool m_bCheckBox = true;
         protected bool m_ComboBox = true;
+        protected bool m_UseInternalValue;
 
         public CheckBoxValueBase()
         {
@@ -72,6 +73,16 @@ namespace ObtaTia.DocumentLibrary.ConfigurationControls
         {
             get { return ItemCheckBox.Width; }
             set { ItemCheckBox.Width = value; }
+        }
+
+        /// <summary>
+        /// True when the item gives the internal value behind the text it shows (the first column
+        /// of its database list) rather than that text.
+        /// </summary>
+        public bool UseInternalValue
+        {
+            get { return m_UseInternalValue; }
+            set { m_UseInternalValue = value; }
         }
 
         public virtual string ValueTip
