@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
-using ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationSection;
 
 namespace ObtaTia.EventReportLibrary.ConfigurationSections {
   ///<summary>

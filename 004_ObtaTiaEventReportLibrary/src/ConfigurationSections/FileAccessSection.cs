@@ -136,7 +136,7 @@ AND  ET_Events.Param11 <> '-'
       return string.Format( cboxQueryDistinct, 
         elementName, 
         mainQry,
-        (elementName == Translate.FileAccessSectionTexts.C_SPLASH_ACCESS_TYPE) ? "AND SQRY.TypeAccess NOT LIKE 'SUCCESS AUDIT'" : string.Empty 
+        (elementName == Translate.FileAccessSectionTexts.C_SPLASH_ACCESS_TYPE) ? "WHERE NomQuery.TypeAccess NOT LIKE 'SUCCESS AUDIT'" : string.Empty 
         );
     }
 

@@ -13,7 +13,6 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
     using ObtaTia.EventReportLibrary.ConfigurationSections;
     using ObtaTia.EventReportLibrary.Reports;
     using ObtaTia.DocumentLibrary.DatabaseHelper;
-    using ObtaTia.DocumentLibrary.DatabaseHelper.DatabaseSortConditionImplementation;
     using ObtaTia.DocumentConfigurations;
 
     /// <summary>

@@ -129,15 +129,15 @@ AND  ET_Events.Param11 <> '-'
             // The base class must load first so that GetSection can read this configuration.
             base.Load(configuration);
 
-            XmlSection section = GetSection("GeneralSection");
+            XmlSection section = GetSection("FileAccessSection");
 
             // Until Load runs these fields are null, so Query and Description need Load to have
             // been called.
-            ckUserName = section.ReadStringBoolEx("CheckBoxFileCreationSuccessful", (string)null);
-            ckDomainName = section.ReadStringBoolEx("CheckBoxFileCreationFailed", (string)null);
-            ckComputerName = section.ReadStringBoolEx("ShowExplicitOperations", (string)null);
-            ckAccessType = section.ReadStringBoolEx("CheckBoxShowUserAccess", (string)null);
-            ckFileName = section.ReadStringBoolEx("CheckBoxShowAdministratorAccess", (string)null);
+            ckUserName = section.ReadStringBoolEx("cboxMainQueryFileUserName", (string)null);
+            ckDomainName = section.ReadStringBoolEx("cboxMainQueryFileDomain", (string)null);
+            ckComputerName = section.ReadStringBoolEx("cboxMainQueryFileComputer", (string)null);
+            ckAccessType = section.ReadStringBoolEx("cboxMainQueryFileAccessType", (string)null);
+            ckFileName = section.ReadStringBoolEx("cboxMainQueryFileName", (string)null);
         }
 
         public override object GetDocument()

@@ -26,7 +26,11 @@ namespace ObtaTia.DocumentLibrary.ConfigurationControls
             ItemLabel.Visible = false;
             Controls.Add(ItemCheckBox);
             Controls.Add(ItemLabel);
-            Size = new System.Drawing.Size(330, 30);
+        }
+
+        protected override System.Drawing.Size DefaultSize
+        {
+            get { return new System.Drawing.Size(330, 30); }
         }
 
         public override string Text
