@@ -84,12 +84,12 @@ WHERE EventID IN (6008)
         public override void Load(XmlDocument configuration)
         {
             base.Load(configuration);
-            XmlSection section = GetSection("ComputerStopStart");
-            _computerName = section.ReadStringBoolEx("ComputerName", null);
+            XmlSection section = GetSection("ComputerStopStartSection");
+            _computerName = section.ReadStringBoolEx("checkComboConfig1", null);
             // All three conditions default to off, which the query treats the same as all on.
-            _stopCondition = section.ReadBool("StopCondition", false);
-            _startCondition = section.ReadBool("StartCondition", false);
-            _unexpectedCondition = section.ReadBool("UnexpectedCondition", false);
+            _stopCondition = section.ReadBool("checkBoxConfig1", false);
+            _startCondition = section.ReadBool("checkBoxConfig2", false);
+            _unexpectedCondition = section.ReadBool("checkBoxConfig3", false);
         }
 
         /// <summary>
@@ -135,12 +135,13 @@ WHERE EventID IN (6008)
                 }
                 else
                 {
-                    // With only the unexpected option set this yields "Stop", but it is not used
-                    // then because no plain query is built.
+                    // The event IDs of the chosen kinds: 6006 a stop, 6005 and 6009 a start. With
+                    // only the unexpected option set this yields the stop, but it is not used then
+                    // because no plain query is built.
                     String stopering = (_startCondition && _stopCondition)
-                            ? "Stop,Start"
-                            : (_startCondition) ? "Start"
-                                : "Stop";
+                            ? "6006,6005,6009"
+                            : (_startCondition) ? "6005,6009"
+                                : "6006";
 
                     if (_stopCondition || _startCondition)
                     {

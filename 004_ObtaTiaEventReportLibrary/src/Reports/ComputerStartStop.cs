@@ -194,7 +194,7 @@ namespace ObtaTia.EventReportLibrary.Reports {
 			// 
 			this.cellType.Borders = ((DevExpress.XtraPrinting.BorderSide)((DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom)));
 			this.cellType.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "RObj_eventview.EventCategoryName", "")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "RObj_eventview.TypeText", "")});
 			resources.ApplyResources(this.cellType, "cellType");
 			this.cellType.Name = "cellType";
 			this.cellType.Padding = new DevExpress.XtraPrinting.PaddingInfo(6, 2, 0, 0, 100F);
@@ -204,7 +204,7 @@ namespace ObtaTia.EventReportLibrary.Reports {
 			// 
 			this.cellUser.Borders = ((DevExpress.XtraPrinting.BorderSide)((DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom)));
 			this.cellUser.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "RObj_eventview.StatName", "")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "RObj_eventview.EventID1", "")});
 			resources.ApplyResources(this.cellUser, "cellUser");
 			this.cellUser.Name = "cellUser";
 			this.cellUser.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -214,7 +214,7 @@ namespace ObtaTia.EventReportLibrary.Reports {
 			// 
 			this.cellComputer.Borders = ((DevExpress.XtraPrinting.BorderSide)((DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom)));
 			this.cellComputer.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "RObj_eventview.MachineName", "")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "RObj_eventview.Computer", "")});
 			resources.ApplyResources(this.cellComputer, "cellComputer");
 			this.cellComputer.Name = "cellComputer";
 			this.cellComputer.Padding = new DevExpress.XtraPrinting.PaddingInfo(6, 2, 0, 0, 100F);
@@ -224,7 +224,7 @@ namespace ObtaTia.EventReportLibrary.Reports {
 			// 
 			this.cellDescription.Borders = ((DevExpress.XtraPrinting.BorderSide)((DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom)));
 			this.cellDescription.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "RObj_eventview.EventMessageDescription", "")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "RObj_eventview.TypeLogoReport", "")});
 			resources.ApplyResources(this.cellDescription, "cellDescription");
 			this.cellDescription.Name = "cellDescription";
 			this.cellDescription.Padding = new DevExpress.XtraPrinting.PaddingInfo(6, 2, 0, 0, 100F);
