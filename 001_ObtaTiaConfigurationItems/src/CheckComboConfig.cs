@@ -76,8 +76,11 @@ namespace ObtaTia.ConfigurationItems
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);
-            LayoutEditor(comboBox);
-            LayoutEditor(textBox);
+            if (textBox != null)
+            {
+                LayoutEditor(comboBox);
+                LayoutEditor(textBox);
+            }
         }
 
         private void OnCheckedChanged(object sender, EventArgs e)

@@ -158,6 +158,10 @@ namespace ObtaTia.DocumentLibrary.ConfigurationControls
         /// </summary>
         protected void LayoutEditors()
         {
+            if (OperatorEdit == null)
+            {
+                return;
+            }
             int left = ComboBoxPosition;
             int right = ClientSize.Width - 3;
             OperatorEdit.Location = new System.Drawing.Point(left, 5);
