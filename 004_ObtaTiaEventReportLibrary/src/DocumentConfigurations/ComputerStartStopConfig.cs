@@ -164,10 +164,10 @@ WHERE EventID IN (6008)
                     }
                 }
 
-                // A single query is wrapped as a derived table named K; a UNION is left unwrapped.
+                // A single query is read from a derived table named K; a UNION is left unwrapped.
                 if (!query.Contains("\r\nUNION\r\n"))
                 {
-                    query = "(\r\n" + query + "\r\n) as K";
+                    query = "SELECT * FROM (\r\n" + query + "\r\n) as K";
                 }
                 
                 // Newest rows first, by the time selected as Temps.

@@ -196,7 +196,7 @@ AND  ET_Events.Param11 <> '-'
                 #endregion selection by user
 
                 // add Order by
-                OrderClauseField = "TotalCount desc";
+                OrderClauseField = "EventTime desc";
                 return GenerateSimpleQuery(SelUnion, string.Empty);
 
             }

@@ -348,7 +348,7 @@ namespace ObtaTia.EventReportLibrary.Reports
             this.eventTimestamp.Borders = ((DevExpress.XtraPrinting.BorderSide)(((DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right) 
             | DevExpress.XtraPrinting.BorderSide.Bottom)));
             this.eventTimestamp.DataBindings.AddRange(new XRBinding[] {
-            new XRBinding("Text", null, "0.time", "")});
+            new XRBinding("Text", null, "0.EventTime", "")});
             resources.ApplyResources(this.eventTimestamp, "eventTimestamp");
             this.eventTimestamp.Name = "eventTimestamp";
             this.eventTimestamp.Padding = new PaddingInfo(2, 2, 0, 0, 100F);
@@ -360,7 +360,7 @@ namespace ObtaTia.EventReportLibrary.Reports
             this.machineName.Borders = ((DevExpress.XtraPrinting.BorderSide)((DevExpress.XtraPrinting.BorderSide.Right 
             | DevExpress.XtraPrinting.BorderSide.Bottom)));
             this.machineName.DataBindings.AddRange(new XRBinding[] {
-            new XRBinding("Text", null, "0.source_machine", "")});
+            new XRBinding("Text", null, "0.Computer", "")});
             resources.ApplyResources(this.machineName, "machineName");
             this.machineName.Name = "machineName";
             this.machineName.Padding = new PaddingInfo(2, 2, 0, 0, 100F);
@@ -393,7 +393,7 @@ namespace ObtaTia.EventReportLibrary.Reports
             this.eventObject.Borders = ((DevExpress.XtraPrinting.BorderSide)((DevExpress.XtraPrinting.BorderSide.Right 
             | DevExpress.XtraPrinting.BorderSide.Bottom)));
             this.eventObject.DataBindings.AddRange(new XRBinding[] {
-            new XRBinding("Text", null, "0.object", "")});
+            new XRBinding("Text", null, "0.NomFichier", "")});
             resources.ApplyResources(this.eventObject, "eventObject");
             this.eventObject.Name = "eventObject";
             this.eventObject.Padding = new PaddingInfo(2, 2, 0, 0, 100F);
@@ -404,7 +404,7 @@ namespace ObtaTia.EventReportLibrary.Reports
             this.username.Borders = ((DevExpress.XtraPrinting.BorderSide)((DevExpress.XtraPrinting.BorderSide.Right 
             | DevExpress.XtraPrinting.BorderSide.Bottom)));
             this.username.DataBindings.AddRange(new XRBinding[] {
-            new XRBinding("Text", null, "0.source_user", "")});
+            new XRBinding("Text", null, "0.UserName", "")});
             resources.ApplyResources(this.username, "username");
             this.username.Name = "username";
             this.username.Padding = new PaddingInfo(2, 2, 0, 0, 100F);
@@ -424,7 +424,7 @@ namespace ObtaTia.EventReportLibrary.Reports
             this.accessSuccessful.Borders = ((DevExpress.XtraPrinting.BorderSide)((DevExpress.XtraPrinting.BorderSide.Right 
             | DevExpress.XtraPrinting.BorderSide.Bottom)));
             this.accessSuccessful.DataBindings.AddRange(new XRBinding[] {
-            new XRBinding("Text", null, "0.permission", "")});
+            new XRBinding("Text", null, "0.TypeAccess", "")});
             resources.ApplyResources(this.accessSuccessful, "accessSuccessful");
             this.accessSuccessful.Name = "accessSuccessful";
             this.accessSuccessful.Padding = new PaddingInfo(2, 2, 0, 0, 100F);
@@ -435,7 +435,7 @@ namespace ObtaTia.EventReportLibrary.Reports
             this.sessionCell.Borders = ((DevExpress.XtraPrinting.BorderSide)((DevExpress.XtraPrinting.BorderSide.Right 
             | DevExpress.XtraPrinting.BorderSide.Bottom)));
             this.sessionCell.DataBindings.AddRange(new XRBinding[] {
-            new XRBinding("Text", null, "0.session", "")});
+            new XRBinding("Text", null, "0.Domaine", "")});
             resources.ApplyResources(this.sessionCell, "sessionCell");
             this.sessionCell.Name = "sessionCell";
             this.sessionCell.Padding = new PaddingInfo(2, 2, 0, 0, 100F);
@@ -444,7 +444,7 @@ namespace ObtaTia.EventReportLibrary.Reports
             // eventId
             // 
             this.eventId.DataBindings.AddRange(new XRBinding[] {
-            new XRBinding("Text", null, "0.session", "")});
+            new XRBinding("Text", null, "0.Privilege", "")});
             resources.ApplyResources(this.eventId, "eventId");
             this.eventId.Name = "eventId";
             this.eventId.Padding = new PaddingInfo(2, 2, 0, 0, 100F);
@@ -453,7 +453,7 @@ namespace ObtaTia.EventReportLibrary.Reports
             // eventType
             // 
             this.eventType.DataBindings.AddRange(new XRBinding[] {
-            new XRBinding("Text", null, "0.type", "")});
+            new XRBinding("Text", null, "0.AccessType", "")});
             resources.ApplyResources(this.eventType, "eventType");
             this.eventType.Name = "eventType";
             this.eventType.Padding = new PaddingInfo(2, 2, 0, 0, 100F);
@@ -462,7 +462,7 @@ namespace ObtaTia.EventReportLibrary.Reports
             // eventLengthLabel
             // 
             this.eventLengthLabel.DataBindings.AddRange(new XRBinding[] {
-            new XRBinding("Text", null, "0.aes", "")});
+            new XRBinding("Text", null, "0.TypeAccess", "")});
             resources.ApplyResources(this.eventLengthLabel, "eventLengthLabel");
             this.eventLengthLabel.Name = "eventLengthLabel";
             this.eventLengthLabel.Padding = new PaddingInfo(2, 2, 0, 0, 100F);
