@@ -48,7 +48,8 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
             Size = new System.Drawing.Size(500, 70);
             DatabaseSettings = new DatabaseConnectionSettings(string.Empty, SqlServerProvider);
             providerEdit.EditValueChanged += new EventHandler(OnSettingsChanged);
-            connectionStringEdit.EditValueChanged += new EventHandler(OnSettingsChanged);
+            // The connection string is told once it is typed, not at each key.
+            connectionStringEdit.Leave += new EventHandler(OnSettingsChanged);
         }
 
         public DatabaseConnectionSettings DatabaseSettings
