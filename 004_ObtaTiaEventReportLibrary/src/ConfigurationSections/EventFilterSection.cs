@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using ObtaTia.Common.Configuration;
-using ObtaTia.DataLib;
 using Microsoft.Win32;
 using ObtaTia.DocumentConfigurations;
 

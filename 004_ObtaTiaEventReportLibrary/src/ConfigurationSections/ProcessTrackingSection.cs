@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Xml;
 
 using ObtaTia.DocumentLibrary;
-using ObtaTia.DocumentLibrary.Configuration;
 using ObtaTia.WinReporterLibrary;
 using ObtaTia.EventReportLibrary;
 using DevExpress.XtraEditors.Controls;

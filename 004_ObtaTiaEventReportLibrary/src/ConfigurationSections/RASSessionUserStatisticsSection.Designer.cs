@@ -133,7 +133,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.SessionStartCheckOperatorListConfigBase1.Grayed = false;
             this.SessionStartCheckOperatorListConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
             this.SessionStartCheckOperatorListConfigBase1.Name = "SessionStartCheckOperatorListConfigBase1";
-            this.SessionStartCheckOperatorListConfigBase1.Operator = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.Operators.IsOlderThan;
+            this.SessionStartCheckOperatorListConfigBase1.Operator = 4;
             this.SessionStartCheckOperatorListConfigBase1.ParentDisplayName = null;
             this.SessionStartCheckOperatorListConfigBase1.ReceiveNotifications = false;
             this.SessionStartCheckOperatorListConfigBase1.SelectedIndex = -1;
@@ -159,7 +159,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.MinimumConnectionCheckOperatorListConfigBase1.Grayed = false;
             this.MinimumConnectionCheckOperatorListConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
             this.MinimumConnectionCheckOperatorListConfigBase1.Name = "MinimumConnectionCheckOperatorListConfigBase1";
-            this.MinimumConnectionCheckOperatorListConfigBase1.Operator = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.Operators.IsOlderThan;
+            this.MinimumConnectionCheckOperatorListConfigBase1.Operator = 4;
             this.MinimumConnectionCheckOperatorListConfigBase1.ParentDisplayName = null;
             this.MinimumConnectionCheckOperatorListConfigBase1.ReceiveNotifications = false;
             this.MinimumConnectionCheckOperatorListConfigBase1.SelectedIndex = -1;
@@ -223,7 +223,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.SessionDurationCheckOperatorListConfigBase1.Grayed = false;
             this.SessionDurationCheckOperatorListConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
             this.SessionDurationCheckOperatorListConfigBase1.Name = "SessionDurationCheckOperatorListConfigBase1";
-            this.SessionDurationCheckOperatorListConfigBase1.Operator = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.Operators.IsOlderThan;
+            this.SessionDurationCheckOperatorListConfigBase1.Operator = 4;
             this.SessionDurationCheckOperatorListConfigBase1.ParentDisplayName = null;
             this.SessionDurationCheckOperatorListConfigBase1.ReceiveNotifications = false;
             this.SessionDurationCheckOperatorListConfigBase1.SelectedIndex = -1;

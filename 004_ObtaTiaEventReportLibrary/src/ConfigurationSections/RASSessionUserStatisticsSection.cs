@@ -5,7 +5,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.ConfigurationControls;
-using ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationSection;
 
 namespace ObtaTia.EventReportLibrary.ConfigurationSections
 {

@@ -4,7 +4,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
     /// Settings section that filters session history by server, user, connection type and
     /// minute-based limits.
     /// </summary>
-    public class RasSessionHistorySection : EventReportSectionBase
+    public partial class RasSessionHistorySection : EventReportSectionBase
     {
         private System.ComponentModel.IContainer components;
 
@@ -203,7 +203,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.rgOperatorZaman.Grayed = false;
             this.rgOperatorZaman.MaximumSize = new System.Drawing.Size(500, 200);
             this.rgOperatorZaman.Name = "rgOperatorZaman";
-            this.rgOperatorZaman.Operator = ObtaTia.DocumentLibrary.ConfigurationControls.Operator.Equals;
+            this.rgOperatorZaman.Operator = 0;
             this.rgOperatorZaman.ParentDisplayName = null;
             this.rgOperatorZaman.ReceiveNotifications = false;
             this.rgOperatorZaman.SelectedIndex = -1;
@@ -229,7 +229,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.rgOperatorSessionTime.Grayed = false;
             this.rgOperatorSessionTime.MaximumSize = new System.Drawing.Size(500, 200);
             this.rgOperatorSessionTime.Name = "rgOperatorSessionTime";
-            this.rgOperatorSessionTime.Operator = ObtaTia.DocumentLibrary.ConfigurationControls.Operator.Equals;
+            this.rgOperatorSessionTime.Operator = 0;
             this.rgOperatorSessionTime.ParentDisplayName = null;
             this.rgOperatorSessionTime.ReceiveNotifications = false;
             this.rgOperatorSessionTime.SelectedIndex = -1;
@@ -262,7 +262,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.rgOperatorStartDate.Grayed = false;
             this.rgOperatorStartDate.MaximumSize = new System.Drawing.Size(500, 200);
             this.rgOperatorStartDate.Name = "rgOperatorStartDate";
-            this.rgOperatorStartDate.Operator = ObtaTia.DocumentLibrary.ConfigurationControls.Operator.Equals;
+            this.rgOperatorStartDate.Operator = 0;
             this.rgOperatorStartDate.ParentDisplayName = null;
             this.rgOperatorStartDate.ReceiveNotifications = false;
             this.rgOperatorStartDate.SelectedIndex = -1;

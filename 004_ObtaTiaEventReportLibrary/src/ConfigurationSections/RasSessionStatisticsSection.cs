@@ -10,17 +10,11 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Designer;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
 
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.ConfigurationControls;
-using ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationSection;
-using ObtaTia.EventReportLibrary.ConfigurationControls;
-using ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationItem;
-using ObtaTia.DocumentLibrary.DBConnectionFactory;
-using ObtaTia.DocumentLibrary.Factory.ConfigurationControlsFactory;
 
 using EventReports;
 using Licensing;

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ObtaTia.ConfigurationItems;
 using ObtaTia.DocumentLibrary;
+using Resources = ObtaTia.EventReportLibrary.Properties;
 
 namespace ObtaTia.EventReportLibrary.ConfigurationSections
 {

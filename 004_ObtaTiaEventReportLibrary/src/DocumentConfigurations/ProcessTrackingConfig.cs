@@ -8,6 +8,7 @@ using ObtaTia.DocumentConfigurations.DocumentConfigurations;
 using ObtaTia.EventReportLibrary.Reports;
 using Licensing;
 using Localization;
+using Resources = ObtaTia.EventReportLibrary.Properties;
 
 namespace ObtaTia.EventReportLibrary.DocumentConfigurations
 {

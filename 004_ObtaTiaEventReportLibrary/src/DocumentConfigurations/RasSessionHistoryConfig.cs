@@ -8,7 +8,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
 	using ObtaTia.EventReportLibrary.Reports;
 	using ObtaTia.EventReportLibrary.Properties;
 	using ObtaTia.EventReportLibrary.ConfigurationSections;
-	using ObtaTia.DocumentConfigurations.DocumentConfigurations.DatabaseReportConfiguration;
+	using ObtaTia.DocumentConfigurations;
 	using ObtaTia.DocumentLibrary.DatabaseHelper;
 	using DevExpress.XtraReports.UI;
 	using global::Localization;

@@ -8,7 +8,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 using ObtaTia.EventReportLibrary.DatabaseHelper;
-using ObtaTia.EventReportLibrary.Globals;
 
 namespace ObtaTia.EventReportLibrary.Reports
 {

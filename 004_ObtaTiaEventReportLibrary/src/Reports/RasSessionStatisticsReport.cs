@@ -1,10 +1,8 @@
 namespace ObtaTia.EventReportLibrary.Reports
 {
     using ObtaTia.DocumentConfigurations;
-    using ObtaTia.DocumentLibrary.Utils;
     using ObtaTia.EventReportLibrary.DatabaseHelper;
     using ObtaTia.EventReportLibrary.Properties;
-    using ObtaTia.ReportConfiguration;
     using DevExpress.XtraCharts;
     using DevExpress.XtraPrinting;
     using DevExpress.XtraReports.UI;

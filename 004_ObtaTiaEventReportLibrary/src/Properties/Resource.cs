@@ -1,0 +1,54 @@
+namespace ObtaTia.EventReportLibrary.Properties
+{
+    [System.Diagnostics.DebuggerNonUserCode()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "2.0.0.0")]
+    internal class Resource {
+
+        private static System.Resources.ResourceManager resourceMan;
+
+        private static System.Globalization.CultureInfo resourceCulture;
+
+        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+        internal Resource() {
+        }
+
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static System.Resources.ResourceManager ResourceManager {
+            get {
+                if ((object.ReferenceEquals(resourceMan, null))) {
+                    System.Resources.ResourceManager temp = new System.Resources.ResourceManager("ObtaTia.EventReportLibrary.Properties.Resource", typeof(Resource).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+
+        internal static string GROUPBYText {
+            get {
+                return ResourceManager.GetString("GROUPBYText", resourceCulture);
+            }
+        }
+
+        internal static string InnerJoinSQLText {
+            get {
+                return ResourceManager.GetString("InnerJoinSQLText", resourceCulture);
+            }
+        }
+
+        internal static string LeftJoinText {
+            get {
+                return ResourceManager.GetString("LeftJoinText", resourceCulture);
+            }
+        }
+    }
+}
