@@ -60,8 +60,6 @@ CREATE TABLE ET_Events (
     ComputerId            INT          NULL,
     LOG_NAME              VARCHAR(255) NULL,
     event_type            VARCHAR(255) NULL,
-    -- EventCleanerRunner extra cleanup condition OR (`EventDate` < ...)
-    EventDate             DATETIME     NULL,
     PRIMARY KEY (RecordNumber),
     KEY IX_ET_Events_EventID_Source (EventID, Source),
     KEY IX_ET_Events_EventTime (EventTime),

@@ -65,6 +65,12 @@ namespace ObtaTia.DocumentConfigurations.Properties
             }
         }
 
+        internal static string EventCleanup {
+            get {
+                return ResourceManager.GetString("EventCleanup", resourceCulture);
+            }
+        }
+
         internal static string Level {
             get {
                 return ResourceManager.GetString("Level", resourceCulture);
