@@ -42,6 +42,13 @@ namespace DevExpress.XtraTreeList
             get { return columns; }
         }
 
+        /// <summary>The images of the nodes (an ImageList), shown by each node's ImageIndex.</summary>
+        public object SelectImageList
+        {
+            get { return View.ImageList; }
+            set { View.ImageList = value as ImageList; }
+        }
+
         /// <summary>The selected node, or null.</summary>
         public TreeListNode FocusedNode
         {
@@ -192,6 +199,20 @@ namespace DevExpress.XtraTreeList.Nodes
         internal TreeListNodes Owner { get; set; }
 
         public object Tag { get; set; }
+
+        /// <summary>The node's image in the tree's SelectImageList; -1 for none.</summary>
+        public int ImageIndex
+        {
+            get { return ViewNode.ImageIndex; }
+            set { ViewNode.ImageIndex = value; }
+        }
+
+        /// <summary>The node's image while it is selected.</summary>
+        public int SelectImageIndex
+        {
+            get { return ViewNode.SelectedImageIndex; }
+            set { ViewNode.SelectedImageIndex = value; }
+        }
 
         public TreeListNodes Nodes
         {

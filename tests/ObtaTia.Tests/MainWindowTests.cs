@@ -37,5 +37,25 @@ namespace ObtaTia.Tests
                     && (((FolderDefinition)n.Tag).Parent == null || ((FolderDefinition)n.Tag).Parent == "Reports")));
             }
         }
+
+        [Fact]
+        public void TreeNodesShowTheIconsOfTheirFoldersAndConfigurations()
+        {
+            using (MainForm form = new MainForm())
+            {
+                TreeList tree = form.Controls.OfType<TreeList>().Single();
+                int images = ((System.Windows.Forms.ImageList)tree.SelectImageList).Images.Count;
+                foreach (TreeListNode node in All(tree.Nodes))
+                {
+                    FolderDefinition folder = node.Tag as FolderDefinition;
+                    IconAttribute icon = folder != null ? null
+                        : (IconAttribute)System.Attribute.GetCustomAttribute(((DocumentConfigTypeInfo)node.Tag).ConfigurationType, typeof(IconAttribute));
+                    int expected = folder != null ? folder.IconIndex : icon == null ? -1 : icon.IconIndex;
+                    Assert.Equal(expected, node.ImageIndex);
+                    Assert.True(node.ImageIndex < images);
+                }
+                Assert.Equal(7, tree.Nodes[0].ImageIndex);
+            }
+        }
     }
 }

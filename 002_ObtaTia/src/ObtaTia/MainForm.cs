@@ -23,6 +23,7 @@ namespace ObtaTia
         private readonly BarManager barManager;
         private readonly PopupMenu popupMenu;
         private readonly Dictionary<string, TreeListNode> folderNodes = new Dictionary<string, TreeListNode>();
+        private readonly ImageList treeImages = new ImageList();
 
         public MainForm()
         {
@@ -36,6 +37,7 @@ namespace ObtaTia
             navigationTree.Dock = DockStyle.Left;
             navigationTree.Width = 300;
             navigationTree.Columns.Add();
+            navigationTree.SelectImageList = treeImages;
             Controls.Add(navigationTree);
 
             mdiManager = new XtraTabbedMdiManager();
@@ -80,6 +82,8 @@ namespace ObtaTia
                 folderNodes.TryGetValue(info.Display.BaseId ?? string.Empty, out folderNode);
                 info.TreeViewNode = navigationTree.AppendNode(new object[] { info.DisplayName }, folderNode);
                 info.TreeViewNode.Tag = info;
+                IconAttribute icon = (IconAttribute)Attribute.GetCustomAttribute(info.ConfigurationType, typeof(IconAttribute));
+                SetNodeImage(info.TreeViewNode, icon == null ? -1 : icon.IconIndex);
             }
         }
 
@@ -141,6 +145,20 @@ namespace ObtaTia
         }
 
         /// <summary>
+        /// Shows the icon of the given index on a node; the images are blank placeholders, one for
+        /// each index in use.
+        /// </summary>
+        private void SetNodeImage(TreeListNode node, int iconIndex)
+        {
+            while (treeImages.Images.Count <= iconIndex)
+            {
+                treeImages.Images.Add(new System.Drawing.Bitmap(16, 16));
+            }
+            node.ImageIndex = iconIndex;
+            node.SelectImageIndex = iconIndex;
+        }
+
+        /// <summary>
         /// Builds the folder nodes of every folder enumeration in the program, ordered by their
         /// sort index; a folder whose parent is unknown stands at the root.
         /// </summary>
@@ -168,6 +186,7 @@ namespace ObtaTia
                 }
                 TreeListNode node = navigationTree.AppendNode(new object[] { folder.DisplayName }, parentNode);
                 node.Tag = folder;
+                SetNodeImage(node, folder.IconIndex);
                 folderNodes[folder.InternalName] = node;
             }
         }
