@@ -12,6 +12,7 @@ namespace ObtaTia.DocumentLibrary.ConfigurationControls
         protected LabelControl ItemLabel;
         protected bool m_bCheckBox = true;
         protected bool m_ComboBox = true;
+        protected bool m_UseInternalValue;
 
         public CheckBoxValueBase()
         {
@@ -25,7 +26,11 @@ namespace ObtaTia.DocumentLibrary.ConfigurationControls
             ItemLabel.Visible = false;
             Controls.Add(ItemCheckBox);
             Controls.Add(ItemLabel);
-            Size = new System.Drawing.Size(330, 30);
+        }
+
+        protected override System.Drawing.Size DefaultSize
+        {
+            get { return new System.Drawing.Size(330, 30); }
         }
 
         public override string Text
@@ -72,6 +77,16 @@ namespace ObtaTia.DocumentLibrary.ConfigurationControls
         {
             get { return ItemCheckBox.Width; }
             set { ItemCheckBox.Width = value; }
+        }
+
+        /// <summary>
+        /// True when the item gives the internal value behind the text it shows (the first column
+        /// of its database list) rather than that text.
+        /// </summary>
+        public bool UseInternalValue
+        {
+            get { return m_UseInternalValue; }
+            set { m_UseInternalValue = value; }
         }
 
         public virtual string ValueTip
