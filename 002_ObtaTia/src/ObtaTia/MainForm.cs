@@ -49,6 +49,13 @@ namespace ObtaTia
             BarManagerHelper.BarManager = barManager;
             popupMenu = new PopupMenu(barManager);
 
+            MenuStrip menu = new MenuStrip();
+            ToolStripMenuItem settingsItem = new ToolStripMenuItem("Settings...");
+            settingsItem.Click += new EventHandler(settingsItem_Click);
+            menu.Items.Add(settingsItem);
+            Controls.Add(menu);
+            MainMenuStrip = menu;
+
             navigationTree.DoubleClick += new EventHandler(navigationTree_DoubleClick);
             navigationTree.MouseUp += new MouseEventHandler(navigationTree_MouseUp);
 
@@ -98,6 +105,14 @@ namespace ObtaTia
             if (info != null)
             {
                 OpenConfiguration(info.GetDocumentConfiguration());
+            }
+        }
+
+        private void settingsItem_Click(object sender, EventArgs e)
+        {
+            using (SettingsForm dialog = new SettingsForm())
+            {
+                dialog.ShowDialog(this);
             }
         }
 
