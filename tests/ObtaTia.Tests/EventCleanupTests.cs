@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Common;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
@@ -19,63 +18,40 @@ namespace ObtaTia.Tests
     /// </summary>
     public class EventCleanupTests : IDisposable
     {
-        private const string Provider = "MySqlConnector";
-        private static readonly string ConnectionString =
-            Environment.GetEnvironmentVariable("OBTATIA_TEST_DB") ?? "Server=127.0.0.1;Port=3306;User ID=root;Database=obtatia_test";
-
         private readonly string database = "obtatia_cleanup_" + Guid.NewGuid().ToString("N").Substring(0, 12);
 
         public EventCleanupTests()
         {
-            Execute("CREATE DATABASE `" + database + "`");
-            Execute("CREATE TABLE `" + database + "`.ET_Events LIKE ET_Events");
+            TestDatabase.Execute("CREATE DATABASE `" + database + "`");
+            TestDatabase.Execute("CREATE TABLE `" + database + "`.ET_Events LIKE ET_Events");
             // Events without a time, and events 40, 20 and 1 days old.
             foreach (object days in new object[] { null, 40, 20, 1 })
             {
-                Execute("INSERT INTO `" + database + "`.ET_Events (Computer, EventTime) VALUES (@computer, @time)",
-                    days == null ? "none" : days + " days", days == null ? (object)DBNull.Value : DateTime.Now.AddDays(-(int)days));
+                TestDatabase.Execute("INSERT INTO `" + database + "`.ET_Events (Computer, EventTime) VALUES (@p0, @p1)",
+                    days == null ? "none" : days + " days", days == null ? null : (object)DateTime.Now.AddDays(-(int)days));
             }
         }
 
         public void Dispose()
         {
-            Execute("DROP DATABASE IF EXISTS `" + database + "`");
+            TestDatabase.Execute("DROP DATABASE IF EXISTS `" + database + "`");
             foreach (Form form in Application.OpenForms.OfType<EventCleanerFormBase>().ToList())
             {
                 form.Dispose();
             }
         }
 
-        private static void Execute(string sql, params object[] values)
-        {
-            using (DbConnection connection = new DatabaseConnectionSettings(ConnectionString, Provider).GetConnection())
-            {
-                connection.Open();
-                DbCommand command = connection.CreateCommand();
-                command.CommandText = sql;
-                string[] names = { "@computer", "@time" };
-                for (int i = 0; i < values.Length; i++)
-                {
-                    DbParameter parameter = command.CreateParameter();
-                    parameter.ParameterName = names[i];
-                    parameter.Value = values[i];
-                    command.Parameters.Add(parameter);
-                }
-                command.ExecuteNonQuery();
-            }
-        }
-
         private List<string> Remaining()
         {
-            return new QueryDataTable(ConnectionString, Provider, "SELECT Computer FROM `" + database + "`.ET_Events ORDER BY RecordNumber")
+            return new QueryDataTable(TestDatabase.ConnectionString, TestDatabase.Provider, "SELECT Computer FROM `" + database + "`.ET_Events ORDER BY RecordNumber")
                 .Rows.Cast<System.Data.DataRow>().Select(row => (string)row[0]).ToList();
         }
 
         private EventCleanerConfig Configuration(int operation, string databaseName)
         {
             XmlDocument xml = new XmlDocument();
-            xml.LoadXml("<Configuration><DatabaseSection><ConnectionString>" + ConnectionString + "</ConnectionString><DatabaseProvider>"
-                + Provider + "</DatabaseProvider></DatabaseSection><EventCleanerSection><DatabaseName>" + databaseName
+            xml.LoadXml("<Configuration><DatabaseSection><ConnectionString>" + TestDatabase.ConnectionString + "</ConnectionString><DatabaseProvider>"
+                + TestDatabase.Provider + "</DatabaseProvider></DatabaseSection><EventCleanerSection><DatabaseName>" + databaseName
                 + "</DatabaseName><Operation>" + operation + "</Operation><ConfigurationDays>30</ConfigurationDays></EventCleanerSection></Configuration>");
             EventCleanerConfig configuration = new EventCleanerConfig();
             configuration.Load(xml);
