@@ -141,25 +141,8 @@ CREATE TABLE Person (
     PRIMARY KEY (ID)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- Read by 002 DocumentConfigurations/SnapshotReportConfiguration.cs (SELECT SubjectID, SubjectName FROM vis_HistorySubject ORDER BY SubjectID) and DatabaseReportConfiguration.GetSnapshot
-DROP TABLE IF EXISTS vis_HistorySubject;
-CREATE TABLE vis_HistorySubject (
-    SubjectID             INT          NOT NULL,
-    SubjectName           VARCHAR(255) NULL,
-    PRIMARY KEY (SubjectID)
-) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
-
--- Read by 002 ConfigurationSections/SnapshotEvolutionSection.cs (SELECT * FROM ExecutionSnapshotInfo; SnapshotInfo reads shot, date, processName, description)
-DROP TABLE IF EXISTS ExecutionSnapshotInfo;
-CREATE TABLE ExecutionSnapshotInfo (
-    shot                  INT          NOT NULL,
-    date                  DATETIME     NULL,
-    processName           VARCHAR(255) NULL,
-    description           VARCHAR(255) NULL,
-    PRIMARY KEY (shot)
-) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
-
 -- Read by 001 SnapshotConfig.cs (select * from ISMcProcessSnapshots; ValueMember mcpsSnapshotId, then columns 1..3 by position: time, two name texts)
+-- and 003 DatabaseHelper/CommonQueries.cs (GetSnapshot, GetSnapshotDescription): the list of snapshots, one row each
 DROP TABLE IF EXISTS ISMcProcessSnapshots;
 CREATE TABLE ISMcProcessSnapshots (
     mcpsSnapshotId        INT          NOT NULL,
@@ -168,3 +151,44 @@ CREATE TABLE ISMcProcessSnapshots (
     mcpsProcessName       VARCHAR(255) NULL,
     PRIMARY KEY (mcpsSnapshotId)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- Read by 002 DocumentConfigurations/SnapshotReportConfiguration.cs (SELECT SubjectID, SubjectName FROM vis_HistorySubject ORDER BY SubjectID) and DatabaseReportConfiguration.GetSnapshot;
+-- the same list as ISMcProcessSnapshots, so that a position counted on one names the same snapshot on the other
+DROP TABLE IF EXISTS vis_HistorySubject;
+DROP VIEW IF EXISTS vis_HistorySubject;
+CREATE VIEW vis_HistorySubject AS
+SELECT s.mcpsSnapshotId AS SubjectID,
+       COALESCE(NULLIF(s.mcpsProcessName, ''), s.mcpsDescription) AS SubjectName
+FROM ISMcProcessSnapshots s;
+
+-- Read by 002 ConfigurationSections/SnapshotEvolutionSection.cs (SELECT * FROM ExecutionSnapshotInfo; SnapshotInfo reads shot, date, processName, description)
+DROP TABLE IF EXISTS ExecutionSnapshotInfo;
+DROP VIEW IF EXISTS ExecutionSnapshotInfo;
+CREATE VIEW ExecutionSnapshotInfo AS
+SELECT s.mcpsSnapshotId AS shot,
+       s.mcpsSnapshotTime AS date,
+       s.mcpsProcessName AS processName,
+       s.mcpsDescription AS description
+FROM ISMcProcessSnapshots s;
+
+-- Read by 002 ComputerReportSupport/ComputerReportHelper.cs and 007 DocumentConfigurations/TableConfiguration.cs
+-- (the computers of each snapshot: d for the computer filter, g for the grouping; the inventory
+-- tables name their computer by id_snapshot and server_name). OsLevel 0 is a workstation, 1 a server.
+DROP TABLE IF EXISTS vis_Computers;
+CREATE TABLE vis_Computers (
+    id_snapshot           INT          NOT NULL,
+    server_name           VARCHAR(64)  NOT NULL,
+    ComputerName          VARCHAR(255) NULL,
+    Domain                VARCHAR(255) NULL,
+    Container             VARCHAR(255) NULL,
+    Subnet                VARCHAR(64)  NULL,
+    OsLevel               INT          NULL,
+    PRIMARY KEY (id_snapshot, server_name)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- Read by 002 ComputerReportSupport/ComputerReportHelper.cs (GetSelectFrom: the view the subnet filter adds to the computer query)
+DROP VIEW IF EXISTS vis_ComputerSubnets;
+CREATE VIEW vis_ComputerSubnets AS
+SELECT c.id_snapshot, c.server_name, c.Subnet
+FROM vis_Computers c
+WHERE c.Subnet IS NOT NULL;

@@ -3,15 +3,7 @@ using System.Windows.Forms;
 using System.Data.Common;
 using System.Xml.Serialization;
 using ObtaTia.DocumentLibrary;
-using ObtaTia.DocumentLibrary.DocumentHelper;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
-using ObtaTia.DocumentLibrary.DatabaseHelper.TableDefinition;
-using ObtaTia.DocumentLibrary.AutoUpdate;
-using ObtaTia.DocumentLibrary.DatabaseHelper.ColumnDefinition;
-using ObtaTia.DocumentLibrary.Exceptions;
-using ObtaTia.DocumentLibrary.ResX;
-using ObtaTia.ConfigurationItems;
-using ObtaTia.EventReportLibrary.DatabaseHelper.TableDefinitions;
 using ObtaTia.WinReporterLibrary.DatabaseHelper.TableDefinitions;
 
 

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using ObtaTia.DocumentLibrary.DatabaseHelper;
-using ObtaTia.DocumentLibrary.NativeHelper;
 
 namespace ObtaTia.WinReporterLibrary.DatabaseHelper.TableDefinitions
 {

@@ -1,5 +1,3 @@
-using ObtaTia.DocumentLibrary.Generic.Logs;
-using NativeLibrary.Security;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 
 namespace ObtaTia.WinReporterLibrary.DatabaseHelper.TableDefinitions

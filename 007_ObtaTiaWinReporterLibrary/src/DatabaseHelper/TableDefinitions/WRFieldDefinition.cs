@@ -1,6 +1,4 @@
 using System;
-using ObtaTia.DocumentLibrary.Generic.Logs;
-using NativeLibrary.Security;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 using FieldType = ObtaTia.DocumentLibrary.DatabaseHelper.TableDefinition.FieldType;
 using FieldConstraint = ObtaTia.DocumentLibrary.DatabaseHelper.TableDefinition.FieldConstraint;

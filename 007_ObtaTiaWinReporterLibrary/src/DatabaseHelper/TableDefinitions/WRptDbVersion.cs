@@ -1,5 +1,4 @@
 using System;
-using ObtaTia.DocumentLibrary.Preferences;
 
 namespace ObtaTia.WinReporterLibrary.DatabaseHelper.TableDefinitions
 {

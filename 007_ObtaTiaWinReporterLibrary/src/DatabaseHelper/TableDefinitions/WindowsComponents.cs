@@ -1,6 +1,4 @@
 using System.Security.Principal;
-using ObtaTia.DocumentLibrary.ConfigurationItems;
-using ObtaTia.DocumentLibrary.Generic.Logs;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 
 namespace ObtaTia.WinReporterLibrary.DatabaseHelper.TableDefinitions

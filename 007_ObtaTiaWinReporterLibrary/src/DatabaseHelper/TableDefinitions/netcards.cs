@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using ObtaTia.DocumentLibrary.DatabaseHelper;
-using ObtaTia.DocumentLibrary.NativeHelper;
 
 namespace ObtaTia.WinReporterLibrary.DatabaseHelper.TableDefinitions
 {
