@@ -101,7 +101,9 @@ namespace ComputerReportSupport
                         .Replace(ComputerFilterSection.CN_PREFIX_GROUP, "%")
                         .Replace(ComputerFilterSection.NTH_GROUP, "%")
                         .Replace("'", "''");
-                sqlQuery += String.Format(" AND d.ComputerName LIKE '{0}' COLLATE Latin1_General_CI_AS ", LikeValues);
+                DatabaseConnectionSettings settings = reportConfiguration.DatabaseSettings;
+                sqlQuery += String.Format(" AND d.ComputerName LIKE '{0}' {1} ", LikeValues, SqlGenerator.GetCaseInsensitiveCollation(
+                    SqlGenerator.GetDatabaseImplementation(settings.DatabaseProvider, settings.ConnectionString)));
             }
             else
                 sqlQuery += computerName.AddCondition("d.ComputerName");

@@ -174,6 +174,25 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
         }
 
         /// <summary>
+        /// The clause that compares a text case-insensitively: the collation of the database's
+        /// own kind, none where texts compare so already.
+        /// </summary>
+        public static string GetCaseInsensitiveCollation(DbImplementation implementation)
+        {
+            switch (implementation)
+            {
+                case DbImplementation.MySql:
+                    return "COLLATE utf8mb4_general_ci";
+                case DbImplementation.Oracle:
+                case DbImplementation.PostgreSql:
+                case DbImplementation.SQLite:
+                    return string.Empty;
+                default:
+                    return "COLLATE Latin1_General_CI_AS";
+            }
+        }
+
+        /// <summary>
         /// Appends a part with the separator between; an empty part leaves the text as it is.
         /// </summary>
         public static void MergeWithSeparator(ref string text, string part, string separator)

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ObtaTia.DocumentLibrary.ConfigurationControls;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
-using ObtaTia.DocumentLibrary.DataContainer;
 using System.Xml;
 using System.Data;
 using ObtaTia.DocumentLibrary;
@@ -14,6 +13,13 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
 {
     public partial class SnapshotEvolutionSection : ConfigurationSection
 	{
+		// The names the configuration reads the page's choices under: the page's node, the period
+		// (its index), the day count typed for the last days, and the oldest time of the rows.
+		public const string SectionName = "SnapshotEvolutionSection";
+		public const string SectionTimeCondition = "comboSnapshotPeriod";
+		public const string SectionDaysBefore = "comboAvailableSnapshots";
+		public const string SectionDatetimeOlder = "DatetimeOlder";
+
 		private DatabaseConnectionSettings _databaseConfiguration;
 		SnapshotInfo[] _snapshotList;
 		SortedList<int, SnapshotInfo> _snapshotListToBeGraphed;
@@ -57,11 +63,11 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
                 {
                     _databaseConfiguration = dbInfo;
                     QueryDataSet snapshots = new QueryDataSet(_databaseConfiguration, "SELECT * FROM ExecutionSnapshotInfo");
-                    if (snapshots.Tables.Count > 0 && snapshots.Tables["historical_snapshots_results"].Rows.Count > 0)
+                    if (snapshots.Tables.Count > 0 && snapshots.Tables[0].Rows.Count > 0)
                     {
-                        _snapshotList = new SnapshotInfo[snapshots.Tables["historical_snapshots_results"].Rows.Count];
+                        _snapshotList = new SnapshotInfo[snapshots.Tables[0].Rows.Count];
                         int i = 0;
-                        foreach (DataRow row in snapshots.Tables["historical_snapshots_results"].Rows)
+                        foreach (DataRow row in snapshots.Tables[0].Rows)
                         {
                             SnapshotInfo snapshotInfo = new SnapshotInfo(row);
                             _snapshotList[i++] = snapshotInfo;

@@ -213,9 +213,9 @@ namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
         /// </summary>
         public static int GetSnapshot(XmlSection section, string controlName, DataTable snapshotTable)
         {
-            int snapshot = section.ReadInt(controlName + "S", -1);
-            int offset = section.ReadInt(controlName + "O", -1);
-            // An offset of -1 or past the last row falls back to the "S" value, which is itself -1
+            int snapshot = section.ReadInt(controlName + "/Snapshot", -1);
+            int offset = section.ReadInt(controlName + "/RelativePosition", -1);
+            // An offset of -1 or past the last row falls back to the saved ID, which is itself -1
             // when never saved.
             if (offset > -1 && offset < snapshotTable.Rows.Count)                
             {

@@ -28,6 +28,7 @@ namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
         private int nTimeCondition;
         private int nDaysBefore;
         private string m_strDateTimeOlder;
+        protected int m_Snapshot;
 
         #region Pages
 

@@ -35,6 +35,12 @@ namespace ObtaTia.DocumentConfigurations.Properties
             }
         }
 
+        internal static string Ascending {
+            get {
+                return ResourceManager.GetString("Ascending", resourceCulture);
+            }
+        }
+
         internal static string ComputerFilter {
             get {
                 return ResourceManager.GetString("ComputerFilter", resourceCulture);
@@ -53,6 +59,12 @@ namespace ObtaTia.DocumentConfigurations.Properties
             }
         }
 
+        internal static string Descending {
+            get {
+                return ResourceManager.GetString("Descending", resourceCulture);
+            }
+        }
+
         internal static string DocumentGeneration {
             get {
                 return ResourceManager.GetString("DocumentGeneration", resourceCulture);
@@ -62,6 +74,12 @@ namespace ObtaTia.DocumentConfigurations.Properties
         internal static string Domain {
             get {
                 return ResourceManager.GetString("Domain", resourceCulture);
+            }
+        }
+
+        internal static string GroupBy {
+            get {
+                return ResourceManager.GetString("GroupBy", resourceCulture);
             }
         }
 
@@ -83,15 +101,33 @@ namespace ObtaTia.DocumentConfigurations.Properties
             }
         }
 
+        internal static string SortBy {
+            get {
+                return ResourceManager.GetString("SortBy", resourceCulture);
+            }
+        }
+
         internal static string SortGroup {
             get {
                 return ResourceManager.GetString("SortGroup", resourceCulture);
             }
         }
 
+        internal static string SortOrder {
+            get {
+                return ResourceManager.GetString("SortOrder", resourceCulture);
+            }
+        }
+
         internal static string Subnet {
             get {
                 return ResourceManager.GetString("Subnet", resourceCulture);
+            }
+        }
+
+        internal static string ThenBy {
+            get {
+                return ResourceManager.GetString("ThenBy", resourceCulture);
             }
         }
 
