@@ -19,15 +19,23 @@ namespace ObtaTia.WinReporterLibrary.DocumentConfigurations
     public abstract class TableConfiguration : ComputerReportConfiguration
     {
         /// <summary>
-        /// The table definition named by the display name; null when the database has none.
+        /// The name of the table: the configuration's display name.
         /// </summary>
-        protected TableDefinition Table
+        private string DefinitionName
         {
             get
             {
                 object[] attributes = GetType().GetCustomAttributes(typeof(DisplayAttribute), false);
-                return attributes.Length == 0 ? null : new DatabaseDefinition().GetTable(((DisplayAttribute)attributes[0]).DisplayName);
+                return attributes.Length == 0 ? GetType().Name : ((DisplayAttribute)attributes[0]).DisplayName;
             }
+        }
+
+        /// <summary>
+        /// The table definition named by the display name; null when the database has none.
+        /// </summary>
+        protected TableDefinition Table
+        {
+            get { return new DatabaseDefinition().GetTable(DefinitionName); }
         }
 
         /// <summary>
@@ -63,7 +71,7 @@ namespace ObtaTia.WinReporterLibrary.DocumentConfigurations
                 TableDefinition table = Table;
                 if (table == null)
                 {
-                    throw new InvalidOperationException(Properties.Resources.NoTableDefinition + " " + GetType().Name);
+                    throw new InvalidOperationException(Properties.Resources.NoTableDefinition + " " + DefinitionName);
                 }
                 string select = "SELECT g.{0}, g." + DatabaseFields.ComputerName;
                 foreach (FieldDefinition tableField in GetFields(table))
