@@ -31,7 +31,6 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
         public ComputerFilterSection()
         {
             Name = SectionNames.SnapshotComputerFilterSection;
-            SendNotifications = true;
 
             CheckComboConfig level = AddItem(OS, Resources.Level, 8, null);
             level.ComboBoxItems.AddRange(new object[] { Resources.Workstations, Resources.Servers });
