@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.IO;
 using System.Linq;
-using System.Windows.Forms;
-using ObtaTia.DocumentConfigurations.ConfigurationSections;
+using System.Xml;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
@@ -125,16 +124,18 @@ namespace ObtaTia.Tests
         }
 
         /// <summary>
-        /// Opens a configuration's dialog on this database, lets the test set the pages, and saves
-        /// them into the configuration.
+        /// Opens the dialog of a configuration saved with this database, lets the test set the
+        /// pages, and saves them into the configuration.
         /// </summary>
         public T Configure<T>(Action<ConfigurationForm> setPages) where T : DocumentConfiguration, new()
         {
             T configuration = new T();
+            XmlDocument xml = configuration.GetConfiguration();
+            XmlNode database = xml.DocumentElement.AppendChild(xml.CreateElement("DatabaseSection"));
+            XmlDataHelper.WriteString(database, "ConnectionString", ConnectionString);
+            XmlDataHelper.WriteString(database, "DatabaseProvider", TestDatabase.Provider);
             using (ConfigurationForm form = new ConfigurationForm(configuration))
             {
-                DatabaseSection database = (DatabaseSection)form.ConfigurationPages.First(page => page is DatabaseSection);
-                database.DatabaseSettings = Settings;
                 setPages(form);
                 form.SaveToConfiguration();
             }
