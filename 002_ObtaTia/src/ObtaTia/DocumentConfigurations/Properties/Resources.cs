@@ -35,6 +35,12 @@ namespace ObtaTia.DocumentConfigurations.Properties
             }
         }
 
+        internal static string Ascending {
+            get {
+                return ResourceManager.GetString("Ascending", resourceCulture);
+            }
+        }
+
         internal static string ComputerFilter {
             get {
                 return ResourceManager.GetString("ComputerFilter", resourceCulture);
@@ -50,6 +56,12 @@ namespace ObtaTia.DocumentConfigurations.Properties
         internal static string Database {
             get {
                 return ResourceManager.GetString("Database", resourceCulture);
+            }
+        }
+
+        internal static string Descending {
+            get {
+                return ResourceManager.GetString("Descending", resourceCulture);
             }
         }
 
@@ -71,6 +83,12 @@ namespace ObtaTia.DocumentConfigurations.Properties
             }
         }
 
+        internal static string GroupBy {
+            get {
+                return ResourceManager.GetString("GroupBy", resourceCulture);
+            }
+        }
+
         internal static string Level {
             get {
                 return ResourceManager.GetString("Level", resourceCulture);
@@ -89,15 +107,33 @@ namespace ObtaTia.DocumentConfigurations.Properties
             }
         }
 
+        internal static string SortBy {
+            get {
+                return ResourceManager.GetString("SortBy", resourceCulture);
+            }
+        }
+
         internal static string SortGroup {
             get {
                 return ResourceManager.GetString("SortGroup", resourceCulture);
             }
         }
 
+        internal static string SortOrder {
+            get {
+                return ResourceManager.GetString("SortOrder", resourceCulture);
+            }
+        }
+
         internal static string Subnet {
             get {
                 return ResourceManager.GetString("Subnet", resourceCulture);
+            }
+        }
+
+        internal static string ThenBy {
+            get {
+                return ResourceManager.GetString("ThenBy", resourceCulture);
             }
         }
 
