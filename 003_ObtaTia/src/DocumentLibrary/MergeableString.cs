@@ -19,6 +19,11 @@ namespace ObtaTia.DocumentLibrary
             SqlGenerator.MergeWithComa(ref String, part);
         }
 
+        public void MergeWithSeparator(string part, string separator)
+        {
+            SqlGenerator.MergeWithSeparator(ref String, part, separator);
+        }
+
         public static explicit operator string(MergeableString mergeable)
         {
             return mergeable.String;

@@ -122,5 +122,15 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             item.Query = query;
             return query;
         }
+
+        /// <summary>
+        /// Shows in the label the minutes of a duration item as hours and minutes: 90 shows
+        /// "1:30 h"; a value that is no number shows nothing.
+        /// </summary>
+        protected void ConvertMinuteInHour(CheckOperatorListConfig item, DevExpress.XtraEditors.LabelControl label)
+        {
+            int minutes;
+            label.Text = int.TryParse(item.SelectedText, out minutes) ? string.Format("{0}:{1:00} h", minutes / 60, minutes % 60) : string.Empty;
+        }
     }
 }

@@ -27,7 +27,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
     /// <summary>
     /// Summary description for ProcessTrackingSection.
     /// </summary>
-    public class ProcessTrackingSection : EventReportSectionBase
+    public partial class ProcessTrackingSection : EventReportSectionBase
     {
         private const string queryOrderHelper = "SELECT DISTINCT {0} FROM ET_Events {1} ORDER BY {2} ASC";
 

@@ -7,6 +7,8 @@ using Resources = ObtaTia.EventReportLibrary.Properties;
 
 namespace ObtaTia.EventReportLibrary.ConfigurationSections
 {
+    using DatabaseHelper = ObtaTia.DocumentLibrary.DatabaseHelper;
+
     /// <summary>
     /// Settings section whose checked options build the queries that fill the stop and start
     /// service lists.

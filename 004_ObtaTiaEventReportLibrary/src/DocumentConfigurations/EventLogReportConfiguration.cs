@@ -110,6 +110,34 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
         }
 
         /// <summary>
+        /// 1 when the chosen period starts at a date (DateTimeBegin), 0 when it starts with the
+        /// first event.
+        /// </summary>
+        protected int BeginMode
+        {
+            get { return m_Period == 0 ? 0 : 1; }
+        }
+
+        protected DateTime DateTimeBegin
+        {
+            get { return m_Period == 1 ? DateTime.Today.AddDays(-m_Days) : m_From; }
+        }
+
+        /// <summary>
+        /// 1 when the chosen period ends at a date (DateTimeEnd), 0 when it ends with the last
+        /// event.
+        /// </summary>
+        protected int EndMode
+        {
+            get { return m_Period == 2 ? 1 : 0; }
+        }
+
+        protected DateTime DateTimeEnd
+        {
+            get { return m_To; }
+        }
+
+        /// <summary>
         /// The chosen group field, or null when the report is not grouped.
         /// </summary>
         private SortGroupField GroupingField

@@ -223,7 +223,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
                     // The temp table is filled here, while the query string is still being built.
                     // The generated SQL names [ISTempTableSimpleProcessTrackinglist] directly, so
                     // the query depends on this fill.
-                    using (DbConnectionEx connection = DatabaseSettings.GetConnectionEx())
+                    using (DbConnectionEx connection = new DbConnectionEx(DatabaseSettings))
                     {
                         TempTable<string> sSimpleProcessTrackinglist = new TempTable<string>("[ISTempTableSimpleProcessTrackinglist]",
                             "", TableDefinition.FieldType.Text);

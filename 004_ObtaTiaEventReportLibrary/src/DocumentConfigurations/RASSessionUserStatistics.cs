@@ -10,6 +10,8 @@ using Localization;
 
 namespace ObtaTia.EventReportLibrary.DocumentConfigurations
 {
+    using DatabaseHelper = ObtaTia.DocumentLibrary.DatabaseHelper;
+
     [LocalizedDisplay("RASSessionUserStatistics_Title", "EventReportsSession", 2)]
     public class RASSessionUserStatistics : EventLogReportConfiguration
     {
@@ -91,7 +93,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
             Server = sec.ReadStringBoolEx("Server");
             User = sec.ReadStringBoolEx("User");
             Port = sec.ReadStringBoolEx("Port");
-            IntervalToTake = sec.ReadIndexBool("IntervalToTake");
+            IntervalToTake = sec.ReadIndexBool("IntervalToTake", 0);
             IntervalLength = sec.ReadIntBoolOp("IntervalLength");
             GraphType = sec.ReadInt("GraphType");
             BytesSent = sec.ReadIntBoolOp("BytesSent");
@@ -143,7 +145,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
                 result += IntervalToTake.Enabled ? RtfHelper.GetBoolSectionDescription(m_FrequencyData[IntervalToTake.Value]) : String.Empty;
                 // The time line is shown only together with the frequency choice, using
                 // strTimeInterval from the last Query build.
-                result += IntervalToTake.Enabled ? RtfHelper.GetBoolSectionDescription(Resources.Time + " " + IntervalLength.TextOperator + strTimeInterval) : String.Empty;
+                result += IntervalToTake.Enabled ? RtfHelper.GetBoolSectionDescription(Resources.Time + " " + IntervalLength.Operator + strTimeInterval) : String.Empty;
                 result += RtfHelper.GetBoolSectionDescription(string.Format(Resources.GraphTypeX, Resources.GraphType), GraphTypeFields[GraphType].DisplayName);
                 result += BytesSent.AddConditionDescription(string.Format(Resources.ServerX, Resources.BytesSent), Resources.BytesSentKo);
                 result += BytesReceived.AddConditionDescription(string.Format(Resources.ServerX, Resources.BytesReceived), Resources.BytesReceivedKo);
@@ -182,7 +184,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
                                     string.Format(
                             @"DATEDIFF (day, MIN(ET_Events.EventTime - (INT(ET_Events.Param7)/60/24 + INT(ET_Events.Param8)/60/60/24)), MAX(ET_Events.EventTime)) {0} <{1} {2}",
                                         IntervalToTake.Value == 0 ? "/(7/5)" : string.Empty, 
-                                        IntervalLength.TextOperator,
+                                        IntervalLength.Operator,
                                         ts.TotalDays.ToString().Replace(',', '.'))
                                     : String.Empty;
                     // MergeWithAnd joins the byte filters to the interval condition with AND. An
@@ -196,7 +198,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
                                     string.Format(
                             @"DATEDIFF (day, MIN(ET_Events.EventTime - (CAST(CAST(ET_Events.Param7 as int) / 60 /24 as datetime) + CAST((CONVERT(varchar,(CAST(ET_Events.Param7 as int) / 60 % 24)) + ':' + CONVERT(varchar,(CAST(ET_Events.Param7 as int) % 60)) + ':' + ET_Events.Param8) as datetime ))), MAX(ET_Events.EventTime)) {0} <{1} {2}",
                                         IntervalToTake.Value == 0 ? "/(7/5)" : string.Empty, 
-                                        IntervalLength.TextOperator,
+                                        IntervalLength.Operator,
                                         ts.TotalDays.ToString().Replace(',', '.'))
                                     : String.Empty;
                     // Param9 and Param10 are cast here because this dialect compares them as

@@ -13,6 +13,8 @@ using Localization;
 
 namespace ObtaTia.EventReportLibrary.DocumentConfigurations
 {
+    using DatabaseHelper = ObtaTia.DocumentLibrary.DatabaseHelper;
+
     [LocalizedDisplay("SessionHistoryConfig_Title", "EventReportsSession", 0)]
     public class SessionHistoryConfig : EventLogReportConfiguration
     {

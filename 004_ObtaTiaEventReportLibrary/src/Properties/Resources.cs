@@ -8,22 +8,18 @@ namespace ObtaTia.EventReportLibrary.Properties
 
         private static System.Globalization.CultureInfo resourceCulture;
 
-        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal Resources() {
         }
 
-        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         internal static System.Resources.ResourceManager ResourceManager {
             get {
                 if ((object.ReferenceEquals(resourceMan, null))) {
-                    System.Resources.ResourceManager temp = new System.Resources.ResourceManager("ObtaTia.EventReportLibrary.Properties.Resources", typeof(Resources).Assembly);
-                    resourceMan = temp;
+                    resourceMan = new System.Resources.ResourceManager("ObtaTia.EventReportLibrary.Properties.Resources", typeof(Resources).Assembly);
                 }
                 return resourceMan;
             }
         }
 
-        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         internal static System.Globalization.CultureInfo Culture {
             get {
                 return resourceCulture;
@@ -81,9 +77,21 @@ namespace ObtaTia.EventReportLibrary.Properties
             }
         }
 
+        internal static string BytesReceivedKo {
+            get {
+                return ResourceManager.GetString("BytesReceivedKo", resourceCulture);
+            }
+        }
+
         internal static string BytesSent {
             get {
                 return ResourceManager.GetString("BytesSent", resourceCulture);
+            }
+        }
+
+        internal static string BytesSentKo {
+            get {
+                return ResourceManager.GetString("BytesSentKo", resourceCulture);
             }
         }
 
@@ -159,6 +167,18 @@ namespace ObtaTia.EventReportLibrary.Properties
             }
         }
 
+        internal static string DateFormatHours {
+            get {
+                return ResourceManager.GetString("DateFormatHours", resourceCulture);
+            }
+        }
+
+        internal static string DateFormatSessions {
+            get {
+                return ResourceManager.GetString("DateFormatSessions", resourceCulture);
+            }
+        }
+
         internal static string Day {
             get {
                 return ResourceManager.GetString("Day", resourceCulture);
@@ -204,6 +224,12 @@ namespace ObtaTia.EventReportLibrary.Properties
         internal static string DriverDidntStart {
             get {
                 return ResourceManager.GetString("DriverDidntStart", resourceCulture);
+            }
+        }
+
+        internal static string EmptyDescriptionText {
+            get {
+                return ResourceManager.GetString("EmptyDescriptionText", resourceCulture);
             }
         }
 
@@ -330,6 +356,18 @@ namespace ObtaTia.EventReportLibrary.Properties
         internal static string GraphType {
             get {
                 return ResourceManager.GetString("GraphType", resourceCulture);
+            }
+        }
+
+        internal static string GraphTypeX {
+            get {
+                return ResourceManager.GetString("GraphTypeX", resourceCulture);
+            }
+        }
+
+        internal static string HeadlessTrimmedTimeSpan {
+            get {
+                return ResourceManager.GetString("HeadlessTrimmedTimeSpan", resourceCulture);
             }
         }
 
@@ -477,6 +515,12 @@ namespace ObtaTia.EventReportLibrary.Properties
             }
         }
 
+        internal static string RasSessionHistory {
+            get {
+                return ResourceManager.GetString("RasSessionHistory", resourceCulture);
+            }
+        }
+
         internal static string RasSessionHistoryConfig_Title {
             get {
                 return ResourceManager.GetString("RasSessionHistoryConfig_Title", resourceCulture);
@@ -534,6 +578,12 @@ namespace ObtaTia.EventReportLibrary.Properties
         internal static string ServerName {
             get {
                 return ResourceManager.GetString("ServerName", resourceCulture);
+            }
+        }
+
+        internal static string ServerX {
+            get {
+                return ResourceManager.GetString("ServerX", resourceCulture);
             }
         }
 
