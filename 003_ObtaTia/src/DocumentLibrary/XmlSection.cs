@@ -17,9 +17,12 @@ namespace ObtaTia.DocumentLibrary
             m_Node = sectionNode;
         }
 
+        /// <summary>
+        /// The child of that name, else the node at that path.
+        /// </summary>
         private XmlNode Find(string name)
         {
-            return m_Node == null ? null : m_Node.SelectSingleNode(name);
+            return m_Node == null ? null : m_Node[name] ?? m_Node.SelectSingleNode(name);
         }
 
         /// <summary>

@@ -690,7 +690,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.cmbProcDefn.Query = null;
             this.cmbProcDefn.ReceiveNotifications = false;
             this.cmbProcDefn.SelectedIndex = 0;
-            this.cmbProcDefn.SelectedText = "Process";
+            this.cmbProcDefn.SelectedText = "All processes";
             this.cmbProcDefn.SendNotifications = false;
             this.cmbProcDefn.TextEditDisabled = true;
             this.cmbProcDefn.UseInternalValue = false;

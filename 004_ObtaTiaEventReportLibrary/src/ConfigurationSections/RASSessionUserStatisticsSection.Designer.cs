@@ -296,7 +296,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.HideNulledCheckComboConfigBase1.Query = null;
             this.HideNulledCheckComboConfigBase1.ReceiveNotifications = false;
             this.HideNulledCheckComboConfigBase1.SelectedIndex = 0;
-            this.HideNulledCheckComboConfigBase1.SelectedText = "Hide Only Ended";
+            this.HideNulledCheckComboConfigBase1.SelectedText = "Working day";
             this.HideNulledCheckComboConfigBase1.SendNotifications = false;
             this.HideNulledCheckComboConfigBase1.TextEditDisabled = true;
             this.HideNulledCheckComboConfigBase1.UseInternalValue = false;
@@ -334,7 +334,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.CalledStationIDCheckComboConfigBase1.Query = null;
             this.CalledStationIDCheckComboConfigBase1.ReceiveNotifications = false;
             this.CalledStationIDCheckComboConfigBase1.SelectedIndex = 0;
-            this.CalledStationIDCheckComboConfigBase1.SelectedText = "Show Actual Phone Numbers";
+            this.CalledStationIDCheckComboConfigBase1.SelectedText = "Session count";
             this.CalledStationIDCheckComboConfigBase1.SendNotifications = false;
             this.CalledStationIDCheckComboConfigBase1.TextEditDisabled = true;
             this.CalledStationIDCheckComboConfigBase1.UseInternalValue = false;

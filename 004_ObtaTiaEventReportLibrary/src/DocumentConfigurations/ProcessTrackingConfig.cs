@@ -122,15 +122,15 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
         {
             base.Load(configuration);
 
-            XmlSection simpleProcessTrackingSection = base.GetSection("SimpleProcessTrackingSection");
-            m_pszUserName = simpleProcessTrackingSection.ReadStringBoolEx("TextInclusionExclusionUserName", null);
-            m_pszDomainName = simpleProcessTrackingSection.ReadStringBoolEx("TextInclusionExclusionDomainName", null);
-            m_NomOrdinateur = simpleProcessTrackingSection.ReadStringBoolEx("TextInclusionExclusionOrdinateur", null);
-            m_pszProcess = simpleProcessTrackingSection.ReadStringBoolEx("TextInclusionExclusionProcess", null);
-            m_pszIndexFile = simpleProcessTrackingSection.ReadInt("IndexFile", 0);
-            m_pszFilter = simpleProcessTrackingSection.ReadIndexBool("IndexFilter", 0);
-            m_pszNomFichier = simpleProcessTrackingSection.ReadStringBoolEx("TextInclusionExclusionNomFichier", null);
-            m_pszShowChildren = simpleProcessTrackingSection.ReadBool("ShowChildren", false);
+            XmlSection simpleProcessTrackingSection = base.GetSection("ProcessTrackingSection");
+            m_pszUserName = simpleProcessTrackingSection.ReadStringBoolEx("cmbUser", null);
+            m_pszDomainName = simpleProcessTrackingSection.ReadStringBoolEx("cmbApplication", null);
+            m_NomOrdinateur = simpleProcessTrackingSection.ReadStringBoolEx("cmbMachine", null);
+            m_pszProcess = simpleProcessTrackingSection.ReadStringBoolEx("cmbTable", null);
+            m_pszIndexFile = simpleProcessTrackingSection.ReadInt("cmbProcDefn", 0);
+            m_pszFilter = simpleProcessTrackingSection.ReadIndexBool("cmbProcessActionName", 0);
+            m_pszNomFichier = simpleProcessTrackingSection.ReadStringBoolEx("cmbDisplayedOn", null);
+            m_pszShowChildren = simpleProcessTrackingSection.ReadBool("chkSpecifyTables", false);
             // The list key depends on the selected filter index, so index 1 reads
             // "ListOfProcessIndexFilter1". With the filter off, the list is empty and no temp
             // table is built.
@@ -296,7 +296,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
                     base.OrderClauseField = "DateStart, TypeComplet";
                 else
                     base.OrderClauseField = SortFields[EventSortField].FieldName;
-                return base.GenerateSimpleQuery(queryelement + Resources.Resource.GROUPBYText, string.Empty, "{{2}}");
+                return base.GenerateSimpleQuery(queryelement + Resources.Resource.GROUPBYText, string.Empty, "ET_Events.EventTime");
             }
         }
 

@@ -90,14 +90,14 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
 
             XmlSection sec = GetSection("RASSessionUserStatisticsSection");
 
-            Server = sec.ReadStringBoolEx("Server");
-            User = sec.ReadStringBoolEx("User");
-            Port = sec.ReadStringBoolEx("Port");
-            IntervalToTake = sec.ReadIndexBool("IntervalToTake", 0);
-            IntervalLength = sec.ReadIntBoolOp("IntervalLength");
-            GraphType = sec.ReadInt("GraphType");
-            BytesSent = sec.ReadIntBoolOp("BytesSent");
-            BytesReceived = sec.ReadIntBoolOp("BytesReceived");
+            Server = sec.ReadStringBoolEx("CallerStationIDCheckComboConfigBase1");
+            User = sec.ReadStringBoolEx("UserIDCheckComboConfigBase1");
+            Port = sec.ReadStringBoolEx("IncludeNulled");
+            IntervalToTake = sec.ReadIndexBool("HideNulledCheckComboConfigBase1", 0);
+            IntervalLength = sec.ReadIntBoolOp("SessionDurationCheckOperatorListConfigBase1");
+            GraphType = sec.ReadInt("CalledStationIDCheckComboConfigBase1");
+            BytesSent = sec.ReadIntBoolOp("SessionStartCheckOperatorListConfigBase1");
+            BytesReceived = sec.ReadIntBoolOp("MinimumConnectionCheckOperatorListConfigBase1");
         }
 
         public override object GetDocument()
@@ -120,8 +120,8 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
                     minMaxTable = String.Empty;
 
                 condition = this.Server.AddCondition("ET_Events.Computer");
-                condition += this.User.AddCondition("UserName");
-                condition += this.Port.AddCondition("Port");
+                condition += this.User.AddCondition("ET_Events.Param1");
+                condition += this.Port.AddCondition("ET_Events.Param2");
                 minMaxTable = this.GetMinMaxQuery();
 
                 // Clearing the order field before GenerateSimpleQuery keeps sorting out of the
@@ -206,6 +206,18 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
                     DatabaseHelper.SqlGenerator.MergeWithAnd(ref result, this.BytesSent.AddCondition("CAST(Param9 as float)"));
                     DatabaseHelper.SqlGenerator.MergeWithAnd(ref result, this.BytesReceived.AddCondition("CAST(Param10 as float)"));
                     break;
+                case DatabaseHelper.SqlGenerator.DbImplementation.MySql:
+                    // The days from the group's first logon to its last logoff, and its traffic.
+                    result = IntervalToTake.Enabled ?
+                                    string.Format(
+                            @"DATEDIFF(MAX(LogoffTime), MIN(LogonTime)) {0} {1} {2}",
+                                        IntervalToTake.Value == 0 ? "/(7/5)" : string.Empty,
+                                        IntervalLength.Operator,
+                                        ts.TotalDays.ToString().Replace(',', '.'))
+                                    : String.Empty;
+                    DatabaseHelper.SqlGenerator.MergeWithAnd(ref result, this.BytesSent.AddFieldCondition("SUM(KoSend)"));
+                    DatabaseHelper.SqlGenerator.MergeWithAnd(ref result, this.BytesReceived.AddFieldCondition("SUM(KoReceived)"));
+                    break;
             }
 
             // A non-empty result is placed in slot {1} of queryTemplate, after GROUP BY, because
@@ -230,6 +242,15 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
             // GetMinMaxQuery, which has no default branch.
             switch (DatabaseHelper.SqlGenerator.GetDatabaseImplementation(this.m_DatabaseProvider, this.m_ConnectionString))
             {
+                case DatabaseHelper.SqlGenerator.DbImplementation.MySql:
+                    // The events between the period's bounds, or the first logon and the last
+                    // logoff of all sessions where the period has no bound; Intervalle is that
+                    // span in days.
+                    queryBeginDate = this.BeginMode == 1 ? this.GetSqlTime(this.DateTimeBegin) : "MinMaxTable.MinLogonTime";
+                    queryEndDate = this.EndMode == 1 ? this.GetSqlTime(this.DateTimeEnd) : "MinMaxTable.MaxLogoffTime";
+                    command = string.Format(mySqlEventsQuery, queryBeginDate, queryEndDate, mySqlMinMaxTable);
+                    break;
+
                 case DatabaseHelper.SqlGenerator.DbImplementation.MsSQL:
                 default:
 
@@ -303,7 +324,7 @@ SELECT  DISTINCT {{0}} UserName, UserDomain
 		, SUM(Temps)/(Intervalle*5/7) as TempsMoyenJour
 		, (SUM(Temps)/(Intervalle/7)) as TempsMoyenSemaine
 		, SUM(KoSend/1024/1024) as KoSend1, SUM(KoReceived/1024/1024) as KoReceived1
-        , MIN(LogonTime) as MinLogon, MAX(LogoffTime) as MaxLogoff
+        , MIN(LogonTime) as MinLogonTime, MAX(LogoffTime) as MaxLogoffTime
 
 FROM ( 
 		{0}  
@@ -340,6 +361,32 @@ GROUP BY {{0}} UserName, UserDomain, Intervalle
         {1}
         WHERE ET_Events.Source = 'RemoteAccess'
 		AND ET_Events.EventId IN (20048, 20194)
+";
+
+        /// <summary>
+        /// The first logon and the last logoff of all remote access sessions, in MySQL.
+        /// </summary>
+        const string mySqlMinMaxTable = @"
+              , (SELECT MIN(ET_Events.EventTime - INTERVAL (CAST(ET_Events.Param7 AS SIGNED) * 60 + CAST(ET_Events.Param8 AS SIGNED)) SECOND) as MinLogonTime,
+                        MAX(ET_Events.EventTime) as MaxLogoffTime FROM ET_Events WHERE Source = 'RemoteAccess' AND EventId IN (20048, 20194)) as MinMaxTable
+";
+
+        /// <summary>
+        /// The sessions in MySQL, as msSqlEventsQuery gives them: {0} and {1} the first and last
+        /// time of the span, {2} MinMaxTable. Temps is the session length in days.
+        /// </summary>
+        const string mySqlEventsQuery = @"
+		SELECT ET_Events.EventTime - INTERVAL (CAST(ET_Events.Param7 AS SIGNED) * 60 + CAST(ET_Events.Param8 AS SIGNED)) SECOND as LogonTime,
+		ET_Events.EventTime as LogoffTime, ET_Events.EventTime as OrderNb,
+		ET_Events.Computer as UserDomain, ET_Events.Param1 as UserName, ET_Events.Param2 as Port,
+		CAST(ET_Events.Param9 AS SIGNED) As KoSend, CAST(ET_Events.Param10 AS SIGNED) As KoReceived,
+		(CAST(ET_Events.Param7 AS SIGNED) * 60 + CAST(ET_Events.Param8 AS SIGNED)) / 86400 as Temps,
+		DATEDIFF({1}, {0}) as Intervalle
+		FROM ET_Events
+        {2}
+        WHERE ET_Events.Source = 'RemoteAccess'
+		AND ET_Events.EventId IN (20048, 20194)
+		AND ET_Events.EventTime >= {0} AND ET_Events.EventTime <= {1}
 ";
 
         /// <summary>

@@ -145,8 +145,8 @@ AND ET_Events.EventTime > LastDisconnection.LastDiconnectTime
 			RasSessionHistoryReport report = new RasSessionHistoryReport();
 
 			// Both fields are set before PrepareEventReport runs.
-			report.MinTimeField = "Param5";
-			report.MaxTimeField = "Param6";
+			report.MinTimeField = "DateStart";
+			report.MaxTimeField = "DateStop";
 
 			PrepareEventReport(report);
 
@@ -164,25 +164,26 @@ AND ET_Events.EventTime > LastDisconnection.LastDiconnectTime
 				string resultQuery = string.Empty;
 
 				//Generating inner query
-				innerWhereClause = fServerName.AddCondition("Computer1"); //for computer name//for host
-				innerWhereClause += fUserName.AddCondition("UserName");
-				innerWhereClause += fPortName.AddCondition("Port");
-				// Integer division truncates, e.g. 119 seconds counts as 1 minute.
+				innerWhereClause = fServerName.AddCondition("Computer"); //for computer name//for host
+				innerWhereClause += fUserName.AddCondition("Param1");
+				innerWhereClause += fPortName.AddCondition("Param2");
+				// Param7 and Param8 are the minutes and seconds of the session. Integer division
+				// truncates, e.g. 119 seconds counts as 1 minute.
 				innerWhereClause += fSessionLength.AddCondition(//converting time to minutes
-					string.Format("(({0}) / 60)", GetSqlCast("Param4", "int")));
+					string.Format("(({0} * 60 + {1}) / 60)", GetSqlCast("Param7", "int"), GetSqlCast("Param8", "int")));
 				// 1048576 = 1024 * 1024. Integer division truncates, so 1500000 bytes counts as 1
 				// MB.
 				innerWhereClause += fBytesSent.AddCondition(//converting bytes to Mb
-					string.Format("(({0}) / 1048576)", GetSqlCast("Param2", "int")));
+					string.Format("(({0}) / 1048576)", GetSqlCast("Param9", "int")));
 				innerWhereClause += fBytesReceived.AddCondition(//converting bytes to Mb
-					string.Format("(({0}) / 1048576)", GetSqlCast("Param3", "int")));
+					string.Format("(({0}) / 1048576)", GetSqlCast("Param10", "int")));
 
 				// main query
 				resultQuery = string.Format(DateStartQueryFormat,
 					fLogonWithoutLogoff ? string.Format(SubDateStartQueryFormat, getOuterQueryPartForSubQuery()) : string.Empty,
 					getOuterQueryPartForQuery(),
-					GetSqlCast("Param3", "int"),//converting bytes to Mb
-					GetSqlCast("Param4", "int")); //converting bytes to Mb
+					GetSqlCast("Param9", "int"),//converting bytes to Mb
+					GetSqlCast("Param10", "int")); //converting bytes to Mb
 				// Rows are ordered by session end time, taken from the DateStop alias.
 				OrderClauseField = "DateStop";
 				//adding inner query to main query
@@ -237,7 +238,9 @@ AND ET_Events.EventTime > LastDisconnection.LastDiconnectTime
 					result = "V_ET_IncomingConnections.DateStart + cast(V_ET_IncomingConnections.ConnectionTime / 1000 as datetime)";
 					break;
 				case SqlGenerator.DbImplementation.MySql:
-					result = "V_ET_IncomingConnections.DateStart + cast(V_ET_IncomingConnections.ConnectionTime as datetime)";
+					// The start of the session: its end less its minutes and seconds; a session
+					// still open keeps the start of the inner query.
+					result = "COALESCE(VPNTable.DateStop - INTERVAL (VPNTable.MinuteStart * 60 + VPNTable.SecondStart) SECOND, VPNTable.DateStart)";
 					break;
 				default:
 					result = "V_ET_IncomingConnections.DateStart + cast(V_ET_IncomingConnections.ConnectionTime as datetime)";
@@ -284,6 +287,9 @@ AND ET_Events.EventTime > LastDisconnection.LastDiconnectTime
 				case SqlGenerator.DbImplementation.SqlServer:
 					result =
 						"Max(V_ET_RemoteAccessClientDisconnect.EventTime)";
+					break;
+				case SqlGenerator.DbImplementation.MySql:
+					result = "ET_Events.EventTime";
 					break;
 				default:
 					result =

@@ -23,7 +23,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
 		/// </summary>
 		private const string QueryFormat = @"
 SELECT {{0}}{0} as LastEventtime, MIN(EventTime) as FirstEventtime, MAX(EventTime) as Eventtime,
-SUM({1} * 60 + {2}) / 86400 as EventLength, SUM({1} * 60 + {2}) / 86400 as LastEventLength,
+SUM({1} * 60 + {2}) / 86400E0 as EventLength, SUM({1} * 60 + {2}) / 86400E0 as LastEventLength,
 SUM({3}) / 1048576 as EventBytesSent, SUM({4}) / 1048576 as EventBytesReceived
 FROM ET_Events
 WHERE Source = 'RemoteAccess'

@@ -10,6 +10,7 @@ using ObtaTia.EventReportLibrary.Reports;
 using ObtaTia.EventReportLibrary.Properties;
 using EventReports;
 using Localization;
+using Licensing;
 
 namespace ObtaTia.EventReportLibrary.DocumentConfigurations
 {
@@ -127,23 +128,24 @@ HAVING COUNT(*) = 1
 
         /// <summary>
         /// Missing settings fall back to defaults: all four session kinds on, no text filters,
-        /// logon type 0 and no duration limit.
+        /// logon type 0 and no duration limit. The page and its items are read under the names
+        /// they have (hidden names, as the page's designer gives them).
         /// </summary>
         public override void Load(XmlDocument configuration)
         {
             base.Load(configuration);
-            XmlSection specificSection = GetSection("SessionHistorySpecific");
-            _workstationFilter = specificSection.ReadStringBoolEx("WorkstationFilter", null);
-            _userNameFilter = specificSection.ReadStringBoolEx("UserNameFilter", null);
-            _domaineNameFilter = specificSection.ReadStringBoolEx("DomaineNameFilter", null);
-            _serverNameFilter = specificSection.ReadStringBoolEx("ServerNameFilter", null);
-            _logonType = specificSection.ReadIntBool("LogonTypeFilter", 0);
-            _fullSession = specificSection.ReadBool("FullSession", true);
-            _logonWithoutLogoff = specificSection.ReadBool("LogonWithoutLogoff", true);
-            _logoffWithoutLogon = specificSection.ReadBool("LogoffWithoutLogon", true);
-            _deniedLogon = specificSection.ReadBool("DeniedLogon", true);
-            _sessionDurationEnabled = specificSection.ReadBool("SessionDurationEnabled", false);
-            _sessionDuration = specificSection.ReadLong("SessionDuration", 0);
+            XmlSection specificSection = GetSection(NativeLoader.DecryptString(86154));
+            _workstationFilter = specificSection.ReadStringBoolEx(NativeLoader.DecryptString(86116), null);
+            _userNameFilter = specificSection.ReadStringBoolEx(NativeLoader.DecryptString(85972), null);
+            _domaineNameFilter = specificSection.ReadStringBoolEx(NativeLoader.DecryptString(85760), null);
+            _serverNameFilter = specificSection.ReadStringBoolEx(NativeLoader.DecryptString(85828), null);
+            _logonType = specificSection.ReadIntBool(NativeLoader.DecryptString(86044), 0);
+            _fullSession = specificSection.ReadBool(NativeLoader.DecryptString(85296), true);
+            _logonWithoutLogoff = specificSection.ReadBool(NativeLoader.DecryptString(85348), true);
+            _logoffWithoutLogon = specificSection.ReadBool(NativeLoader.DecryptString(85414), true);
+            _deniedLogon = specificSection.ReadBool(NativeLoader.DecryptString(85494), true);
+            _sessionDurationEnabled = specificSection.ReadBool(NativeLoader.DecryptString(85690), false);
+            _sessionDuration = specificSection.ReadLong("TimeThreshold", 0);
         }
 
         /// <summary>
@@ -153,8 +155,8 @@ HAVING COUNT(*) = 1
         public override object GetDocument()
         {
             var result = new SessionHistoryReport();
-            result.MinTimeField = "SessionTime";
-            result.MaxTimeField = "CloseSessionTime";
+            result.MinTimeField = "LogonTime";
+            result.MaxTimeField = "LogoffTime";
             PrepareEventReport(result);
             return result;
         }
@@ -194,41 +196,41 @@ HAVING COUNT(*) = 1
                     condition += _sessionDurationEnabled ? string.Format(
 @"AND INTERVAL(DATEDIFF(s, LogonTable.EventTime, LogoffTable.EventTime), 's') > {0}", 
                     GetSqlTime(new DateTime(_sessionDuration), DatabaseHelper.SqlGenerator.DateTimeImplementation.TSql)) : string.Empty;
-                    // Each chosen sub-query is appended with a blank line between them, and the
-                    // combined text is wrapped once more at the end.
+                    // Each chosen sub-query is appended with UNION between them, and the combined
+                    // text is wrapped once more at the end.
                     DatabaseHelper.SqlGenerator.MergeWithSeparator(ref queryText,
-                        GenerateSimpleQuery(FullSessionTextQuery, condition, "LogonTable.EventTime", "LogoffTable.EventTime"), "\r\n\r\n"
+                        GenerateSimpleQuery(FullSessionTextQuery, condition, "LogonTable.EventTime", "LogoffTable.EventTime"), "\r\nUNION\r\n"
                     );
                     OrderClauseField = "LogonSessionTime DESC";
                 }
 
                 // The three single-event queries share one condition set because each reads its
-                // filter columns through the "parsed." prefix, unlike the full-session query,
+                // filter columns through the "ET_Events." prefix, unlike the full-session query,
                 // which filters on LogonTable.
                 if (_logonWithoutLogoff || _logoffWithoutLogon || _deniedLogon)
                 {
-                    conditionDenied += _workstationFilter.AddCondition("parsed.Param7");
-                    conditionDenied += _userNameFilter.AddCondition("parsed.Param1");
-                    conditionDenied += _domaineNameFilter.AddCondition("parsed.Param2");
-                    conditionDenied += _serverNameFilter.AddCondition("parsed.Computer");
-                    conditionDenied += _logonType.AddCondition("parsed.Param4");
+                    conditionDenied += _workstationFilter.AddCondition("ET_Events.Param7");
+                    conditionDenied += _userNameFilter.AddCondition("ET_Events.Param1");
+                    conditionDenied += _domaineNameFilter.AddCondition("ET_Events.Param2");
+                    conditionDenied += _serverNameFilter.AddCondition("ET_Events.Computer");
+                    conditionDenied += _logonType.AddCondition("ET_Events.Param4");
 
                     if (_logonWithoutLogoff)
                     {
                         DatabaseHelper.SqlGenerator.MergeWithSeparator(ref queryText,
-                            GenerateSimpleQuery(LogonWithoutLogoffTextQuery, conditionDenied, "ET_Events.EventTime"), "\r\n\r\n");
+                            GenerateSimpleQuery(LogonWithoutLogoffTextQuery, conditionDenied, "ET_Events.EventTime"), "\r\nUNION\r\n");
                     }
 
                     if (_logoffWithoutLogon)
                     {
                         DatabaseHelper.SqlGenerator.MergeWithSeparator(ref queryText,
-                            GenerateSimpleQuery(LogoffWithoutLogonTextQuery, conditionDenied, "ET_Events.EventTime"), "\r\n\r\n");
+                            GenerateSimpleQuery(LogoffWithoutLogonTextQuery, conditionDenied, "ET_Events.EventTime"), "\r\nUNION\r\n");
                     }
 
                     if (_deniedLogon)
                     {
                         DatabaseHelper.SqlGenerator.MergeWithSeparator(ref queryText,
-                            GenerateSimpleQuery(DenniedTextQuery, conditionDenied, "ET_Events.EventTime"), "\r\n\r\n");
+                            GenerateSimpleQuery(DenniedTextQuery, conditionDenied, "ET_Events.EventTime"), "\r\nUNION\r\n");
                     }
                 }
 

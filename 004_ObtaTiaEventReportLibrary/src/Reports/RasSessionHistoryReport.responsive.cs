@@ -245,7 +245,7 @@ namespace ObtaTia.EventReportLibrary.Reports
             // detailCell2
             // 
             this.detailCell2.Borders = ((DevExpress.XtraPrinting.BorderSide)((DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom)));
-            this.detailCell2.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "sessionBegin", "") });
+            this.detailCell2.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "DateStart", "") });
             this.detailCell2.EvenStyleName = "TableEvenRow";
             resources.ApplyResources(this.detailCell2, "i6bqzwpwtaLO7OJeFCDWPGRa_xrTableCell3");
             this.detailCell2.Name = "B1aoI3skt9";
@@ -275,7 +275,7 @@ namespace ObtaTia.EventReportLibrary.Reports
             // detailCell4
             // 
             this.detailCell4.Borders = ((DevExpress.XtraPrinting.BorderSide)((DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom)));
-            this.detailCell4.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "firstname", "") });
+            this.detailCell4.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "DateStop", "") });
             this.detailCell4.EvenStyleName = "TableEvenRow";
             resources.ApplyResources(this.detailCell4, "UJaFDSPr9pEce32tbIdV1q5k_xrTableCell5");
             this.detailCell4.Name = "QiKowjRDZw";
@@ -287,7 +287,7 @@ namespace ObtaTia.EventReportLibrary.Reports
             // detailCell5
             // 
             this.detailCell5.Borders = ((DevExpress.XtraPrinting.BorderSide)((DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom)));
-            this.detailCell5.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "middlename", "") });
+            this.detailCell5.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "MinuteStart", "") });
             this.detailCell5.EvenStyleName = "TableEvenRow";
             resources.ApplyResources(this.detailCell5, "tc1YUuAWzquE4bZrwHqRpCim_xrTableCell6");
             this.detailCell5.Name = "aJToO3oEyy";
@@ -298,7 +298,7 @@ namespace ObtaTia.EventReportLibrary.Reports
             // detailCell6
             // 
             this.detailCell6.Borders = ((DevExpress.XtraPrinting.BorderSide)((DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom)));
-            this.detailCell6.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "lastname", "") });
+            this.detailCell6.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "Computer1", "") });
             this.detailCell6.EvenStyleName = "TableEvenRow";
             resources.ApplyResources(this.detailCell6, "x6UQr军vhqOwW5vwXr6K6a6E_xrTableCell7");
             this.detailCell6.Name = "pgZoABWkju";
@@ -309,7 +309,7 @@ namespace ObtaTia.EventReportLibrary.Reports
             // detailCell7
             // 
             this.detailCell7.Borders = ((DevExpress.XtraPrinting.BorderSide)((DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom)));
-            this.detailCell7.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "username", "") });
+            this.detailCell7.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "UserName", "") });
             this.detailCell7.EvenStyleName = "TableEvenRow";
             resources.ApplyResources(this.detailCell7, "P0023F7l4jto9VOaK5c3BmnY_Raxrtablecell8");
             this.detailCell7.Name = "JrPomDpQ4i";
@@ -320,7 +320,7 @@ namespace ObtaTia.EventReportLibrary.Reports
             // detailCell8
             // 
             this.detailCell8.Borders = ((DevExpress.XtraPrinting.BorderSide)((DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom)));
-            this.detailCell8.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "Clientcounty", "") });
+            this.detailCell8.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "Port", "") });
             this.detailCell8.EvenStyleName = "TableEvenRow";
             resources.ApplyResources(this.detailCell8, "FpyIsgfYPYPiVHM3gQbodFwW_Raxrtablecell9");
             this.detailCell8.Name = "qZAoZFmg4t";
@@ -331,7 +331,7 @@ namespace ObtaTia.EventReportLibrary.Reports
             // detailCell9
             // 
             this.detailCell9.Borders = ((DevExpress.XtraPrinting.BorderSide)((DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom)));
-            this.detailCell9.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "Clientstreet", "") });
+            this.detailCell9.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "KoSend", "") });
             this.detailCell9.EvenStyleName = "TableEvenRow";
             resources.ApplyResources(this.detailCell9, "mo9mH8EAXcrwHtg2AtMsOrYQ_Raxrtablecell10");
             this.detailCell9.Name = "Tcuo5O3cAy";
@@ -342,7 +342,7 @@ namespace ObtaTia.EventReportLibrary.Reports
             // detailCell10
             // 
             this.detailCell10.Borders = ((DevExpress.XtraPrinting.BorderSide)((DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom)));
-            this.detailCell10.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "Clientstreet", "") });
+            this.detailCell10.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "KoReceived", "") });
             this.detailCell10.EvenStyleName = "TableEvenRow";
             resources.ApplyResources(this.detailCell10, "FXuXTvCd4XpP1Wh7MVltuXM6_Raxrtablecell11");
             this.detailCell10.Name = "Q6RoaPanUA";

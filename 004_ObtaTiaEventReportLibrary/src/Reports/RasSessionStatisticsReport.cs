@@ -234,12 +234,12 @@ namespace ObtaTia.EventReportLibrary.Reports
             // Adds the derived hours column to the chart's own data set on first use only; every
             // later group header reuses it, because adding a column that already exists would
             // throw.
-            if (!((DataSet)this.chartEventCount.DataSource).Tables["NewTable"].Columns.Contains("EventtimeHour"))
+            if (!((DataSet)this.chartEventCount.DataSource).Tables["Table"].Columns.Contains("EventtimeHour"))
             {
-                ((DataSet)this.chartEventCount.DataSource).Tables["NewTable"].Columns.Add("EventtimeHour", System.Type.GetType("System.Double"));
+                ((DataSet)this.chartEventCount.DataSource).Tables["Table"].Columns.Add("EventtimeHour", System.Type.GetType("System.Double"));
             }
 
-            foreach (DataRow row in ((DataSet)this.chartEventCount.DataSource).Tables["NewTable"].Rows)
+            foreach (DataRow row in ((DataSet)this.chartEventCount.DataSource).Tables["Table"].Rows)
             {
                 row["EventtimeHour"] = Convert.ToDouble(row["EventLength"]) * 24.0;
             }            
@@ -474,6 +474,7 @@ namespace ObtaTia.EventReportLibrary.Reports
             this.chartEventCount.Legend.EquallySpacedItems = false;
             this.chartEventCount.Legend.Direction = LegendDirection.LeftToRight;
             this.chartEventCount.Name = "chartEventCount";
+            this.chartEventCount.DataSource = this._dataSource;
 
             // 
             // chartEventCount.Series
@@ -514,7 +515,7 @@ namespace ObtaTia.EventReportLibrary.Reports
             // 
             this.xrTableCell8.Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
             this.xrTableCell8.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NewTable.LastEventLength", "")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Table.LastEventLength", "")});
             resources.ApplyResources(this.xrTableCell8, "xrTableCell8");
             this.xrTableCell8.Name = "xrTableCell8";
             this.xrTableCell8.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -525,7 +526,7 @@ namespace ObtaTia.EventReportLibrary.Reports
             // 
             this.xrTableCell9.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
             this.xrTableCell9.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NewTable.LastEventtime", "")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Table.LastEventtime", "")});
             resources.ApplyResources(this.xrTableCell9, "xrTableCell9");
             this.xrTableCell9.Name = "xrTableCell9";
             this.xrTableCell9.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);

@@ -282,7 +282,7 @@ namespace ObtaTia.EventReportLibrary.Reports
 			// 
 			this.dateCell.Borders = ((DevExpress.XtraPrinting.BorderSide)(DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom));
 			this.dateCell.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-																				 new DevExpress.XtraReports.UI.XRBinding("Text", null, "Date", "")});
+																				 new DevExpress.XtraReports.UI.XRBinding("Text", null, "LogonTime", "")});
 			resources.ApplyResources(this.dateCell, "XiHXhXs8rc");
 			this.dateCell.Name = "XiHXhXs8rc";
 			this.dateCell.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -332,7 +332,7 @@ namespace ObtaTia.EventReportLibrary.Reports
 			// 
 			this.machineNameCell.Borders = ((DevExpress.XtraPrinting.BorderSide)(DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom));
 			this.machineNameCell.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-																				 new DevExpress.XtraReports.UI.XRBinding("Text", null, "MachName", "")});
+																				 new DevExpress.XtraReports.UI.XRBinding("Text", null, "Workstation", "")});
 			resources.ApplyResources(this.machineNameCell, "Na6Xpxg1jB");
 			this.machineNameCell.Name = "Na6Xpxg1jB";
 			this.machineNameCell.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -342,7 +342,7 @@ namespace ObtaTia.EventReportLibrary.Reports
 			// 
 			this.notesCell.Borders = ((DevExpress.XtraPrinting.BorderSide)(DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom));
 			this.notesCell.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-																				 new DevExpress.XtraReports.UI.XRBinding("Text", null, "Notes", "")});
+																				 new DevExpress.XtraReports.UI.XRBinding("Text", null, "LogoffTime", "")});
 			resources.ApplyResources(this.notesCell, "ChDXXmb0K1");
 			this.notesCell.Name = "ChDXXmb0K1";
 			this.notesCell.Padding = new DevExpress.XtraPrinting.PaddingInfo(6, 2, 0, 0, 100F);
@@ -352,7 +352,7 @@ namespace ObtaTia.EventReportLibrary.Reports
 			// 
 			this.sessionViewCell.Borders = ((DevExpress.XtraPrinting.BorderSide)(DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom));
 			this.sessionViewCell.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-																				 new DevExpress.XtraReports.UI.XRBinding("Text", null, "SessionView", "")});
+																				 new DevExpress.XtraReports.UI.XRBinding("Text", null, "SessionId", "")});
 			resources.ApplyResources(this.sessionViewCell, "GWFXJIswbE");
 			this.sessionViewCell.Name = "GWFXJIswbE";
 			this.sessionViewCell.Padding = new DevExpress.XtraPrinting.PaddingInfo(6, 2, 0, 0, 100F);
@@ -362,7 +362,7 @@ namespace ObtaTia.EventReportLibrary.Reports
 			// 
 			this.reasonCell.Borders = ((DevExpress.XtraPrinting.BorderSide)(DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom));
 			this.reasonCell.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-																				 new DevExpress.XtraReports.UI.XRBinding("Text", null, "Reason", "")});
+																				 new DevExpress.XtraReports.UI.XRBinding("Text", null, "FullSession", "")});
 			resources.ApplyResources(this.reasonCell, "EIhXv3TcfV");
 			this.reasonCell.Name = "EIhXv3TcfV";
 			this.reasonCell.Padding = new DevExpress.XtraPrinting.PaddingInfo(6, 2, 0, 0, 100F);

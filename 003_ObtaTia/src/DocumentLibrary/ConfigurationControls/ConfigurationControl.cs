@@ -62,11 +62,13 @@ namespace ObtaTia.DocumentLibrary.ConfigurationControls
         }
 
         /// <summary>
-        /// This control's node under the given node, or null when there is none.
+        /// This control's node under the given node, or null when there is none. The node is
+        /// found by its name, which need not be one that an XPath step can hold (a hidden name
+        /// reads as its id, a number).
         /// </summary>
         protected XmlNode GetMyNode(XmlNode xmlConfiguration)
         {
-            return xmlConfiguration == null ? null : xmlConfiguration.SelectSingleNode(Name);
+            return xmlConfiguration == null ? null : xmlConfiguration[Name];
         }
 
         protected XmlNode GetCreateMyNode(XmlNode xmlConfiguration)
