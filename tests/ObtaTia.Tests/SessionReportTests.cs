@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using ObtaTia.EventReportLibrary.DocumentConfigurations;
 using Xunit;
 
@@ -100,6 +101,84 @@ namespace ObtaTia.Tests
 
             Assert.Contains("11\t00:05:00", document);
             Assert.Contains("12\t01:30:00", document);
+        }
+    
+        [Fact]
+        public void ProcessTrackingPrintsTheCompletedProcessesOfTheChosenUser()
+        {
+            TestDatabase.AddEvent("PC1", "alice", new DateTime(2026, 12, 1, 10, 0, 0), "Security", "Detailed Tracking", 592, "Security", "AuditSuccess", "100", "C:\\Windows\\notepad.exe", "4", "alice", "DOM", "0x1001");
+            TestDatabase.AddEvent("PC1", "alice", new DateTime(2026, 12, 1, 10, 5, 0), "Security", "Detailed Tracking", 593, "Security", "AuditSuccess", "100", "alice", "DOM", "0x1001");
+            TestDatabase.AddEvent("PC1", "bob", new DateTime(2026, 12, 1, 11, 0, 0), "Security", "Detailed Tracking", 592, "Security", "AuditSuccess", "200", "C:\\Windows\\calc.exe", "4", "bob", "DOM", "0x2001");
+            TestDatabase.AddEvent("PC1", "bob", new DateTime(2026, 12, 1, 11, 5, 0), "Security", "Detailed Tracking", 593, "Security", "AuditSuccess", "200", "bob", "DOM", "0x2001");
+
+            ProcessTrackingConfig configuration = TestDatabase.Configure<ProcessTrackingConfig>(form =>
+            {
+                TestDatabase.Set(form, "cmbUser", "alice");
+                TestDatabase.Item<ObtaTia.ConfigurationItems.CheckComboConfig>(form, "cmbProcDefn").SelectedIndex = 1;
+            });
+            string document = TestDatabase.Document(configuration);
+            System.IO.File.WriteAllText("/tmp/s8/process.txt", configuration.Query + "\n-----\n" + document);
+
+            Assert.Contains("12/01/2026 10:00:00\t\tPC1\t100\tC:\\Windows\\notepad.exe\talice\tDOM", document);
+            Assert.DoesNotContain("calc", document);
+        }
+    
+        [Fact]
+        public void ServiceErrorsCountsTheChosenKindOfStopByService()
+        {
+            TestDatabase.AddEvent("SRV1", null, new DateTime(2026, 12, 1, 10, 0, 0), "Service Control Manager", "None", 7034, "System", "Error", "Spooler", "1");
+            TestDatabase.AddEvent("SRV1", null, new DateTime(2026, 12, 2, 10, 0, 0), "Service Control Manager", "None", 7034, "System", "Error", "Spooler", "2");
+            TestDatabase.AddEvent("SRV1", null, new DateTime(2026, 12, 3, 10, 0, 0), "Service Control Manager", "None", 7024, "System", "Error", "W32Time", "1290");
+            TestDatabase.AddEvent("SRV1", null, new DateTime(2026, 12, 3, 11, 0, 0), "Service Control Manager", "None", 7036, "System", "Information", "Spooler", "stopped");
+
+            ServiceErrorsConfig configuration = TestDatabase.Configure<ServiceErrorsConfig>(form =>
+            {
+                ObtaTia.ConfigurationItems.CheckComboConfig stops = TestDatabase.Item<ObtaTia.ConfigurationItems.CheckComboConfig>(form, "ctlStopFiltered");
+                stops.Checked = true;
+                stops.SelectedIndex = 1;
+            });
+            string document = TestDatabase.Document(configuration);
+            System.IO.File.WriteAllText("/tmp/s8/service.txt", configuration.Query + "\n-----\n" + document);
+
+            Assert.Contains("Spooler\t\t0\t0\t0\t2\t0\t0", document);
+            Assert.DoesNotContain("W32Time", document);
+        }
+    
+        [Fact]
+        public void EventFilterSectionListsTheSourcesOfTheCheckedLogsFromTheRegistry()
+        {
+            const string eventLogKey = "SYSTEM\\CurrentControlSet\\Services\\EventLog";
+            bool hadSystemKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SYSTEM") != null;
+            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(eventLogKey + "\\ObtaTia\\TestSourceA").Close();
+            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(eventLogKey + "\\Setup\\TestSourceB").Close();
+            try
+            {
+                using (ObtaTia.EventReportLibrary.ConfigurationSections.EventFilterSection page = new ObtaTia.EventReportLibrary.ConfigurationSections.EventFilterSection())
+                {
+                    System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                    var logs = (DevExpress.XtraEditors.CheckedListBoxControl)typeof(ObtaTia.EventReportLibrary.ConfigurationSections.GenericEventSection).GetField("Logs", flags).GetValue(page);
+                    var source = (ObtaTia.ConfigurationItems.CheckComboConfig)typeof(ObtaTia.EventReportLibrary.ConfigurationSections.GenericEventSection).GetField("Source", flags).GetValue(page);
+                    for (int i = 0; i < logs.Items.Count; i++)
+                    {
+                        logs.Items[i].CheckState = logs.Items[i].Value.ToString() == "ObtaTia" ? System.Windows.Forms.CheckState.Checked : System.Windows.Forms.CheckState.Unchecked;
+                    }
+
+                    Assert.Contains("TestSourceA", source.ComboBoxItems.Cast<object>().Select(item => item.ToString()), StringComparer.OrdinalIgnoreCase);
+                    Assert.DoesNotContain("TestSourceB", source.ComboBoxItems.Cast<object>().Select(item => item.ToString()), StringComparer.OrdinalIgnoreCase);
+                }
+            }
+            finally
+            {
+                if (hadSystemKey)
+                {
+                    Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(eventLogKey + "\\ObtaTia");
+                    Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(eventLogKey + "\\Setup\\TestSourceB");
+                }
+                else
+                {
+                    Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree("SYSTEM");
+                }
+            }
         }
     }
 }

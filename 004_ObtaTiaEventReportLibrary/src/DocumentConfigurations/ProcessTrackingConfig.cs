@@ -182,15 +182,15 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
                 
                 string queryelement = string.Empty;
 
-                ConcatWithAnd(ref property, m_pszUserName.AddCondition("NomUser"));
-                ConcatWithAnd(ref property, m_pszDomainName.AddCondition("NomDomain"));
-                ConcatWithAnd(ref property, m_NomOrdinateur.AddCondition("Machine"));
+                ConcatWithAnd(ref property, m_pszUserName.AddFieldCondition("NomUser"));
+                ConcatWithAnd(ref property, m_pszDomainName.AddFieldCondition("NomDomain"));
+                ConcatWithAnd(ref property, m_NomOrdinateur.AddFieldCondition("Machine"));
  
                 
                 // The free-text process filter applies only when no approved or unapproved list is
                 // chosen. Description follows the same rule.
                 if(!m_pszFilter.Enabled)
-                    ConcatWithAnd(ref property, m_pszProcess.AddCondition("Fichier"));
+                    ConcatWithAnd(ref property, m_pszProcess.AddFieldCondition("Fichier"));
 
                 // Store the list for filtering all processes within the list
                 if (!string.IsNullOrEmpty(m_pszListOfProcess))
