@@ -180,5 +180,65 @@ namespace ObtaTia.Tests
                 }
             }
         }
+    
+        [Fact]
+        public void RasSessionHistoryPrintsASessionStillOpenOnceAtItsLogon()
+        {
+            AddRasSession("RAS1", new DateTime(2026, 12, 1, 11, 0, 0), "bob", "VPN1-2", 5, 0, 0, 0);
+            TestDatabase.AddEvent("RAS1", null, new DateTime(2026, 12, 1, 12, 0, 0), "RemoteAccess", "None", 20142, "System", "Information", "dave", "VPN1-2");
+
+            RasSessionHistoryConfig configuration = TestDatabase.Configure<RasSessionHistoryConfig>(form =>
+            {
+                TestDatabase.Check(form, "rgchkUsePrefix");
+            });
+            string document = TestDatabase.Document(configuration);
+            System.IO.File.WriteAllText("/tmp/s8/rasopen.txt", configuration.Query + "\n-----\n" + document);
+
+            Assert.Contains("\t12/01/2026 12:00:00\t\t\t\tRAS1\tdave\tVPN1-2", document);
+            Assert.Contains("\t12/01/2026 10:55:00\t\t12/01/2026 11:00:00\t5\tRAS1\tbob", document);
+        }
+    
+        [Fact]
+        public void RasSessionUserStatisticsAveragesOverTheChosenPeriod()
+        {
+            AddRasSession("RAS1", new DateTime(2026, 12, 1, 10, 30, 0), "alice", "VPN1-0", 30, 0, 0, 0);
+            AddRasSession("RAS1", new DateTime(2026, 12, 10, 10, 30, 0), "alice", "VPN1-0", 60, 0, 0, 0);
+
+            RASSessionUserStatistics configuration = TestDatabase.Configure<RASSessionUserStatistics>(form =>
+            {
+                object events = form.ConfigurationPages.First(page => page is ObtaTia.EventReportLibrary.ConfigurationSections.EventSection);
+                System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                ((DevExpress.XtraEditors.ComboBoxEdit)events.GetType().GetField("period", flags).GetValue(events)).SelectedIndex = 2;
+                ((DevExpress.XtraEditors.DateEdit)events.GetType().GetField("from", flags).GetValue(events)).DateTime = new DateTime(2026, 12, 5);
+                ((DevExpress.XtraEditors.DateEdit)events.GetType().GetField("to", flags).GetValue(events)).DateTime = new DateTime(2026, 12, 31);
+                // The graph of the average time per week: the session's time over the weeks of the period.
+                TestDatabase.Item<ObtaTia.ConfigurationItems.CheckComboConfig>(form, "CalledStationIDCheckComboConfigBase1").SelectedIndex = 4;
+            });
+            string document = TestDatabase.Document(configuration);
+            System.IO.File.WriteAllText("/tmp/s8/rasperiod.txt", configuration.Query + "\n-----\n" + document);
+
+            Assert.Contains("User:  = 0.0112", document);
+        }
+
+        [Fact]
+        public void ItemsNamedByHiddenStringPlaceholdersSaveOnceAndReadBack()
+        {
+            System.Xml.XmlDocument document = new System.Xml.XmlDocument();
+            System.Xml.XmlNode root = document.AppendChild(document.CreateElement("Configuration"));
+            System.Xml.XmlNode page = root.AppendChild(document.CreateElement("86154"));
+            root.AppendChild(document.CreateElement("Other")).InnerText = "x";
+            using (ObtaTia.ConfigurationItems.CheckComboConfig item = new ObtaTia.ConfigurationItems.CheckComboConfig())
+            {
+                item.Name = "85972";
+                item.Checked = true;
+                item.SelectedText = "alice";
+                item.SaveConfig(page);
+                item.SaveConfig(page);
+            }
+
+            Assert.Equal(1, page.ChildNodes.Count);
+            Assert.Equal(" AND Param1 = 'alice'", new ObtaTia.DocumentLibrary.XmlSection(page).ReadStringBoolEx("85972", null).AddCondition("Param1"));
+            Assert.Equal("x", new ObtaTia.DocumentLibrary.XmlSection(root).ReadString(".//Other", null));
+        }
     }
 }

@@ -246,8 +246,8 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
                     // The events between the period's bounds, or the first logon and the last
                     // logoff of all sessions where the period has no bound; Intervalle is that
                     // span in days.
-                    queryBeginDate = this.BeginMode == 1 ? this.GetSqlTime(this.DateTimeBegin) : "MinMaxTable.MinLogonTime";
-                    queryEndDate = this.EndMode == 1 ? this.GetSqlTime(this.DateTimeEnd) : "MinMaxTable.MaxLogoffTime";
+                    queryBeginDate = this.BeginMode == 1 ? this.GetSqlTime(this.DateTimeBegin, DatabaseHelper.SqlGenerator.DateTimeImplementation.Specific) : "MinMaxTable.MinLogonTime";
+                    queryEndDate = this.EndMode == 1 ? this.GetSqlTime(this.DateTimeEnd, DatabaseHelper.SqlGenerator.DateTimeImplementation.Specific) : "MinMaxTable.MaxLogoffTime";
                     command = string.Format(mySqlEventsQuery, queryBeginDate, queryEndDate, mySqlMinMaxTable);
                     break;
 
