@@ -32,13 +32,12 @@ namespace ObtaTia.Tests
                 TestDatabase.Set(form, "85972", "alice");
             });
             string document = TestDatabase.Document(configuration);
-            System.IO.File.WriteAllText("/tmp/s8/session.txt", configuration.Query + "\n-----\n" + document);
 
             Assert.Contains("0x1001", document);
             Assert.Contains("Denied", document);
             Assert.DoesNotContain("bob", document);
         }
-    
+
         /// <summary>
         /// A remote access session that ended at the time given: user, port, minutes and seconds,
         /// bytes sent and received.
@@ -60,12 +59,11 @@ namespace ObtaTia.Tests
                 TestDatabase.Set(form, "rgconUser", "alice");
             });
             string document = TestDatabase.Document(configuration);
-            System.IO.File.WriteAllText("/tmp/s8/rashistory.txt", configuration.Query + "\n-----\n" + document);
 
             Assert.Contains("12/01/2026 09:59:45\t\t12/01/2026 10:30:00\t30\tRAS1\talice\tVPN1-0\t3.0", document);
             Assert.DoesNotContain("bob", document);
         }
-    
+
         [Fact]
         public void RasSessionUserStatisticsChartsTheSessionCountOfTheChosenUser()
         {
@@ -78,11 +76,11 @@ namespace ObtaTia.Tests
                 TestDatabase.Set(form, "UserIDCheckComboConfigBase1", "alice");
             });
             string document = TestDatabase.Document(configuration);
-            System.IO.File.WriteAllText("/tmp/s8/rasuser.txt", configuration.Query + "\n-----\n" + document);
 
             Assert.Contains("User:  = 2", document);
+            Assert.DoesNotContain("User:  = 1", document);
         }
-    
+
         [Fact]
         public void RasSessionStatisticsPrintsTheMonthlyTotalsOfTheChosenServer()
         {
@@ -97,12 +95,11 @@ namespace ObtaTia.Tests
                 TestDatabase.Item<ObtaTia.ConfigurationItems.CheckComboConfig>(form, "cbReportingPer").SelectedIndex = 2;
             });
             string document = TestDatabase.Document(configuration);
-            System.IO.File.WriteAllText("/tmp/s8/rasstat.txt", configuration.Query + "\n-----\n" + document);
 
             Assert.Contains("11\t00:05:00", document);
             Assert.Contains("12\t01:30:00", document);
         }
-    
+
         [Fact]
         public void ProcessTrackingPrintsTheCompletedProcessesOfTheChosenUser()
         {
@@ -117,12 +114,11 @@ namespace ObtaTia.Tests
                 TestDatabase.Item<ObtaTia.ConfigurationItems.CheckComboConfig>(form, "cmbProcDefn").SelectedIndex = 1;
             });
             string document = TestDatabase.Document(configuration);
-            System.IO.File.WriteAllText("/tmp/s8/process.txt", configuration.Query + "\n-----\n" + document);
 
             Assert.Contains("12/01/2026 10:00:00\t\tPC1\t100\tC:\\Windows\\notepad.exe\talice\tDOM", document);
             Assert.DoesNotContain("calc", document);
         }
-    
+
         [Fact]
         public void ServiceErrorsCountsTheChosenKindOfStopByService()
         {
@@ -138,12 +134,11 @@ namespace ObtaTia.Tests
                 stops.SelectedIndex = 1;
             });
             string document = TestDatabase.Document(configuration);
-            System.IO.File.WriteAllText("/tmp/s8/service.txt", configuration.Query + "\n-----\n" + document);
 
             Assert.Contains("Spooler\t\t0\t0\t0\t2\t0\t0", document);
             Assert.DoesNotContain("W32Time", document);
         }
-    
+
         [Fact]
         public void EventFilterSectionListsTheSourcesOfTheCheckedLogsFromTheRegistry()
         {
@@ -180,7 +175,7 @@ namespace ObtaTia.Tests
                 }
             }
         }
-    
+
         [Fact]
         public void RasSessionHistoryPrintsASessionStillOpenOnceAtItsLogon()
         {
@@ -192,12 +187,11 @@ namespace ObtaTia.Tests
                 TestDatabase.Check(form, "rgchkUsePrefix");
             });
             string document = TestDatabase.Document(configuration);
-            System.IO.File.WriteAllText("/tmp/s8/rasopen.txt", configuration.Query + "\n-----\n" + document);
 
             Assert.Contains("\t12/01/2026 12:00:00\t\t\t\tRAS1\tdave\tVPN1-2", document);
             Assert.Contains("\t12/01/2026 10:55:00\t\t12/01/2026 11:00:00\t5\tRAS1\tbob", document);
         }
-    
+
         [Fact]
         public void RasSessionUserStatisticsAveragesOverTheChosenPeriod()
         {
@@ -215,7 +209,6 @@ namespace ObtaTia.Tests
                 TestDatabase.Item<ObtaTia.ConfigurationItems.CheckComboConfig>(form, "CalledStationIDCheckComboConfigBase1").SelectedIndex = 4;
             });
             string document = TestDatabase.Document(configuration);
-            System.IO.File.WriteAllText("/tmp/s8/rasperiod.txt", configuration.Query + "\n-----\n" + document);
 
             Assert.Contains("User:  = 0.0112", document);
         }
