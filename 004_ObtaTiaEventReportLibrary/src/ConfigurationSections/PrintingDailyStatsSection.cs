@@ -10,6 +10,15 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 
 	public class PrintingDailyStatsSection : EventReportSectionBase
 	{
+		// The fields of the printing events that the lists read, as PrintingDailyStatsConfig
+		// filters them: the server, the printer and the user.
+		private const string SiteProperty = "Param20";
+		private const string EventTypeProperty = "Param19";
+		private const string UserProperty = "Param3";
+		// The conditions that every list carries: printing events, with a time.
+		private const string DateProperty = "EventID = 10 AND Source = 'Print'";
+		private const string TimeProperty = "EventTime IS NOT NULL";
+
 		private IContainer components = null;
 		private SplitContainer splitContainer1;
 		private CheckComboConfig cmbTime;
@@ -223,7 +232,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.oplResolved.Grayed = false;
             this.oplResolved.MaximumSize = new System.Drawing.Size(500, 200);
             this.oplResolved.Name = "oplResolved";
-            this.oplResolved.Operator = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorType.Like;
+            this.oplResolved.Operator = 0;
             this.oplResolved.ParentDisplayName = null;
             this.oplResolved.ReceiveNotifications = false;
             this.oplResolved.SelectedIndex = -1;
@@ -248,7 +257,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.oplSolutions.Grayed = false;
             this.oplSolutions.MaximumSize = new System.Drawing.Size(500, 200);
             this.oplSolutions.Name = "oplSolutions";
-            this.oplSolutions.Operator = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorType.Like;
+            this.oplSolutions.Operator = 0;
             this.oplSolutions.ParentDisplayName = null;
             this.oplSolutions.ReceiveNotifications = false;
             this.oplSolutions.SelectedIndex = -1;
@@ -273,7 +282,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.oplResponseCompliance.Grayed = false;
             this.oplResponseCompliance.MaximumSize = new System.Drawing.Size(500, 200);
             this.oplResponseCompliance.Name = "oplResponseCompliance";
-            this.oplResponseCompliance.Operator = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorType.Like;
+            this.oplResponseCompliance.Operator = 0;
             this.oplResponseCompliance.ParentDisplayName = null;
             this.oplResponseCompliance.ReceiveNotifications = false;
             this.oplResponseCompliance.SelectedIndex = -1;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using ObtaTia.ConfigurationItems;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.ConfigurationControls;
-using ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationSection;
 using Licensing;
 
 #endregion

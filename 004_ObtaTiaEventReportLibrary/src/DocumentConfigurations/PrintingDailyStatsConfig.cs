@@ -55,7 +55,7 @@ GROUP BY {{0}} {0}
 
         public override DatabaseReportConfiguration.SortGroupField[] GroupFields
         {
-            get { return new SortGroupField[] {new SortGroupField(Properties.Resources.UserName, "UserName", true), new SortGroupField(Properties.Resources.ServerName, "ComputerName", true), new SortGroupField(Properties.Resources.PrinterName, "PrinterName", true)}; }
+            get { return new SortGroupField[] {new SortGroupField(Properties.Resources.UserName, "UserName", true), new SortGroupField(Properties.Resources.ServerName, "Param20", true), new SortGroupField(Properties.Resources.PrinterName, "Param19", true)}; }
         }
         
         public override DatabaseReportConfiguration.SortGroupField[] SortFields
@@ -85,19 +85,19 @@ GROUP BY {{0}} {0}
         {
             base.Load(configuration);
 
-            XmlSection section = GetSection("Global");
+            XmlSection section = GetSection("PrintingDailyStatsSection");
 
-            m_UserName = section.ReadStringBoolEx("UserName");
-            m_PrinterName = section.ReadStringBoolEx("PrinterName");
-            m_ServerName = section.ReadStringBoolEx("ComputerName");
+            m_UserName = section.ReadStringBoolEx("cmbUser");
+            m_PrinterName = section.ReadStringBoolEx("cmbType");
+            m_ServerName = section.ReadStringBoolEx("cmbSite");
 
-            m_Size = section.ReadIntBoolOp("Size", 5);
-            m_Pages = section.ReadIntBoolOp("Pages", 1);
-            m_Documents = section.ReadIntBoolOp("Documents", 10);
+            m_Size = section.ReadIntBoolOp("oplResolved", 5);
+            m_Pages = section.ReadIntBoolOp("oplSolutions", 1);
+            m_Documents = section.ReadIntBoolOp("oplResponseCompliance", 10);
 
             // GroupBy selects the time bucket: 0 day, 1 raw event time, 2 month, 3 year. Any other
             // value falls back to the day bucket in GetGroupByClause.
-            m_SaveAsGroup = section.ReadInt("GroupBy", 0);
+            m_SaveAsGroup = section.ReadInt("cmbTime", 0);
         }
         #endregion
 
@@ -132,9 +132,9 @@ GROUP BY {{0}} {0}
 
                 // pagesCondition is empty at this point, so the size test always opens with
                 // HAVING. The later tests switch to AND only after an earlier one produced text.
-                pagesCondition = m_Size.AddCondition(string.Format("{0} SUM({1})", string.IsNullOrEmpty(pagesCondition) ? "HAVING" : "AND", GetSqlCast("Param9", "int")));
-                pagesCondition += m_Pages.AddCondition(string.Format("{0} SUM({1})", string.IsNullOrEmpty(pagesCondition) ? "HAVING" : "AND", GetSqlCast("Param10", "int")));
-                pagesCondition += m_Documents.AddCondition(string.Format("{0} COUNT(Param2)", string.IsNullOrEmpty(pagesCondition) ? "HAVING" : "AND"));
+                pagesCondition = m_Size.AddFieldCondition(string.Format(" {0} SUM({1})", string.IsNullOrEmpty(pagesCondition) ? "HAVING" : "AND", GetSqlCast("Param9", "int")));
+                pagesCondition += m_Pages.AddFieldCondition(string.Format(" {0} SUM({1})", string.IsNullOrEmpty(pagesCondition) ? "HAVING" : "AND", GetSqlCast("Param10", "int")));
+                pagesCondition += m_Documents.AddFieldCondition(string.Format(" {0} COUNT(Param2)", string.IsNullOrEmpty(pagesCondition) ? "HAVING" : "AND"));
 
                 // Ordering uses the same date expression as the GROUP BY, so rows come out in time
                 // order.

@@ -3,7 +3,6 @@ using Localization;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 using ObtaTia.DocumentConfigurations.DocumentConfigurations;
-using ObtaTia.DocumentConfigurations.DocumentConfigurations.DatabaseReportConfiguration;
 using ObtaTia.EventReportLibrary.ConfigurationSections;
 using ObtaTia.EventReportLibrary.Reports;
 
@@ -146,14 +145,14 @@ AND Source = 'Print'
             // The base configuration must load first so that GetSection can read the report
             // section from it.
             base.Load(configuration);
-            XmlSection section = GetSection(".ReportConfiguration");
+            XmlSection section = GetSection("PrintingReportSection");
             // The three text filters default to null when the section lacks them; total size
             // defaults to 5 and page count to 1.
-            this.m_PrinterName = section.ReadStringBoolEx(@"PrinterName/@Value", null);
-            this.m_ServerName = section.ReadStringBoolEx(@"ServerName/@Value", null);
-            this.m_UserName = section.ReadStringBoolEx(@"UserName/@Value", null);
-            this.m_TotalSize = section.ReadIntBoolOp(@"TotalSize/@Value", 5);
-            this.m_PagesNumber = section.ReadIntBoolOp(@"PagesNumber/@Value", 1);
+            this.m_PrinterName = section.ReadStringBoolEx(@"pageSize", null);
+            this.m_ServerName = section.ReadStringBoolEx(@"tempName", null);
+            this.m_UserName = section.ReadStringBoolEx(@"LandingPosition", null);
+            this.m_TotalSize = section.ReadIntBoolOp(@"rptWidthOp", 5);
+            this.m_PagesNumber = section.ReadIntBoolOp(@"rptHeightOp", 1);
         }
 
         public override object GetDocument()
@@ -198,7 +197,7 @@ AND Source = 'Print'
                 // The page-count filter is built around a text comparison: Param7 is cast to text,
                 // and a null count is treated as '0', so events without a page count still match a
                 // filter of zero pages.
-                textField += m_PagesNumber.AddCondition(string.Format(@"Param7 = {0}", GetSqlCast(@"'{0}'", @"ISNULL(Param7, '0')")));
+                textField += m_PagesNumber.AddCondition(GetSqlCast(@"COALESCE(Param7, '0')", GetCastAlias()));
 
                 // Assigned on every read of Query, so the page-count descending order is always
                 // appended after whatever order precedes it; the leading comma assumes an earlier

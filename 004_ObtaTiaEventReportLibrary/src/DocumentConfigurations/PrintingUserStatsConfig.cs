@@ -52,7 +52,7 @@ GROUP BY {{0}} Param3
 
         public override DatabaseReportConfiguration.SortGroupField[] GroupFields
         {
-            get { return new SortGroupField[] {new SortGroupField(Properties.Resources.PrinterName, "a_PrinterName", true), new SortGroupField(Properties.Resources.ServerName, "a_ServerName", true)}; }
+            get { return new SortGroupField[] {new SortGroupField(Properties.Resources.PrinterName, "Param19", true), new SortGroupField(Properties.Resources.ServerName, "Param20", true)}; }
         }
         
         public override DatabaseReportConfiguration.SortGroupField[] SortFields
@@ -124,12 +124,12 @@ GROUP BY {{0}} Param3
                 // pagesCondition is still empty here, so the size test always starts with HAVING.
                 // Each later test checks whether an earlier one produced text and uses AND if it
                 // did.
-                pagesCondition = m_Size.AddCondition(string.Format("{0} SUM({1})", string.IsNullOrEmpty(pagesCondition) ? "HAVING" : "AND", GetSqlCast("Param9", "int")));
-                pagesCondition += m_Pages.AddCondition(string.Format("{0} SUM({1})", string.IsNullOrEmpty(pagesCondition) ? "HAVING" : "AND", GetSqlCast("Param10", "int")));
+                pagesCondition = m_Size.AddFieldCondition(string.Format(" {0} SUM({1})", string.IsNullOrEmpty(pagesCondition) ? "HAVING" : "AND", GetSqlCast("Param9", "int")));
+                pagesCondition += m_Pages.AddFieldCondition(string.Format(" {0} SUM({1})", string.IsNullOrEmpty(pagesCondition) ? "HAVING" : "AND", GetSqlCast("Param10", "int")));
                 // The HAVING/AND choice depends on the order of these three lines. If they are
                 // reordered, the first one that produces text must still be the one that gets
                 // HAVING.
-                pagesCondition += m_Documents.AddCondition(string.Format("{0} COUNT(Param2)", string.IsNullOrEmpty(pagesCondition) ? "HAVING" : "AND"));
+                pagesCondition += m_Documents.AddFieldCondition(string.Format(" {0} COUNT(Param2)", string.IsNullOrEmpty(pagesCondition) ? "HAVING" : "AND"));
 
                 // The report is ordered by total bytes, largest first. Sorting uses the raw byte
                 // sum instead of the Taille alias.

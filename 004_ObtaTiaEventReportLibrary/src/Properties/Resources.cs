@@ -519,6 +519,12 @@ namespace ObtaTia.EventReportLibrary.Properties
             }
         }
 
+        internal static string Search {
+            get {
+                return ResourceManager.GetString("Search", resourceCulture);
+            }
+        }
+
         internal static string Sent {
             get {
                 return ResourceManager.GetString("Sent", resourceCulture);

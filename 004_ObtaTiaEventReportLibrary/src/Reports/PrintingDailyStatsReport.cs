@@ -8,7 +8,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 
 using ObtaTia.DocumentLibrary.DatabaseHelper;
-using ObtaTia.DocumentLibrary.DatabaseHelper.ConfigurationBuilder;
 using ObtaTia.EventReportLibrary.DatabaseHelper;
 using ObtaTia.EventReportLibrary.Properties;
 using System.Runtime.CompilerServices;

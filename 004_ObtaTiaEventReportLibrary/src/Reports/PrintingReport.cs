@@ -237,7 +237,7 @@ namespace ObtaTia.EventReportLibrary.Reports
             this.xrTableCell4.Borders = ((DevExpress.XtraPrinting.BorderSide)(((DevExpress.XtraPrinting.BorderSide.Bottom | DevExpress.XtraPrinting.BorderSide.Left) 
             | DevExpress.XtraPrinting.BorderSide.Right)));
             this.xrTableCell4.DataBindings.AddRange(new XRBinding[] {
-            new XRBinding("Text", null, "Table.TriggerEventId", "")});
+            new XRBinding("Text", null, "Table.UserName", "")});
             this.xrTableCell4.EvenStyleName = "EvenStyle";
             resources.ApplyResources(this.xrTableCell4, "xrTableCell4");
             this.xrTableCell4.Name = "xrTableCell4";
@@ -249,7 +249,7 @@ namespace ObtaTia.EventReportLibrary.Reports
             // 
             this.xrTableCell5.Borders = ((DevExpress.XtraPrinting.BorderSide)((DevExpress.XtraPrinting.BorderSide.Bottom | DevExpress.XtraPrinting.BorderSide.Right)));
             this.xrTableCell5.DataBindings.AddRange(new XRBinding[] {
-            new XRBinding("Text", null, "Table.TriggerEventScheduleTime", "")});
+            new XRBinding("Text", null, "Table.EventTime", "")});
             this.xrTableCell5.EvenStyleName = "EvenStyle";
             resources.ApplyResources(this.xrTableCell5, "xrTableCell5");
             this.xrTableCell5.Name = "xrTableCell5";
@@ -261,7 +261,7 @@ namespace ObtaTia.EventReportLibrary.Reports
             // 
             this.xrTableCell8.Borders = ((DevExpress.XtraPrinting.BorderSide)((DevExpress.XtraPrinting.BorderSide.Bottom | DevExpress.XtraPrinting.BorderSide.Right)));
             this.xrTableCell8.DataBindings.AddRange(new XRBinding[] {
-            new XRBinding("Text", null, "Table.TriggerEventCreationDate", "")});
+            new XRBinding("Text", null, "Table.Param2", "")});
             this.xrTableCell8.EvenStyleName = "EvenStyle";
             resources.ApplyResources(this.xrTableCell8, "xrTableCell8");
             this.xrTableCell8.Name = "xrTableCell8";
@@ -273,7 +273,7 @@ namespace ObtaTia.EventReportLibrary.Reports
             // 
             this.xrTableCell10.Borders = ((DevExpress.XtraPrinting.BorderSide)((DevExpress.XtraPrinting.BorderSide.Bottom | DevExpress.XtraPrinting.BorderSide.Right)));
             this.xrTableCell10.DataBindings.AddRange(new XRBinding[] {
-            new XRBinding("Text", null, "Table.TriggerEventCreator", "")});
+            new XRBinding("Text", null, "Table.Taille", "")});
             this.xrTableCell10.EvenStyleName = "EvenStyle";
             resources.ApplyResources(this.xrTableCell10, "xrTableCell10");
             this.xrTableCell10.Name = "xrTableCell10";
@@ -285,7 +285,7 @@ namespace ObtaTia.EventReportLibrary.Reports
             // 
             this.xrTableCell12.Borders = ((DevExpress.XtraPrinting.BorderSide)((DevExpress.XtraPrinting.BorderSide.Bottom | DevExpress.XtraPrinting.BorderSide.Right)));
             this.xrTableCell12.DataBindings.AddRange(new XRBinding[] {
-            new XRBinding("Text", null, "Table.TriggerEventExRunNow", "")});
+            new XRBinding("Text", null, "Table.Param7", "")});
             this.xrTableCell12.EvenStyleName = "EvenStyle";
             resources.ApplyResources(this.xrTableCell12, "xrTableCell12");
             this.xrTableCell12.Name = "xrTableCell12";
@@ -297,7 +297,7 @@ namespace ObtaTia.EventReportLibrary.Reports
             // 
             this.xrTableCell14.Borders = ((DevExpress.XtraPrinting.BorderSide)((DevExpress.XtraPrinting.BorderSide.Bottom | DevExpress.XtraPrinting.BorderSide.Right)));
             this.xrTableCell14.DataBindings.AddRange(new XRBinding[] {
-            new XRBinding("Text", null, "Table.TriggerEventFileProvided", "")});
+            new XRBinding("Text", null, "Table.Param3", "")});
             this.xrTableCell14.EvenStyleName = "EvenStyle";
             resources.ApplyResources(this.xrTableCell14, "xrTableCell14");
             this.xrTableCell14.Name = "xrTableCell14";
@@ -309,7 +309,7 @@ namespace ObtaTia.EventReportLibrary.Reports
             // 
             this.xrTableCell16.Borders = ((DevExpress.XtraPrinting.BorderSide)((DevExpress.XtraPrinting.BorderSide.Bottom | DevExpress.XtraPrinting.BorderSide.Right)));
             this.xrTableCell16.DataBindings.AddRange(new XRBinding[] {
-            new XRBinding("Text", null, "Table.TriggerEventCompleted", "")});
+            new XRBinding("Text", null, "Table.Computer", "")});
             this.xrTableCell16.EvenStyleName = "EvenStyle";
             resources.ApplyResources(this.xrTableCell16, "xrTableCell16");
             this.xrTableCell16.Name = "xrTableCell16";
