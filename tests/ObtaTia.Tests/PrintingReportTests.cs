@@ -145,6 +145,24 @@ namespace ObtaTia.Tests
             Assert.Equal(new DateTime(2026, 12, 20, 10, 0, 0), month["DateStop"]);
         }
 
+        /// <summary>
+        /// The user statistics page and its items are named by hidden strings; the dialog keeps
+        /// them under their placeholders, which the configuration does not read.
+        /// </summary>
+        [Fact]
+        public void UserStatisticsFromTheirDialogTotalEachUserUnderEachServer()
+        {
+            AddPrintStatistic("alice", new DateTime(2026, 12, 1, 10, 0, 0), "HP1", 3);
+            AddPrintStatistic("alice", new DateTime(2026, 12, 2, 10, 0, 0), "HP2", 4);
+
+            PrintingUserStatsConfig configuration = TestDatabase.Configure<PrintingUserStatsConfig>(form => GroupBy(form, 1));
+            string[] lines = TestDatabase.Document(configuration).Split('\n').Select(line => line.TrimEnd('\r')).ToArray();
+
+            int server = Array.FindIndex(lines, line => line.StartsWith("SRV1\tUser name"));
+            Assert.StartsWith("alice\t", lines[server + 1]);
+            Assert.EndsWith("\t7\t" + 2.ToString("0.00") + "\t2", lines[server + 1]);
+        }
+
         [Fact]
         public void UserStatisticsRunUnattendedTotalEachUserUnderEachPrinter()
         {

@@ -62,11 +62,12 @@ namespace ObtaTia.DocumentLibrary.ConfigurationControls
         }
 
         /// <summary>
-        /// This control's node under the given node, or null when there is none.
+        /// This control's node under the given node, or null when there is none. A Name that is no
+        /// XML name (a hidden name's placeholder) is written encoded.
         /// </summary>
         protected XmlNode GetMyNode(XmlNode xmlConfiguration)
         {
-            return xmlConfiguration == null ? null : xmlConfiguration.SelectSingleNode(Name);
+            return xmlConfiguration == null ? null : xmlConfiguration.SelectSingleNode(XmlConvert.EncodeLocalName(Name));
         }
 
         protected XmlNode GetCreateMyNode(XmlNode xmlConfiguration)
@@ -75,7 +76,7 @@ namespace ObtaTia.DocumentLibrary.ConfigurationControls
             if (myNode == null)
             {
                 XmlDocument document = xmlConfiguration.OwnerDocument ?? (XmlDocument)xmlConfiguration;
-                myNode = xmlConfiguration.AppendChild(document.CreateElement(Name));
+                myNode = xmlConfiguration.AppendChild(document.CreateElement(XmlConvert.EncodeLocalName(Name)));
             }
             return myNode;
         }
