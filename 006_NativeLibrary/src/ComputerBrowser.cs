@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
@@ -16,6 +17,15 @@ namespace NativeLibrary
 		{
 			Module1.InitComputerBrowser();
 			ComputerBrowser.initialized = true;
+		}
+
+		/// <summary>
+		/// Adds the names of the computers that the domain lists. A failure throws a
+		/// DomainException that names the step it failed at.
+		/// </summary>
+		public static void RetrieveComputerFromDomain(string domainName, List<string> computers)
+		{
+			Module1.RetrieveComputerFromDomain(domainName, computers);
 		}
 
 		public static void Uninit()

@@ -48,5 +48,26 @@ namespace NativeLibrary
 			DateTime now = DateTime.Now;
 			startTime = now;
 		}
+
+		/// <summary>
+		/// Counts a record loaded into a table, a new table when the name changes, and reports it
+		/// through RecordAdded.
+		/// </summary>
+		public void AddRecord(string table, string record)
+		{
+			if (table != currentTable)
+			{
+				currentTable = table;
+				tableCount++;
+				tableRecords = 0;
+			}
+			tableRecords++;
+			totalRecords++;
+			currentRecord = record;
+			if (RecordAdded != null)
+			{
+				RecordAdded(totalRecords, tableCount, tableRecords, currentTable, currentRecord);
+			}
+		}
 	}
 }

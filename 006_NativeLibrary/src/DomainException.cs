@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 
 namespace NativeLibrary
 {
@@ -26,6 +27,17 @@ namespace NativeLibrary
 		/// </summary>
 		public DomainException(int step) : this(step, null, 0)
 		{
+		}
+
+		/// <summary>
+		/// The system's text for the error code.
+		/// </summary>
+		public string ErrorDescription
+		{
+			get
+			{
+				return new Win32Exception(this.Error).Message;
+			}
 		}
 	}
 }

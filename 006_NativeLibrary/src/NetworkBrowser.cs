@@ -15,6 +15,23 @@ namespace NativeLibrary
 
 		public bool FromIpRange;
 
+		public NetComputerItem()
+		{
+		}
+
+		/// <summary>
+		/// A computer known by its address alone, as an IP range lists it.
+		/// </summary>
+		public NetComputerItem(string address) : this(address, null)
+		{
+		}
+
+		public NetComputerItem(string address, string name)
+		{
+			this.NetAddress = address;
+			this.NetBIOSName = name;
+		}
+
 		/// <summary>
 		/// Displays the NetBIOS name and falls back to the address when the name is null or empty.
 		/// </summary>
@@ -169,6 +186,15 @@ namespace NativeLibrary
 			{
 				return NetIpRangeItem.StringIpToInt(this.IpTo);
 			}
+		}
+
+		/// <summary>
+		/// The dotted text of an address as StringIpToInt packs it, the first octet in the high
+		/// byte.
+		/// </summary>
+		public static string Ipv4ToString(int ipv4)
+		{
+			return string.Format("{0}.{1}.{2}.{3}", (ipv4 >> 24) & 255, (ipv4 >> 16) & 255, (ipv4 >> 8) & 255, ipv4 & 255);
 		}
 
 		public static int StringIpToInt(string stringIp)

@@ -11,7 +11,6 @@ using System.Threading;
 using ObtaTia.WinReporterLibrary;
 using ObtaTia.WinReporterLibrary.Scanner;
 using ObtaTia.WinReporterLibrary.DatabaseHelper.TableDefinitions;
-using Persistence;
 using Properties = ObtaTia.WinReporterLibrary.Properties;
 
 namespace NetworkScan
