@@ -38,6 +38,14 @@ namespace ObtaTia
             navigationTree.Columns.Add();
             Controls.Add(navigationTree);
 
+            // The scan that fills the inventory database opens from the menu, in its own window.
+            MenuStrip menu = new MenuStrip();
+            ToolStripMenuItem scanMenu = new ToolStripMenuItem("&Scan");
+            scanMenu.DropDownItems.Add("&Network scan...", null, new EventHandler(networkScan_Click));
+            menu.Items.Add(scanMenu);
+            Controls.Add(menu);
+            MainMenuStrip = menu;
+
             mdiManager = new XtraTabbedMdiManager();
             mdiManager.MdiParent = this;
             MdiHelper.MdiManager = mdiManager;
@@ -80,6 +88,14 @@ namespace ObtaTia
                 folderNodes.TryGetValue(info.Display.BaseId ?? string.Empty, out folderNode);
                 info.TreeViewNode = navigationTree.AppendNode(new object[] { info.DisplayName }, folderNode);
                 info.TreeViewNode.Tag = info;
+            }
+        }
+
+        private void networkScan_Click(object sender, EventArgs e)
+        {
+            using (NetworkScan.ScanForm scanForm = new NetworkScan.ScanForm())
+            {
+                scanForm.ShowDialog(this);
             }
         }
 

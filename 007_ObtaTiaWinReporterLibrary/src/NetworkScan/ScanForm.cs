@@ -63,7 +63,7 @@ namespace NetworkScan
             itemTypeEdit.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
             itemTypeEdit.Properties.Items.AddRange(new object[] { Properties.Resources.ItemComputer, Properties.Resources.ItemIpRange,
                 Properties.Resources.ItemDomain, Properties.Resources.ItemOu });
-            itemTypeEdit.SelectedIndexChanged += new EventHandler(itemTypeEdit_SelectedIndexChanged);
+            itemTypeEdit.EditValueChanged += new EventHandler(itemTypeEdit_EditValueChanged);
             firstLabel = AddLabel(string.Empty, 260, 10);
             firstEdit = new TextEdit();
             firstEdit.Name = "firstEdit";
@@ -197,7 +197,7 @@ namespace NetworkScan
             xml.Save(SettingsFile);
         }
 
-        private void itemTypeEdit_SelectedIndexChanged(object sender, EventArgs e)
+        private void itemTypeEdit_EditValueChanged(object sender, EventArgs e)
         {
             string[][] captions = {
                 new string[] { Properties.Resources.ComputerAddress, Properties.Resources.ComputerName },
