@@ -40,6 +40,17 @@ namespace ObtaTia
             navigationTree.SelectImageList = treeImages;
             Controls.Add(navigationTree);
 
+            // The scan that fills the inventory database opens from the menu, in its own window.
+            MenuStrip menu = new MenuStrip();
+            ToolStripMenuItem scanMenu = new ToolStripMenuItem("&Scan");
+            scanMenu.DropDownItems.Add("&Network scan...", null, new EventHandler(networkScan_Click));
+            menu.Items.Add(scanMenu);
+            ToolStripMenuItem settingsItem = new ToolStripMenuItem("Settings...");
+            settingsItem.Click += new EventHandler(settingsItem_Click);
+            menu.Items.Add(settingsItem);
+            Controls.Add(menu);
+            MainMenuStrip = menu;
+
             mdiManager = new XtraTabbedMdiManager();
             mdiManager.MdiParent = this;
             MdiHelper.MdiManager = mdiManager;
@@ -48,13 +59,6 @@ namespace ObtaTia
             barManager.Form = this;
             BarManagerHelper.BarManager = barManager;
             popupMenu = new PopupMenu(barManager);
-
-            MenuStrip menu = new MenuStrip();
-            ToolStripMenuItem settingsItem = new ToolStripMenuItem("Settings...");
-            settingsItem.Click += new EventHandler(settingsItem_Click);
-            menu.Items.Add(settingsItem);
-            Controls.Add(menu);
-            MainMenuStrip = menu;
 
             navigationTree.DoubleClick += new EventHandler(navigationTree_DoubleClick);
             navigationTree.MouseUp += new MouseEventHandler(navigationTree_MouseUp);
@@ -91,6 +95,14 @@ namespace ObtaTia
                 info.TreeViewNode.Tag = info;
                 IconAttribute icon = (IconAttribute)Attribute.GetCustomAttribute(info.ConfigurationType, typeof(IconAttribute));
                 SetNodeImage(info.TreeViewNode, icon == null ? -1 : icon.IconIndex);
+            }
+        }
+
+        private void networkScan_Click(object sender, EventArgs e)
+        {
+            using (NetworkScan.ScanForm scanForm = new NetworkScan.ScanForm())
+            {
+                scanForm.ShowDialog(this);
             }
         }
 
