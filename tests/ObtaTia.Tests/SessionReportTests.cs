@@ -214,24 +214,18 @@ namespace ObtaTia.Tests
         }
 
         [Fact]
-        public void ItemsNamedByHiddenStringPlaceholdersSaveOnceAndReadBack()
+        public void SessionHistorySavedWithItsHiddenNamesLoadsAgainWithItsFilter()
         {
-            System.Xml.XmlDocument document = new System.Xml.XmlDocument();
-            System.Xml.XmlNode root = document.AppendChild(document.CreateElement("Configuration"));
-            System.Xml.XmlNode page = root.AppendChild(document.CreateElement("86154"));
-            root.AppendChild(document.CreateElement("Other")).InnerText = "x";
-            using (ObtaTia.ConfigurationItems.CheckComboConfig item = new ObtaTia.ConfigurationItems.CheckComboConfig())
+            SessionHistoryConfig configuration = TestDatabase.Configure<SessionHistoryConfig>(form =>
             {
-                item.Name = "85972";
-                item.Checked = true;
-                item.SelectedText = "alice";
-                item.SaveConfig(page);
-                item.SaveConfig(page);
-            }
+                TestDatabase.Set(form, "85972", "alice");
+            });
+            System.Xml.XmlDocument saved = new System.Xml.XmlDocument();
+            saved.LoadXml(configuration.GetConfiguration().OuterXml);
+            SessionHistoryConfig loaded = new SessionHistoryConfig();
+            loaded.Load(saved);
 
-            Assert.Equal(1, page.ChildNodes.Count);
-            Assert.Equal(" AND Param1 = 'alice'", new ObtaTia.DocumentLibrary.XmlSection(page).ReadStringBoolEx("85972", null).AddCondition("Param1"));
-            Assert.Equal("x", new ObtaTia.DocumentLibrary.XmlSection(root).ReadString(".//Other", null));
+            Assert.Contains("AND LogonTable.Param1 = 'alice'", loaded.Query);
         }
     }
 }

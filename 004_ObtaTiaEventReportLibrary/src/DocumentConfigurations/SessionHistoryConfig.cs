@@ -127,6 +127,15 @@ HAVING COUNT(*) = 1
         }
 
         /// <summary>
+        /// The node of a page or item named by a hidden string, as the page saves it: the name,
+        /// encoded where it is no XML name.
+        /// </summary>
+        private static string NodeName(int id)
+        {
+            return XmlConvert.EncodeLocalName(NativeLoader.DecryptString(id));
+        }
+
+        /// <summary>
         /// Missing settings fall back to defaults: all four session kinds on, no text filters,
         /// logon type 0 and no duration limit. The page and its items are read under the names
         /// they have (hidden names, as the page's designer gives them).
@@ -134,17 +143,17 @@ HAVING COUNT(*) = 1
         public override void Load(XmlDocument configuration)
         {
             base.Load(configuration);
-            XmlSection specificSection = GetSection(NativeLoader.DecryptString(86154));
-            _workstationFilter = specificSection.ReadStringBoolEx(NativeLoader.DecryptString(86116), null);
-            _userNameFilter = specificSection.ReadStringBoolEx(NativeLoader.DecryptString(85972), null);
-            _domaineNameFilter = specificSection.ReadStringBoolEx(NativeLoader.DecryptString(85760), null);
-            _serverNameFilter = specificSection.ReadStringBoolEx(NativeLoader.DecryptString(85828), null);
-            _logonType = specificSection.ReadIntBool(NativeLoader.DecryptString(86044), 0);
-            _fullSession = specificSection.ReadBool(NativeLoader.DecryptString(85296), true);
-            _logonWithoutLogoff = specificSection.ReadBool(NativeLoader.DecryptString(85348), true);
-            _logoffWithoutLogon = specificSection.ReadBool(NativeLoader.DecryptString(85414), true);
-            _deniedLogon = specificSection.ReadBool(NativeLoader.DecryptString(85494), true);
-            _sessionDurationEnabled = specificSection.ReadBool(NativeLoader.DecryptString(85690), false);
+            XmlSection specificSection = GetSection(NodeName(86154));
+            _workstationFilter = specificSection.ReadStringBoolEx(NodeName(86116), null);
+            _userNameFilter = specificSection.ReadStringBoolEx(NodeName(85972), null);
+            _domaineNameFilter = specificSection.ReadStringBoolEx(NodeName(85760), null);
+            _serverNameFilter = specificSection.ReadStringBoolEx(NodeName(85828), null);
+            _logonType = specificSection.ReadIntBool(NodeName(86044), 0);
+            _fullSession = specificSection.ReadBool(NodeName(85296), true);
+            _logonWithoutLogoff = specificSection.ReadBool(NodeName(85348), true);
+            _logoffWithoutLogon = specificSection.ReadBool(NodeName(85414), true);
+            _deniedLogon = specificSection.ReadBool(NodeName(85494), true);
+            _sessionDurationEnabled = specificSection.ReadBool(NodeName(85690), false);
             _sessionDuration = specificSection.ReadLong("TimeThreshold", 0);
         }
 
