@@ -234,7 +234,7 @@ AND ET_Events.EventTime > LastDisconnection.LastDiconnectTime
 			{
 				case SqlGenerator.DbImplementation.SqlServer:
 					// On SQL Server ConnectionTime is divided by 1000 before the cast. The other
-					// databases cast it unchanged.
+					// databases but MySQL cast it unchanged.
 					result = "V_ET_IncomingConnections.DateStart + cast(V_ET_IncomingConnections.ConnectionTime / 1000 as datetime)";
 					break;
 				case SqlGenerator.DbImplementation.MySql:
@@ -282,8 +282,8 @@ AND ET_Events.EventTime > LastDisconnection.LastDiconnectTime
 
 			switch (SqlGenerator.GetDatabaseImplementation(m_DatabaseProvider, m_ConnectionString))
 			{
-				// Only SQL Server takes the latest disconnect time here. Every other database uses
-				// a fixed literal.
+				// SQL Server takes the latest disconnect time here and MySQL the logon time. Every
+				// other database uses a fixed literal.
 				case SqlGenerator.DbImplementation.SqlServer:
 					result =
 						"Max(V_ET_RemoteAccessClientDisconnect.EventTime)";

@@ -158,8 +158,8 @@ HAVING COUNT(*) = 1
         }
 
         /// <summary>
-        /// The report's time range is bound to the SessionTime and CloseSessionTime fields before
-        /// the shared event-report settings are applied.
+        /// The report's time range is bound to the LogonTime and LogoffTime fields before the
+        /// shared event-report settings are applied.
         /// </summary>
         public override object GetDocument()
         {
