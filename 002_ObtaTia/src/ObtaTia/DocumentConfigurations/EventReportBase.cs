@@ -108,7 +108,7 @@ namespace ObtaTia.DocumentConfigurations
             foreach (DataRow row in rows.Rows)
             {
                 IComparable value = row[column] as IComparable;
-                if (value != null && !(value is DBNull) && (result == null || (value.CompareTo(result) < 0) == smallest))
+                if (value != null && (result == null || (value.CompareTo(result) < 0) == smallest))
                 {
                     result = value;
                 }
