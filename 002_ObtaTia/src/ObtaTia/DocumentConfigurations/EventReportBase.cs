@@ -24,6 +24,8 @@ namespace ObtaTia.DocumentConfigurations
 
         private readonly XRLabel periodLabel = new XRLabel();
         private string m_GroupField = string.Empty;
+        private XRTableRow captionRow;
+        private XRTableRow cellRow;
 
         /// <summary>
         /// The data columns that hold the first and the last time of each row.
@@ -56,6 +58,31 @@ namespace ObtaTia.DocumentConfigurations
                     GroupHeader1.GroupFields.Add(new GroupField(m_GroupField, GroupFieldSortOrder));
                 }
             }
+        }
+
+        /// <summary>
+        /// Adds a column to the report's table of rows: its caption in the group header, the
+        /// value of the field in each row of the detail band.
+        /// </summary>
+        protected void AddColumn(string caption, string field, string format = "")
+        {
+            if (captionRow == null)
+            {
+                XRTable captions = new XRTable();
+                captionRow = new XRTableRow();
+                captions.Rows.Add(captionRow);
+                GroupHeader1.Controls.Add(captions);
+                XRTable cells = new XRTable();
+                cellRow = new XRTableRow();
+                cells.Rows.Add(cellRow);
+                Detail.Controls.Add(cells);
+            }
+            XRTableCell captionCell = new XRTableCell();
+            captionCell.Text = caption;
+            captionRow.Cells.Add(captionCell);
+            XRTableCell cell = new XRTableCell();
+            cell.DataBindings.Add("Text", null, "Table." + field, format);
+            cellRow.Cells.Add(cell);
         }
 
         /// <summary>
