@@ -62,22 +62,7 @@ namespace ObtaTia.Tests
 
         public void Execute(string sql, params object[] values)
         {
-            using (DbConnection connection = Settings.GetConnection())
-            {
-                connection.Open();
-                using (DbCommand command = connection.CreateCommand())
-                {
-                    command.CommandText = sql;
-                    for (int i = 0; i < values.Length; i++)
-                    {
-                        DbParameter parameter = command.CreateParameter();
-                        parameter.ParameterName = "@p" + i;
-                        parameter.Value = values[i] ?? DBNull.Value;
-                        command.Parameters.Add(parameter);
-                    }
-                    command.ExecuteNonQuery();
-                }
-            }
+            TestDatabase.Execute(Settings, sql, values);
         }
 
         public List<string> Column(string sql)

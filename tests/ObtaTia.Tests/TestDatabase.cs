@@ -28,7 +28,12 @@ namespace ObtaTia.Tests
         /// </summary>
         public static void Execute(string sql, params object[] values)
         {
-            using (DbConnection connection = new DatabaseConnectionSettings(ConnectionString, Provider).GetConnection())
+            Execute(new DatabaseConnectionSettings(ConnectionString, Provider), sql, values);
+        }
+
+        public static void Execute(DatabaseConnectionSettings settings, string sql, params object[] values)
+        {
+            using (DbConnection connection = settings.GetConnection())
             {
                 connection.Open();
                 using (DbCommand command = connection.CreateCommand())
