@@ -356,11 +356,6 @@ namespace DevExpress.XtraReports.UI
             WriteDocument(path);
         }
 
-        public void ExportToImage(string path)
-        {
-            WriteDocument(path);
-        }
-
         /// <summary>Writes the document text (made first if needed) to a file as UTF-8 plain text.</summary>
         void WriteDocument(string path)
         {

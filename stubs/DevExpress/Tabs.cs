@@ -6,17 +6,6 @@ namespace DevExpress.XtraTab
     /// <summary>A tab control whose pages are XtraTabPage.</summary>
     public class XtraTabControl : TabControl
     {
-        public XtraTabPage SelectedTabPage
-        {
-            get { return SelectedTab as XtraTabPage; }
-            set { SelectedTab = value; }
-        }
-
-        public int SelectedTabPageIndex
-        {
-            get { return SelectedIndex; }
-            set { SelectedIndex = value; }
-        }
     }
 
     public class XtraTabPage : TabPage

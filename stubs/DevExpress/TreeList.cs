@@ -72,22 +72,6 @@ namespace DevExpress.XtraTreeList
             View.ExpandAll();
         }
 
-        /// <summary>Removes a node and its children.</summary>
-        public void DeleteNode(TreeListNode node)
-        {
-            if (node != null && node.Owner != null)
-            {
-                node.Owner.Remove(node);
-            }
-        }
-
-        /// <summary>Which node is at a point given in this control's coordinates.</summary>
-        public TreeListHitInfo CalcHitInfo(Point point)
-        {
-            TreeNode viewNode = View.GetNodeAt(point);
-            return new TreeListHitInfo(viewNode == null ? null : viewNode.Tag as TreeListNode);
-        }
-
         internal int ColumnIndex(object column)
         {
             if (column is int)
@@ -117,17 +101,6 @@ namespace DevExpress.XtraTreeList
         }
     }
 
-    /// <summary>What lies at a point of a TreeList.</summary>
-    public class TreeListHitInfo
-    {
-        internal TreeListHitInfo(TreeListNode node)
-        {
-            Node = node;
-        }
-
-        /// <summary>The node at the point, or null.</summary>
-        public TreeListNode Node { get; private set; }
-    }
 }
 
 namespace DevExpress.XtraTreeList.Columns
@@ -237,26 +210,6 @@ namespace DevExpress.XtraTreeList.Nodes
             return index >= 0 && index < values.Count ? values[index] : null;
         }
 
-        public void SetValue(object column, object value)
-        {
-            int index = ColumnIndex(column);
-            if (index < 0)
-            {
-                return;
-            }
-
-            while (values.Count <= index)
-            {
-                values.Add(null);
-            }
-
-            values[index] = value;
-            if (index == 0)
-            {
-                ViewNode.Text = ValueText();
-            }
-        }
-
         int ColumnIndex(object column)
         {
             if (column is int)
@@ -311,23 +264,6 @@ namespace DevExpress.XtraTreeList.Nodes
             nodes.Add(node);
             node.Owner = this;
             ViewNodes.Add(node.ViewNode);
-        }
-
-        public void Remove(TreeListNode node)
-        {
-            if (nodes.Remove(node))
-            {
-                node.Owner = null;
-                node.ViewNode.Remove();
-            }
-        }
-
-        public void Clear()
-        {
-            foreach (TreeListNode node in nodes.ToArray())
-            {
-                Remove(node);
-            }
         }
 
         public IEnumerator GetEnumerator()
