@@ -68,7 +68,7 @@ namespace ObtaTia.ConfigurationItems
             edit.Width = Math.Max(ClientSize.Width - ComboBoxPosition - 3, 20);
         }
 
-        private void EnableEditors()
+        protected override void EnableEditors()
         {
             comboBox.Enabled = textBox.Enabled = Checked && !Grayed;
         }
@@ -112,16 +112,6 @@ namespace ObtaTia.ConfigurationItems
             }
         }
 
-        public override bool CheckBox
-        {
-            get { return base.CheckBox; }
-            set
-            {
-                base.CheckBox = value;
-                EnableEditors();
-            }
-        }
-
         public override int ComboBoxPosition
         {
             get { return base.ComboBoxPosition; }
@@ -130,16 +120,6 @@ namespace ObtaTia.ConfigurationItems
                 base.ComboBoxPosition = value;
                 LayoutEditor(comboBox);
                 LayoutEditor(textBox);
-            }
-        }
-
-        public override bool Grayed
-        {
-            get { return base.Grayed; }
-            set
-            {
-                base.Grayed = value;
-                EnableEditors();
             }
         }
 

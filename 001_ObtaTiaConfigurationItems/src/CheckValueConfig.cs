@@ -50,17 +50,17 @@ namespace ObtaTia.ConfigurationItems
             valueEdit.EditValueChanged += new EventHandler(OnChanged_Value);
             Controls.Add(valueEdit);
             ValueType = m_ValueType;
-            EnableEditor();
+            EnableEditors();
         }
 
-        private void EnableEditor()
+        protected override void EnableEditors()
         {
             valueEdit.Enabled = Checked && !Grayed;
         }
 
         private void OnChanged_Value(object sender, EventArgs e)
         {
-            EnableEditor();
+            EnableEditors();
             TriggerChangeNotification();
         }
 
@@ -120,26 +120,6 @@ namespace ObtaTia.ConfigurationItems
                 int right = valueEdit.Right;
                 valueEdit.Left = value;
                 valueEdit.Width = Math.Max(right - value, 20);
-            }
-        }
-
-        public override bool CheckBox
-        {
-            get { return base.CheckBox; }
-            set
-            {
-                base.CheckBox = value;
-                EnableEditor();
-            }
-        }
-
-        public override bool Grayed
-        {
-            get { return base.Grayed; }
-            set
-            {
-                base.Grayed = value;
-                EnableEditor();
             }
         }
 

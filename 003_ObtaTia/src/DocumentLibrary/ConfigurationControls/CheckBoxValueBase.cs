@@ -61,6 +61,7 @@ namespace ObtaTia.DocumentLibrary.ConfigurationControls
                 m_bCheckBox = value;
                 ItemCheckBox.Visible = value;
                 ItemLabel.Visible = !value;
+                EnableEditors();
             }
         }
 
@@ -102,7 +103,16 @@ namespace ObtaTia.DocumentLibrary.ConfigurationControls
             {
                 base.Grayed = value;
                 ItemCheckBox.Enabled = !value;
+                EnableEditors();
             }
+        }
+
+        /// <summary>
+        /// Enables the value editors of an item for its check box and gray state; called when
+        /// either changes.
+        /// </summary>
+        protected virtual void EnableEditors()
+        {
         }
     }
 }

@@ -117,26 +117,6 @@ namespace ObtaTia.DocumentLibrary.ConfigurationControls
             }
         }
 
-        public override bool CheckBox
-        {
-            get { return base.CheckBox; }
-            set
-            {
-                base.CheckBox = value;
-                EnableEditors();
-            }
-        }
-
-        public override bool Grayed
-        {
-            get { return base.Grayed; }
-            set
-            {
-                base.Grayed = value;
-                EnableEditors();
-            }
-        }
-
         public override string ValueTip
         {
             get { return OperatorEdit.ToolTip; }
@@ -190,7 +170,7 @@ namespace ObtaTia.DocumentLibrary.ConfigurationControls
         /// <summary>
         /// The editors can be used while the item is checked and not grayed.
         /// </summary>
-        protected virtual void EnableEditors()
+        protected override void EnableEditors()
         {
             bool enabled = Checked && !Grayed;
             OperatorEdit.Enabled = enabled;
