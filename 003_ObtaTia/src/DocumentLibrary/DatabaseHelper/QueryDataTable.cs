@@ -1,32 +1,21 @@
-using System.Data;
-using System.Data.Common;
-
 namespace ObtaTia.DocumentLibrary.DatabaseHelper
 {
     /// <summary>
-    /// The rows of a query, read when the table is made.
+    /// The rows of a query, read when the table is made, on a connection of its own settings.
     /// </summary>
-    public class QueryDataTable : DataTable
+    public class QueryDataTable : FillDataTable
     {
         public QueryDataTable(DatabaseConnectionSettings settings, string query)
             : this(settings.ConnectionString, settings.DatabaseProvider, query)
         {
         }
 
+        /// <summary>
+        /// The adapter opens the new connection for the read and closes it again.
+        /// </summary>
         public QueryDataTable(string connectionString, string databaseProvider, string query)
+            : base(new DatabaseConnectionSettings(connectionString, databaseProvider).GetConnection(), databaseProvider, query)
         {
-            using (DbConnection connection = new DatabaseConnectionSettings(connectionString, databaseProvider).GetConnection())
-            {
-                using (DbCommand command = connection.CreateCommand())
-                {
-                    command.CommandText = query;
-                    using (DbDataAdapter adapter = DbProviderFactories.GetFactory(databaseProvider).CreateDataAdapter())
-                    {
-                        adapter.SelectCommand = command;
-                        adapter.Fill(this);
-                    }
-                }
-            }
         }
     }
 }
