@@ -72,8 +72,12 @@ namespace ObtaTia.Tests
             string newest = RunUnattended(typeof(MemSlotsConfig), 0, out result, out error);
             Assert.Equal(0, result);
             Assert.StartsWith("MemSlots\nComputer name\t" + new ObtaTia.WinReporterLibrary.DatabaseHelper.TableDefinitions.MemSlots().Fields[2].Name + "\t", newest);
-            Assert.Contains("\nCORP\nPC01\t2\t1600\tDIMM0\t8\n", newest);
-            Assert.Equal(new[] { "PC01 DIMM0", "PC01 DIMM1", "SRV01 SRV-DIMM", "LABSRV LABSRV-DIMM", "PC02 LAB-DIMM" }, Rows(newest));
+            // The report orders by group and computer name; the database leaves the order of a
+            // computer's own rows open.
+            Assert.Contains("\nCORP\nPC01\t2\t", newest);
+            Assert.Contains("\nPC01\t2\t1600\tDIMM0\t8\n", newest);
+            Assert.Equal(new[] { "PC01", "PC01", "SRV01", "LABSRV", "PC02" }, Rows(newest).Select(row => row.Split(' ')[0]));
+            Assert.Equal(new[] { "LABSRV LABSRV-DIMM", "PC01 DIMM0", "PC01 DIMM1", "PC02 LAB-DIMM", "SRV01 SRV-DIMM" }, Rows(newest).OrderBy(row => row));
             Assert.EndsWith("\n42 (" + new DateTime(2026, 12, 1, 8, 0, 0) + ") - December\n", newest);
 
             string older = RunUnattended(typeof(MemSlotsConfig), 1, out result, out error);
@@ -129,7 +133,7 @@ namespace ObtaTia.Tests
 
             MemSlotsConfig subnet = database.Configure<MemSlotsConfig>(form => TestDatabase.Set(form, ComputerFilterSection.Subnet, "10.0.1.0"));
             string document = TestDatabase.Document(subnet);
-            Assert.Equal(new[] { "PC01 DIMM0", "PC01 DIMM1" }, Rows(document));
+            Assert.Equal(new[] { "PC01 DIMM0", "PC01 DIMM1" }, Rows(document).OrderBy(row => row));
             Assert.Contains("Subnet", document);
         }
 
