@@ -918,7 +918,9 @@ namespace DevExpress.XtraEditors
 
         internal override object ReadInner()
         {
-            return UpDown.Value;
+            // While a number is being typed, NumericUpDown.Value keeps the old value: read the text.
+            decimal typed;
+            return decimal.TryParse(UpDown.Text, out typed) ? Math.Max(UpDown.Minimum, Math.Min(UpDown.Maximum, typed)) : UpDown.Value;
         }
 
         internal override void WriteInner(object value)

@@ -50,7 +50,7 @@ namespace ObtaTia.Tests
         public void TextFiltersQuoteValuesAndJoinSeveralWithOr()
         {
             Assert.Equal(" AND Computer = 'O''Neil'", new TypeBoolString(true, "O'Neil").AddCondition("Computer"));
-            Assert.Equal("(Source = 'Print' OR Source LIKE 'Sec%')", new TypeBoolString(true, "Print; Sec*").AddFieldCondition("Source"));
+            Assert.Equal("(Source = 'Print' OR Source LIKE 'Sec%' ESCAPE '\\')", new TypeBoolString(true, "Print; Sec*").AddFieldCondition("Source"));
             Assert.Equal(string.Empty, new TypeBoolString(false, "Print").AddCondition("Source"));
             Assert.Equal(" AND EventID = 10", new TypeBool<int>(true, 10).AddCondition("EventID"));
         }

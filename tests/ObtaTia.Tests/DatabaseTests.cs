@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
 using Xunit;
@@ -75,6 +76,18 @@ namespace ObtaTia.Tests
             SqlGenerator.MergeWithAnd(ref text, "b = 2");
             Assert.Equal("a = 1 AND b = 2", text);
             Assert.Equal("DELETE FROM `obtatia_test`.`ET_Events` WHERE (`EventTime` IS NULL) ", string.Format(MariaDb.SqlCommandCleanupEvents, "obtatia_test", string.Empty));
+        }
+
+        [Fact]
+        public void FilterValuesWithBackslashesMatchTheirTextInEqualityAndPatterns()
+        {
+            TestDatabase.AddEvent(@"PC\1", @"DOM\alice", new DateTime(2026, 12, 1, 10, 0, 0), "Print", "None", 10, "System", "Information");
+            TestDatabase.AddEvent("PC1", @"DOM\bob", new DateTime(2026, 12, 1, 10, 0, 0), "Print", "None", 10, "System", "Information");
+
+            string where = new TypeBoolString(true, @"DOM\alice").AddFieldCondition("UserName") + new TypeBoolString(true, @"PC\*").AddCondition("Computer");
+            DataTable table = new QueryDataTable(TestDatabase.ConnectionString, TestDatabase.Provider, "SELECT UserName FROM ET_Events WHERE " + where);
+
+            Assert.Equal(@"DOM\alice", Assert.Single(table.Rows.Cast<DataRow>())[0]);
         }
     }
 }

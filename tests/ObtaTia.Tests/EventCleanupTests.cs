@@ -97,5 +97,21 @@ namespace ObtaTia.Tests
             Assert.Equal("Ended", progress[2]);
             Assert.Equal(4, Remaining().Count);
         }
+
+        [Fact]
+        public void DaysTypedOnThePageWithoutEnterAreTheDaysTheCleanupKeeps()
+        {
+            EventCleanerConfig configuration = Configuration(1, database);
+            using (ConfigurationForm dialog = new ConfigurationForm(configuration))
+            {
+                TextBox days = dialog.ConfigurationPages.Single(page => page.ParentDisplayName == "Event cleanup").Controls.Find("daysEdit", true)[0].Controls[0].Controls.OfType<TextBox>().Single();
+                days.Text = "4";
+                days.Text = "41";
+                dialog.SaveToConfiguration();
+            }
+            configuration.GetDocument();
+
+            Assert.Equal(new[] { "40 days", "20 days", "1 days" }, Remaining());
+        }
     }
 }

@@ -109,5 +109,20 @@ namespace ObtaTia.Tests
             Assert.Contains("Write", document);
             Assert.DoesNotContain("old.doc", document);
         }
+
+        [Fact]
+        public void FileAccessFilteredOnAPathWithBackslashesListsItsEventsAndShowsThePathAsTyped()
+        {
+            string[] parameters = new string[17];
+            for (int i = 0; i < 17; i++) parameters[i] = "-";
+            parameters[1] = "File"; parameters[2] = @"C:\data\a.txt"; parameters[8] = "alice"; parameters[14] = "<WRITE>";
+            TestDatabase.AddEvent("FS1", null, new DateTime(2026, 12, 1, 8, 0, 0), "Security", "None", 560, "Security", "Success Audit", parameters);
+
+            FileAccessConfig configuration = TestDatabase.Configure<FileAccessConfig>(form => TestDatabase.Set(form, "cboxMainQueryFileName", @"C:\data\a.txt"));
+            string document = TestDatabase.Document(configuration);
+
+            Assert.Contains(@"File name C:\data\a.txt", document);
+            Assert.Contains("alice", document);
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Data;
 using System.Data.Common;
 
 namespace ObtaTia.DocumentLibrary
@@ -44,6 +45,23 @@ namespace ObtaTia.DocumentLibrary
             }
             DbConnection connection = DbProviderFactories.GetFactory(m_DatabaseProvider).CreateConnection();
             connection.ConnectionString = m_ConnectionString;
+            if (DatabaseHelper.SqlGenerator.GetDatabaseImplementation(m_DatabaseProvider, m_ConnectionString) == DatabaseHelper.SqlGenerator.DbImplementation.MySql)
+            {
+                // A backslash in a literal or a LIKE pattern is plain text there, as on SQL Server,
+                // and the provider sends parameters in that mode.
+                connection.ConnectionString = m_ConnectionString + ";No Backslash Escapes=true";
+                connection.StateChange += delegate(object sender, StateChangeEventArgs e)
+                {
+                    if (e.CurrentState == ConnectionState.Open)
+                    {
+                        using (DbCommand command = connection.CreateCommand())
+                        {
+                            command.CommandText = "SET SESSION sql_mode = CONCAT(@@sql_mode, ',NO_BACKSLASH_ESCAPES')";
+                            command.ExecuteNonQuery();
+                        }
+                    }
+                };
+            }
             return connection;
         }
     }

@@ -48,10 +48,9 @@ namespace ObtaTia.DocumentLibrary
                 return string.Empty;
             }
             string text = Regex.Replace(rtf, @"\{\\fonttbl[^}]*}}", string.Empty);
-            text = Regex.Replace(text, @"\\par ?", "\n");
-            text = Regex.Replace(text, @"\\([a-z]+)-?[0-9]* ?", string.Empty);
-            text = Regex.Replace(text, @"(?<!\\)[{}]", string.Empty);
-            return text.Replace(@"\{", "{").Replace(@"\}", "}").Replace(@"\\", @"\").Trim();
+            // An escaped character, a control word (\par is a new line) or a group brace, read from left to right.
+            return Regex.Replace(text, @"\\([\\{}])|\\([a-z]+)-?[0-9]* ?|[{}]",
+                m => m.Groups[1].Success ? m.Groups[1].Value : m.Groups[2].Value == "par" ? "\n" : string.Empty).Trim();
         }
     }
 }

@@ -30,7 +30,8 @@ namespace ObtaTia.DocumentLibrary
                 }
                 if (token.Contains("*") || token.Contains("%"))
                 {
-                    conditions.Add(field + " LIKE " + SqlValue(token.Replace('*', '%')));
+                    // The backslash escapes itself, so that it stands for itself on every database.
+                    conditions.Add(field + " LIKE " + SqlValue(token.Replace('*', '%').Replace(@"\", @"\\")) + @" ESCAPE '\'");
                 }
                 else
                 {
