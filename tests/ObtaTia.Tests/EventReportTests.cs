@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using ObtaTia.DocumentConfigurations.ConfigurationSections;
 using ObtaTia.EventReportLibrary.DocumentConfigurations;
 using Xunit;
 
@@ -123,6 +125,21 @@ namespace ObtaTia.Tests
 
             Assert.Contains(@"File name C:\data\a.txt", document);
             Assert.Contains("alice", document);
+        }
+
+        [Fact]
+        public void RawDataListsEveryColumnOfTheQueryInsteadOfTheLayout()
+        {
+            TestDatabase.AddEvent("PC1", "alice", new DateTime(2026, 12, 1, 10, 0, 0), "Print", "None", 10, "System", "Error", "p1");
+
+            GenericEventReportConfig configuration = TestDatabase.Configure<GenericEventReportConfig>(form =>
+                form.ConfigurationPages.OfType<ReportLayoutSection>().Single().Controls.OfType<DevExpress.XtraEditors.CheckEdit>().First().Checked = true);
+            string[] lines = TestDatabase.Document(configuration).Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+
+            Assert.Equal("Computer\tUserName\tEventTime\tSource\tCategory\tEventId\tLogName\tType\tMessage\tParam1", string.Join("\t", lines[0].Split('\t').Take(10)));
+            Assert.StartsWith("PC1\talice\t", lines[1]);
+            Assert.Contains("\tSystem\tError\tmessage\tp1\t", lines[1]);
+            Assert.Equal(2, lines.Length);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Data;
 using System.Drawing.Printing;
 using DevExpress.XtraReports.UI;
 using ObtaTia.DocumentLibrary.DocumentForms;
@@ -18,6 +19,11 @@ namespace ObtaTia.DocumentLibrary
         public BackgroundWorker WorkerThread;
         public DocumentForm ReportForm;
         public bool SimplifiedDesign;
+
+        /// <summary>
+        /// The report lists the rows of its data, every column, instead of its layout.
+        /// </summary>
+        public bool RawDataMode;
 
         /// <summary>
         /// The band that opens the report, with the title and the description.
@@ -41,6 +47,66 @@ namespace ObtaTia.DocumentLibrary
             descriptionLabel.BeforePrint += delegate(object sender, PrintEventArgs e) { PrintText(descriptionLabel, RtfHelper.GetPlainText(Description), e); };
             footerLabel.BeforePrint += delegate(object sender, PrintEventArgs e) { PrintText(footerLabel, RtfHelper.GetPlainText(DescriptionReportFooter), e); };
             pageFooterLabel.BeforePrint += delegate(object sender, PrintEventArgs e) { PrintText(pageFooterLabel, PageFooterDescription, e); };
+            BeforePrint += delegate
+            {
+                if (RawDataMode)
+                {
+                    ShowRawData();
+                }
+            };
+        }
+
+        /// <summary>
+        /// The data table the report prints, or null.
+        /// </summary>
+        protected DataTable Rows
+        {
+            get
+            {
+                DataSet data = DataSource as DataSet;
+                if (data != null)
+                {
+                    return !string.IsNullOrEmpty(DataMember) && data.Tables.Contains(DataMember) ? data.Tables[DataMember]
+                        : data.Tables.Count > 0 ? data.Tables[0] : null;
+                }
+                return DataSource as DataTable;
+            }
+        }
+
+        /// <summary>
+        /// Adds a column: its caption to the header band, the value of the data column in each row
+        /// to the detail band.
+        /// </summary>
+        public static void AddColumn(PageHeaderBand header, DetailBand detail, string caption, string column)
+        {
+            XRLabel captionLabel = new XRLabel();
+            captionLabel.Text = caption;
+            header.Controls.Add(captionLabel);
+            XRLabel valueLabel = new XRLabel();
+            valueLabel.DataBindings.Add("Text", null, column);
+            detail.Controls.Add(valueLabel);
+        }
+
+        /// <summary>
+        /// Replaces the bands with a column for each column of the data.
+        /// </summary>
+        private void ShowRawData()
+        {
+            foreach (Band band in Bands)
+            {
+                Bands.Remove(band);
+            }
+            PageHeaderBand header = new PageHeaderBand();
+            DetailBand detail = new DetailBand();
+            DataTable rows = Rows;
+            if (rows != null)
+            {
+                foreach (DataColumn column in rows.Columns)
+                {
+                    AddColumn(header, detail, column.ColumnName, column.ColumnName);
+                }
+            }
+            Bands.AddRange(new Band[] { header, detail });
         }
 
         private static void PrintText(XRLabel label, string text, PrintEventArgs e)

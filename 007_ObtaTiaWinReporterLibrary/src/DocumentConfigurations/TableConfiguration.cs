@@ -142,28 +142,18 @@ namespace ObtaTia.WinReporterLibrary.DocumentConfigurations
             groupLabel.DataBindings.Add("Text", null, groupField);
             group.Controls.Add(groupLabel);
 
-            AddColumn(header, detail, ObtaTia.DocumentConfigurations.Properties.Resources.ComputerName, DatabaseFields.ComputerName);
+            ReportBase.AddColumn(header, detail, ObtaTia.DocumentConfigurations.Properties.Resources.ComputerName, DatabaseFields.ComputerName);
             if (table != null)
             {
                 foreach (FieldDefinition field in GetFields(table))
                 {
-                    AddColumn(header, detail, field.DisplayName, field.Name);
+                    ReportBase.AddColumn(header, detail, field.DisplayName, field.Name);
                 }
             }
 
             report.Bands.AddRange(new Band[] { header, group, detail });
             PrepareDatabaseReport(report);
             return report;
-        }
-
-        private static void AddColumn(PageHeaderBand header, DetailBand detail, string caption, string column)
-        {
-            XRLabel captionLabel = new XRLabel();
-            captionLabel.Text = caption;
-            header.Controls.Add(captionLabel);
-            XRLabel valueLabel = new XRLabel();
-            valueLabel.DataBindings.Add("Text", null, column);
-            detail.Controls.Add(valueLabel);
         }
     }
 }

@@ -108,23 +108,6 @@ namespace ObtaTia.DocumentConfigurations
             e.Cancel = periodLabel.Text.Length == 0;
         }
 
-        /// <summary>
-        /// The data table the report prints, or null.
-        /// </summary>
-        private DataTable Rows
-        {
-            get
-            {
-                DataSet data = DataSource as DataSet;
-                if (data != null)
-                {
-                    return !string.IsNullOrEmpty(DataMember) && data.Tables.Contains(DataMember) ? data.Tables[DataMember]
-                        : data.Tables.Count > 0 ? data.Tables[0] : null;
-                }
-                return DataSource as DataTable;
-            }
-        }
-
         private static object Extreme(DataTable rows, string column, bool smallest)
         {
             if (string.IsNullOrEmpty(column) || !rows.Columns.Contains(column))

@@ -95,6 +95,7 @@ namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
             report.WorkerThread = WorkerThread;
             report.ReportForm = DocumentForm;
             report.SimplifiedDesign = SimplifiedDesign;
+            report.RawDataMode = RawDataMode;
         }
 
         protected string GetSqlTime(DateTime dateTime)
