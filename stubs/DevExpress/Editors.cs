@@ -449,6 +449,7 @@ namespace DevExpress.XtraEditors
             }
 
             host.Size = content.Size;
+            content.Location = Point.Empty;
             content.Visible = true;
             IsPopupOpen = true;
             dropDown.Show(this, new Point(0, Height));
@@ -494,6 +495,17 @@ namespace DevExpress.XtraEditors
             }
 
             RaiseCloseUp(value, accept, mode);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && dropDown != null)
+            {
+                dropDown.Dispose();
+                dropDown = null;
+            }
+
+            base.Dispose(disposing);
         }
 
         internal override void WriteInner(object value)

@@ -1,6 +1,8 @@
 using System;
 using System.Data.Common;
 using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using System.Xml;
 using ObtaTia.ConfigurationItems;
 using ObtaTia.DocumentConfigurations.ConfigurationSections;
@@ -175,6 +177,48 @@ namespace ObtaTia.Tests
             {
                 Execute("DELETE FROM ET_Events WHERE Source LIKE 'ItemTest%'");
                 Execute("DELETE FROM ISMcProcessSnapshots WHERE mcpsSnapshotId = 990001");
+            }
+        }
+
+        [Fact]
+        public void ListDropDownShowsItsOkButtonAndOkPutsTheCheckedRowsInTheItem()
+        {
+            Execute("DELETE FROM ET_Events WHERE Source LIKE 'ItemTest%'");
+            Execute("INSERT INTO ET_Events (Source) VALUES ('ItemTest A'), ('ItemTest B'), ('ItemTest C')");
+            try
+            {
+                CheckListBoxConfig sources = new CheckListBoxConfig { Name = "Sources", ReceiveNotifications = true, Checked = true, DisplayMember = "Source" };
+                sources.Query = "SELECT DISTINCT Source FROM ET_Events WHERE Source LIKE 'ItemTest%' ORDER BY Source";
+                DatabaseSection databasePage = new DatabaseSection("Events");
+                ConfigurationSection page = new ConfigurationSection();
+                page.Controls.Add(sources);
+                databasePage.DialogPages = page.DialogPages = new ConfigurationSection[] { databasePage, page };
+                using (Form form = new Form())
+                {
+                    form.Controls.Add(page);
+                    form.Show();
+                    LoadDatabasePage(databasePage, ConnectionString);
+                    PopupContainerEdit edit = sources.Controls.OfType<PopupContainerEdit>().Single();
+                    edit.ShowPopup();
+
+                    PopupContainerControl panel = edit.Properties.PopupControl;
+                    CheckedListBoxControl list = panel.Controls.OfType<CheckedListBoxControl>().Single();
+                    Assert.Equal(3, list.Items.Count);
+                    list.Items[0].CheckState = list.Items[2].CheckState = CheckState.Checked;
+                    SimpleButton ok = panel.Controls.OfType<SimpleButton>().Single(button => button.Text == "OK");
+                    Assert.True(panel.Parent.RectangleToScreen(panel.Parent.ClientRectangle).Contains(ok.RectangleToScreen(ok.ClientRectangle)));
+                    ok.PerformClick();
+                }
+
+                XmlElement saved = NewPage();
+                sources.SaveConfig(saved);
+                CheckListBoxConfig loaded = new CheckListBoxConfig { Name = "Sources" };
+                loaded.LoadConfig(saved);
+                Assert.Equal("ItemTest A;ItemTest C", loaded.SelectedText);
+            }
+            finally
+            {
+                Execute("DELETE FROM ET_Events WHERE Source LIKE 'ItemTest%'");
             }
         }
     }
