@@ -102,8 +102,8 @@ AND  ET_Events.Param11 <> '-'
         private TypeBoolString ckFileName;
         private SortGroupField[] _groupFields =
         {
-            new SortGroupField(ObtaTia.EventReportLibrary.Properties.Resources.UserName, "Param9", true), 
-            new SortGroupField(ObtaTia.EventReportLibrary.Properties.Resources.DomainName, "Param10", true), 
+            new SortGroupField(ObtaTia.EventReportLibrary.Properties.Resources.UserName, "UserName", true), 
+            new SortGroupField(ObtaTia.EventReportLibrary.Properties.Resources.DomainName, "Domaine", true), 
             new SortGroupField(ObtaTia.EventReportLibrary.Properties.Resources.Computer, "Computer", true)
         };
 
