@@ -19,8 +19,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
     /// </summary>
     private const string cboxQueryDistinct = "SELECT DISTINCT {0} FROM ( {1} ) as NomQuery {2} ORDER BY {0} ASC";
     /// <summary>
-    /// Serves twice: as the fifteen-parameter branch with a '-' in Param11, and as the per-box
-    /// condition template whose placeholder receives the escaped selection.
+    /// The fifteen-parameter branch with a '-' in Param11.
     /// </summary>
     private const string cboxQueryMainPre = @"
 UNION ALL
@@ -36,8 +35,7 @@ AND ET_Events.Param11 = '-'
 {0}
 ";
     /// <summary>
-    /// Starts the union without a leading UNION keyword, so BuildMainQuery must append it first;
-    /// the same text also serves as a condition template for the computer box.
+    /// Starts the union without a leading UNION keyword, so BuildMainQuery must append it first.
     /// </summary>
     private const string cboxQueryMainPre4 = @"
 SELECT DISTINCT  ET_Events.EventTime as AccessTime, ET_Events.Computer as Computer,  
@@ -108,36 +106,23 @@ AND  ET_Events.Param11 <> '-'
     private string BuildMainQuery( CheckComboConfig excludedBox, string elementName )
     {
       string qryConditions = string.Empty;
-      string qryElements = string.Empty;
-      string mainQry = string.Empty;
-      qryElements += AddConditions( cboxMainQueryFileAccessType, excludedBox, cboxQueryMainPre );
-      qryElements += AddConditions( cboxMainQueryFileComputer, excludedBox, cboxQueryMainPre4 );
-      qryElements += AddConditions( cboxMainQueryFileDomain, excludedBox, cboxQueryMainPre5 );
-      // Turns the local condition's second placeholder into the first, so each branch's
-      // string.Format fills it.
-      qryElements += GetLocalCondition( excludedBox ).Replace("{1}","{0}");
-      qryConditions = AddConditions( cboxMainQueryFileName, excludedBox, cboxQueryMainPre6 );
-      qryConditions += AddConditions( cboxMainQueryFileUserName, excludedBox, cboxQueryMainPre6 );
-      // The order matters: the branch starting with UNION ALL has to follow the one starting
-      // without a keyword, otherwise the SQL opens with UNION.
-      mainQry += string.Format( cboxQueryMainPre, qryElements + qryConditions );
-      qryConditions = AddConditions( cboxMainQueryFileName, excludedBox, cboxQueryMainPre );
-      qryConditions += AddConditions( cboxMainQueryFileUserName, excludedBox, cboxQueryMainPre );
-      mainQry += string.Format( cboxQueryMainPre4, qryElements + qryConditions );
-
-      qryConditions = AddConditions( cboxMainQueryFileName, excludedBox, cboxQueryMainPre );
-      qryConditions += AddConditions( cboxMainQueryFileUserName, excludedBox, cboxQueryMainPre );
-      mainQry += string.Format( cboxQueryMainPre5, qryElements + qryConditions );
-      qryConditions = AddConditions( cboxMainQueryFileName, excludedBox, cboxQueryMainPre );
-      qryConditions += AddConditions( cboxMainQueryFileUserName, excludedBox, cboxQueryMainPre );
-
-      mainQry += string.Format( cboxQueryMainPre6, qryElements + qryConditions );
+      string qryElements = GetLocalCondition( excludedBox ).Replace("{1}","{0}");
+      // The branch without a UNION keyword opens the union; the others follow it.
+      string mainQry = string.Format( cboxQueryMainPre4, qryElements ) + string.Format( cboxQueryMainPre, qryElements )
+        + string.Format( cboxQueryMainPre5, qryElements ) + string.Format( cboxQueryMainPre6, qryElements );
+      // The other boxes narrow the list through the union's columns, which name the user and
+      // domain of every branch alike.
+      qryConditions += AddConditions( cboxMainQueryFileName, excludedBox, " AND NomQuery.NomFichier = '{0}'" );
+      qryConditions += AddConditions( cboxMainQueryFileAccessType, excludedBox, " AND NomQuery.AccessType = '{0}'" );
+      qryConditions += AddConditions( cboxMainQueryFileUserName, excludedBox, " AND NomQuery.UserName = '{0}'" );
+      qryConditions += AddConditions( cboxMainQueryFileComputer, excludedBox, " AND NomQuery.Computer = '{0}'" );
+      qryConditions += AddConditions( cboxMainQueryFileDomain, excludedBox, " AND NomQuery.Domaine = '{0}'" );
       // Only the access-type list drops rows whose type is SUCCESS AUDIT.
-      return string.Format( cboxQueryDistinct, 
-        elementName, 
-        mainQry,
-        (elementName == Translate.FileAccessSectionTexts.C_SPLASH_ACCESS_TYPE) ? "WHERE NomQuery.TypeAccess NOT LIKE 'SUCCESS AUDIT'" : string.Empty 
-        );
+      if( elementName == Translate.FileAccessSectionTexts.C_SPLASH_ACCESS_TYPE )
+      {
+        qryConditions += " AND NomQuery.TypeAccess NOT LIKE 'SUCCESS AUDIT'";
+      }
+      return string.Format( cboxQueryDistinct, elementName, mainQry, qryConditions == string.Empty ? string.Empty : "WHERE" + qryConditions.Substring( 4 ) );
     }
 
     /// <summary>
