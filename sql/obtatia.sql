@@ -58,8 +58,11 @@ CREATE TABLE ET_Events (
     -- condition fragments of ComputerStopStartSection and GenericEventSection list queries
     EventActionId         INT          NULL,
     ComputerId            INT          NULL,
-    LOG_NAME              VARCHAR(255) NULL,
-    event_type            VARCHAR(255) NULL,
+    -- GenericEventSection list queries: the event's log, type (as the type boxes name it), user and computer
+    LOG_NAME              VARCHAR(255) AS (LogName),
+    event_type            VARCHAR(255) AS (CASE Type WHEN 'Success Audit' THEN 'WarningAudit' WHEN 'Failure Audit' THEN 'ErrorAudit' ELSE Type END),
+    Detailed              VARCHAR(255) AS (UserName),
+    ComputerName          VARCHAR(255) AS (Computer),
     PRIMARY KEY (RecordNumber),
     KEY IX_ET_Events_EventID_Source (EventID, Source),
     KEY IX_ET_Events_EventTime (EventTime),
