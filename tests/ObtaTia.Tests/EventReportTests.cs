@@ -1,4 +1,7 @@
 using System;
+using System.Linq;
+using ObtaTia.ConfigurationItems;
+using ObtaTia.DocumentLibrary;
 using ObtaTia.EventReportLibrary.DocumentConfigurations;
 using Xunit;
 
@@ -16,6 +19,20 @@ namespace ObtaTia.Tests
             TestDatabase.Execute("DELETE FROM ET_Events");
         }
 
+        /// <summary>
+        /// Checks on the Generic event page the logs that the test names, and unchecks the others.
+        /// </summary>
+        private static void CheckLogs(ConfigurationForm form, Func<string, bool> check)
+        {
+            var logs = (DevExpress.XtraEditors.CheckedListBoxControl)typeof(ObtaTia.EventReportLibrary.ConfigurationSections.GenericEventSection)
+                .GetField("Logs", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .GetValue(form.ConfigurationPages[0]);
+            for (int i = 0; i < logs.Items.Count; i++)
+            {
+                logs.Items[i].CheckState = check(logs.Items[i].Value.ToString()) ? System.Windows.Forms.CheckState.Checked : System.Windows.Forms.CheckState.Unchecked;
+            }
+        }
+
         [Fact]
         public void GenericEventReportPrintsTheEventsOfTheChosenSourceTypesAndLogs()
         {
@@ -28,13 +45,7 @@ namespace ObtaTia.Tests
             {
                 TestDatabase.Set(form, "Source", "Print");
                 TestDatabase.Check(form, "Error");
-                var logs = (DevExpress.XtraEditors.CheckedListBoxControl)typeof(ObtaTia.EventReportLibrary.ConfigurationSections.GenericEventSection)
-                    .GetField("Logs", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .GetValue(form.ConfigurationPages[0]);
-                for (int i = 0; i < logs.Items.Count; i++)
-                {
-                    logs.Items[i].CheckState = logs.Items[i].Value.ToString() == "System" ? System.Windows.Forms.CheckState.Checked : System.Windows.Forms.CheckState.Unchecked;
-                }
+                CheckLogs(form, log => log == "System");
             });
             string document = TestDatabase.Document(configuration);
 
@@ -108,6 +119,83 @@ namespace ObtaTia.Tests
             Assert.Contains(@"C:\data\report.doc", document);
             Assert.Contains("Write", document);
             Assert.DoesNotContain("old.doc", document);
+        }
+
+        /// <summary>
+        /// Adds a file access event of that many parameters, the user and domain from Param[userParam].
+        /// </summary>
+        private static void AddFileAccess(string computer, string user, string domain, int userParam, int count)
+        {
+            string[] parameters = Enumerable.Repeat("-", count).ToArray();
+            parameters[1] = "File";
+            parameters[2] = @"C:\" + user + ".doc";
+            parameters[userParam - 1] = user;
+            parameters[userParam] = domain;
+            TestDatabase.AddEvent(computer, null, new DateTime(2026, 12, 1, 8, 0, 0), "Security", "None", 560, "Security", "Success Audit", parameters);
+        }
+
+        private static string[] List(ConfigurationForm form, string name)
+        {
+            return TestDatabase.Item<CheckComboConfig>(form, name).ComboBoxItems.Cast<object>().Select(item => item.ToString()).ToArray();
+        }
+
+        [Fact]
+        public void FileAccessGroupedByUserOrDomainPrintsTheEventsUnderEachOne()
+        {
+            AddFileAccess("FS1", "alice", "DOM", 9, 17);
+            AddFileAccess("FS1", "bob", "DOM2", 8, 15);
+            AddFileAccess("FS2", "carol", "DOM", 12, 17);
+
+            string[] byUser = TestDatabase.Document(TestDatabase.Configure<FileAccessConfig>(form => TestDatabase.GroupBy(form, 0))).Split('\n');
+            string[] byDomain = TestDatabase.Document(TestDatabase.Configure<FileAccessConfig>(form => TestDatabase.GroupBy(form, 1))).Split('\n');
+
+            foreach (string user in new[] { "alice", "bob", "carol" })
+            {
+                Assert.Contains(@"C:\" + user + ".doc", byUser[Array.FindIndex(byUser, line => line.StartsWith(user + "\tTime")) + 1]);
+            }
+            int domain = Array.FindIndex(byDomain, line => line.StartsWith("DOM\tTime"));
+            Assert.StartsWith("DOM2\tTime", byDomain[domain + 3]);
+            Assert.Contains(@"C:\bob.doc", byDomain[domain + 4]);
+        }
+
+        [Fact]
+        public void FileAccessPageListsTheValuesOfTheEventsThatTheOtherBoxesSelect()
+        {
+            AddFileAccess("FS1", "alice", "DOM", 9, 17);
+            AddFileAccess("FS2", "bob", "DOM2", 8, 15);
+            AddFileAccess("FS1", "carol", "DOM3", 12, 17);
+
+            TestDatabase.Configure<FileAccessConfig>(form =>
+            {
+                TestDatabase.Set(form, "cboxMainQueryFileComputer", "FS1");
+                Assert.Equal(new[] { "FS1", "FS2" }, List(form, "cboxMainQueryFileComputer"));
+                Assert.Equal(new[] { "alice", "carol" }, List(form, "cboxMainQueryFileUserName"));
+                Assert.Equal(new[] { "DOM", "DOM3" }, List(form, "cboxMainQueryFileDomain"));
+            });
+        }
+
+        [Fact]
+        public void GenericEventPageListsTheValuesOfTheEventsOfTheCheckedLogsTypesAndComputer()
+        {
+            DateTime time = new DateTime(2026, 12, 1, 8, 0, 0);
+            TestDatabase.AddEvent("PC1", "alice", time, "Print", "Printers", 10, "System", "Error");
+            TestDatabase.AddEvent("PC2", "bob", time, "Disk", "Disks", 11, "Application", "Error");
+            TestDatabase.AddEvent("PC3", "carol", time, "Lsa", "Logon", 12, "Security", "Failure Audit");
+            TestDatabase.AddEvent("PC4", "dave", time, "Tcpip", "Network", 13, "System", "Warning");
+
+            TestDatabase.Configure<GenericEventReportConfig>(form =>
+            {
+                CheckLogs(form, log => log != "Application");
+                TestDatabase.Check(form, "Error");
+                TestDatabase.Check(form, "ErrorAudit");
+                Assert.Equal(new[] { "Lsa", "Print" }, List(form, "Source"));
+                Assert.Equal(new[] { "Logon", "Printers" }, List(form, "Category"));
+                Assert.Equal(new[] { "10", "12" }, List(form, "EventId"));
+                Assert.Equal(new[] { "alice", "carol" }, List(form, "Description"));
+                TestDatabase.Set(form, "Computer", "PC3");
+                Assert.Equal(new[] { "PC1", "PC3" }, List(form, "Computer"));
+                Assert.Equal(new[] { "Lsa" }, List(form, "Source"));
+            });
         }
     }
 }

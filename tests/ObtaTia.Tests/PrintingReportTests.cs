@@ -2,12 +2,9 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using DevExpress.XtraEditors;
 using ObtaTia.ConfigurationItems;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.DatabaseHelper;
-using ObtaTia.EventReportLibrary.ConfigurationSections;
 using ObtaTia.EventReportLibrary.DocumentConfigurations;
 using Xunit;
 
@@ -64,17 +61,6 @@ namespace ObtaTia.Tests
             item.SelectedText = value.ToString();
         }
 
-        /// <summary>
-        /// Chooses on the event page to group by the configuration's group field of that index.
-        /// </summary>
-        private static void GroupBy(ConfigurationForm form, int index)
-        {
-            EventSection page = form.ConfigurationPages.OfType<EventSection>().First();
-            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
-            ((CheckEdit)typeof(EventSection).GetField("groupBy", flags).GetValue(page)).Checked = true;
-            ((ComboBoxEdit)typeof(EventSection).GetField("groupField", flags).GetValue(page)).SelectedIndex = index;
-        }
-
         [Fact]
         public void PrintingReportPrintsTheDocumentsOfTheChosenPrinterUserAndPages()
         {
@@ -104,7 +90,7 @@ namespace ObtaTia.Tests
             AddPrintedDocument("SRV1", "bob", new DateTime(2026, 12, 1, 11, 0, 0), "HP1", 2048, 3);
             AddPrintedDocument("SRV1", "carol", new DateTime(2026, 12, 1, 12, 0, 0), "HP2", 3072, 4);
 
-            PrintingReportConfig configuration = TestDatabase.Configure<PrintingReportConfig>(form => GroupBy(form, 2));
+            PrintingReportConfig configuration = TestDatabase.Configure<PrintingReportConfig>(form => TestDatabase.GroupBy(form, 2));
             string[] lines = TestDatabase.Document(configuration).Split('\n').Select(line => line.TrimEnd('\r')).ToArray();
 
             int hp1 = Array.FindIndex(lines, line => line.StartsWith("HP1\tUser name"));
@@ -155,7 +141,7 @@ namespace ObtaTia.Tests
             AddPrintStatistic("alice", new DateTime(2026, 12, 1, 10, 0, 0), "HP1", 3);
             AddPrintStatistic("alice", new DateTime(2026, 12, 2, 10, 0, 0), "HP2", 4);
 
-            PrintingUserStatsConfig configuration = TestDatabase.Configure<PrintingUserStatsConfig>(form => GroupBy(form, 1));
+            PrintingUserStatsConfig configuration = TestDatabase.Configure<PrintingUserStatsConfig>(form => TestDatabase.GroupBy(form, 1));
             string[] lines = TestDatabase.Document(configuration).Split('\n').Select(line => line.TrimEnd('\r')).ToArray();
 
             int server = Array.FindIndex(lines, line => line.StartsWith("SRV1\tUser name"));

@@ -1,12 +1,15 @@
 using System;
 using System.Data.Common;
 using System.Linq;
+using System.Reflection;
+using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 using ObtaTia.ConfigurationItems;
 using ObtaTia.DocumentConfigurations.ConfigurationSections;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.DocumentLibrary.ConfigurationControls;
 using ObtaTia.DocumentLibrary.DocumentConfigurations;
+using ObtaTia.EventReportLibrary.ConfigurationSections;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -64,7 +67,7 @@ namespace ObtaTia.Tests
         }
 
         /// <summary>
-        /// Opens a configuration's dialog, points its Database page at the test database, lets
+        /// Opens a configuration's dialog, points its Database page (and lists) at the test database, lets
         /// the test set the pages, and saves them into the configuration.
         /// </summary>
         public static T Configure<T>(Action<ConfigurationForm> setPages) where T : DocumentConfiguration, new()
@@ -74,6 +77,7 @@ namespace ObtaTia.Tests
             {
                 DatabaseSection database = (DatabaseSection)form.ConfigurationPages.First(page => page is DatabaseSection);
                 database.DatabaseSettings = new DatabaseConnectionSettings(ConnectionString, Provider);
+                database.LoadConfig(null); // tells the pages' lists the settings, as a saved configuration's do
                 setPages(form);
                 form.SaveToConfiguration();
             }
@@ -98,6 +102,17 @@ namespace ObtaTia.Tests
         public static void Check(ConfigurationForm form, string name)
         {
             Item<CheckBoxConfig>(form, name).Checked = true;
+        }
+
+        /// <summary>
+        /// Chooses on the event page to group by the configuration's group field of that index.
+        /// </summary>
+        public static void GroupBy(ConfigurationForm form, int index)
+        {
+            EventSection page = form.ConfigurationPages.OfType<EventSection>().First();
+            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            ((CheckEdit)typeof(EventSection).GetField("groupBy", flags).GetValue(page)).Checked = true;
+            ((ComboBoxEdit)typeof(EventSection).GetField("groupField", flags).GetValue(page)).SelectedIndex = index;
         }
 
         /// <summary>
