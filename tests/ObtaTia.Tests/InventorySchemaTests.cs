@@ -57,7 +57,6 @@ namespace ObtaTia.Tests
                 string formFactor = new MemSlots().Fields[5].Name;
                 Assert.DoesNotContain(formFactor, Columns(database, "MemSlots"));
                 Assert.Equal("", Columns(database, "Monitors"));
-                Assert.Equal(3, SchemaHandler.GetVersion(database.Settings, versionTable));
 
                 database.AddRow(new MemSlots(), 1, "PC01", 1, 800, "DIMM0");
                 Assert.Equal(3, definition.UpdateSchema(database.Settings));

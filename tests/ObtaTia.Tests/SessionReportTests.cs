@@ -100,6 +100,74 @@ namespace ObtaTia.Tests
             Assert.Contains("12\t01:30:00", document);
         }
 
+        /// <summary>
+        /// Checks an operator list item and gives it "= value".
+        /// </summary>
+        private static void SetEqual(ObtaTia.DocumentLibrary.ConfigurationForm form, string name, string value)
+        {
+            ObtaTia.ConfigurationItems.CheckOperatorListConfig item = TestDatabase.Item<ObtaTia.ConfigurationItems.CheckOperatorListConfig>(form, name);
+            item.Checked = true;
+            item.Operator = 0;
+            item.SelectedText = value;
+        }
+
+        [Fact]
+        public void RasSessionStatisticsPrintsTheTotalsOfTheChosenUser()
+        {
+            AddRasSession("RAS1", new DateTime(2026, 12, 1, 10, 30, 0), "alice", "VPN1-0", 30, 0, 0, 0);
+            AddRasSession("RAS2", new DateTime(2026, 12, 2, 10, 30, 0), "alice", "VPN2-0", 60, 0, 0, 0);
+            AddRasSession("RAS1", new DateTime(2026, 12, 3, 11, 0, 0), "bob", "VPN1-1", 5, 0, 0, 0);
+
+            RasSessionStatisticsConfig configuration = TestDatabase.Configure<RasSessionStatisticsConfig>(form =>
+            {
+                SetEqual(form, "userNameOperatorList", "alice");
+                TestDatabase.Item<ObtaTia.ConfigurationItems.CheckComboConfig>(form, "cbReportingPer").SelectedIndex = 2;
+            });
+
+            Assert.Contains("12\t01:30:00", TestDatabase.Document(configuration));
+        }
+
+        [Fact]
+        public void RasSessionHistoryComparesWholeMinutesAndMegabytes()
+        {
+            AddRasSession("RAS1", new DateTime(2026, 12, 1, 10, 30, 0), "alice", "VPN1-0", 30, 15, 524288, 0);
+            AddRasSession("RAS2", new DateTime(2026, 12, 2, 11, 0, 0), "bob", "VPN2-0", 30, 0, 3145728, 0);
+            AddRasSession("RAS1", new DateTime(2026, 12, 2, 12, 0, 0), "carol", "VPN1-1", 45, 0, 0, 0);
+
+            RasSessionHistoryConfig configuration = TestDatabase.Configure<RasSessionHistoryConfig>(form =>
+            {
+                SetEqual(form, "rgOperatorStartDate", "30");
+                SetEqual(form, "rgOperatorZaman", "0");
+            });
+            string document = TestDatabase.Document(configuration);
+
+            Assert.Contains("\t30\tRAS1\talice", document);
+            Assert.DoesNotContain("bob", document);
+            Assert.DoesNotContain("carol", document);
+        }
+
+        [Fact]
+        public void SessionHistoryKeepsTheSessionsLongerThanTheMinimumDuration()
+        {
+            TestDatabase.AddEvent("SRV1", "alice", new DateTime(2026, 12, 1, 8, 0, 0), "Security", "Logon/Logoff", 528, "Security", "AuditSuccess", "alice", "DOM", "0x1001", "2");
+            TestDatabase.AddEvent("SRV1", "alice", new DateTime(2026, 12, 1, 9, 30, 0), "Security", "Logon/Logoff", 538, "Security", "AuditSuccess", "alice", "DOM", "0x1001", "2");
+            TestDatabase.AddEvent("SRV2", "bob", new DateTime(2026, 12, 2, 10, 0, 0), "Security", "Logon/Logoff", 528, "Security", "AuditSuccess", "bob", "DOM", "0x2001", "2");
+            TestDatabase.AddEvent("SRV2", "bob", new DateTime(2026, 12, 2, 11, 0, 0), "Security", "Logon/Logoff", 538, "Security", "AuditSuccess", "bob", "DOM", "0x2001", "2");
+
+            SessionHistoryConfig configuration = TestDatabase.Configure<SessionHistoryConfig>(form =>
+            {
+                // The check box of the minimum duration: its name is a hidden string, the placeholder 85690.
+                TestDatabase.Check(form, "85690");
+                object page = form.ConfigurationPages.First(p => p is ObtaTia.EventReportLibrary.ConfigurationSections.SessionHistorySection);
+                ((DevExpress.XtraEditors.TimeEdit)page.GetType().GetField("timeThresholdEdit", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .GetValue(page)).EditValue = DateTime.MinValue.AddHours(1);
+            });
+            string document = TestDatabase.Document(configuration);
+
+            Assert.Contains("0x1001", document);
+            Assert.DoesNotContain("0x2001", document);
+        }
+
         [Fact]
         public void ProcessTrackingPrintsTheCompletedProcessesOfTheChosenUser()
         {
@@ -137,6 +205,34 @@ namespace ObtaTia.Tests
 
             Assert.Contains("Spooler\t\t0\t0\t0\t2\t0\t0", document);
             Assert.DoesNotContain("W32Time", document);
+        }
+
+        [Fact]
+        public void ServiceErrorsCountsTheChosenStartsAndStopsOfTheChosenServices()
+        {
+            TestDatabase.AddEvent("SRV1", null, new DateTime(2026, 12, 1, 10, 0, 0), "Service Control Manager", "None", 7036, "System", "Information", "Spooler", "running");
+            TestDatabase.AddEvent("SRV2", null, new DateTime(2026, 12, 2, 10, 0, 0), "Service Control Manager", "None", 7036, "System", "Information", "Spooler", "running");
+            TestDatabase.AddEvent("SRV1", null, new DateTime(2026, 12, 2, 11, 0, 0), "Service Control Manager", "None", 1001, "System", "Error", "Spooler");
+            TestDatabase.AddEvent("SRV1", null, new DateTime(2026, 12, 2, 12, 0, 0), "Service Control Manager", "None", 7036, "System", "Information", "Spooler", "stopped");
+            TestDatabase.AddEvent("SRV1", null, new DateTime(2026, 12, 3, 10, 0, 0), "Service Control Manager", "None", 7036, "System", "Information", "W32Time", "running");
+            TestDatabase.AddEvent("SRV2", null, new DateTime(2026, 12, 3, 11, 0, 0), "Service Control Manager", "None", 7036, "System", "Information", "W32Time", "stopped");
+            TestDatabase.AddEvent("SRV2", null, new DateTime(2026, 12, 3, 12, 0, 0), "Service Control Manager", "None", 7034, "System", "Error", "W32Time", "1");
+
+            ServiceErrorsConfig configuration = TestDatabase.Configure<ServiceErrorsConfig>(form =>
+            {
+                // All starts, internal start errors, and the stops into the stopped state.
+                foreach (var kind in new[] { Tuple.Create("ctlStartFiltered", 0), Tuple.Create("ctlInternalStart", 0), Tuple.Create("ctlStopFiltered", 4) })
+                {
+                    ObtaTia.ConfigurationItems.CheckComboConfig item = TestDatabase.Item<ObtaTia.ConfigurationItems.CheckComboConfig>(form, kind.Item1);
+                    item.Checked = true;
+                    item.SelectedIndex = kind.Item2;
+                }
+                TestDatabase.Set(form, "ctlServiceStartFilter", "Spooler");
+            });
+            string document = TestDatabase.Document(configuration);
+
+            Assert.Contains("Spooler\t\t0\t0\t0\t0\t0\t0\t3\t1", document);
+            Assert.Contains("W32Time\t\t0\t0\t0\t0\t0\t0\t0\t1", document);
         }
 
         [Fact]

@@ -167,16 +167,16 @@ AND ET_Events.EventTime > LastDisconnection.LastDiconnectTime
 				innerWhereClause = fServerName.AddCondition("Computer"); //for computer name//for host
 				innerWhereClause += fUserName.AddCondition("Param1");
 				innerWhereClause += fPortName.AddCondition("Param2");
-				// Param7 and Param8 are the minutes and seconds of the session. Integer division
-				// truncates, e.g. 119 seconds counts as 1 minute.
+				// Param7 and Param8 are the minutes and seconds of the session. The division keeps
+				// the whole part on every database, e.g. 119 seconds counts as 1 minute.
 				innerWhereClause += fSessionLength.AddCondition(//converting time to minutes
-					string.Format("(({0} * 60 + {1}) / 60)", GetSqlCast("Param7", "int"), GetSqlCast("Param8", "int")));
-				// 1048576 = 1024 * 1024. Integer division truncates, so 1500000 bytes counts as 1
-				// MB.
+					string.Format(m_DatabaseImplementation.SqlIntegerDivision, string.Format("({0} * 60 + {1})", GetSqlCast("Param7", "int"), GetSqlCast("Param8", "int")), 60));
+				// 1048576 = 1024 * 1024. The division keeps the whole part, so 1500000 bytes counts
+				// as 1 MB.
 				innerWhereClause += fBytesSent.AddCondition(//converting bytes to Mb
-					string.Format("(({0}) / 1048576)", GetSqlCast("Param9", "int")));
+					string.Format(m_DatabaseImplementation.SqlIntegerDivision, "(" + GetSqlCast("Param9", "int") + ")", 1048576));
 				innerWhereClause += fBytesReceived.AddCondition(//converting bytes to Mb
-					string.Format("(({0}) / 1048576)", GetSqlCast("Param10", "int")));
+					string.Format(m_DatabaseImplementation.SqlIntegerDivision, "(" + GetSqlCast("Param10", "int") + ")", 1048576));
 
 				// main query
 				resultQuery = string.Format(DateStartQueryFormat,

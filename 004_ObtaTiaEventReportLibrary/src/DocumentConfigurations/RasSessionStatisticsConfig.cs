@@ -3,6 +3,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
 	using System.Xml;
 
 	using ObtaTia.DocumentLibrary;
+	using ObtaTia.DocumentLibrary.DatabaseHelper;
 	using ObtaTia.EventReportLibrary.Reports;
 	using ObtaTia.EventReportLibrary.Properties;
 	using ObtaTia.EventReportLibrary.ConfigurationSections;
@@ -41,6 +42,7 @@ GROUP BY {{0}}{0}
 		private readonly string configSectionString = Resources.Configuration;
 
 		TypeBoolString fServerName;
+		TypeBoolOp<string> fUserName;
 		TypeBoolOp<int> fSessionLength;
 		int fDisplayBy;
 
@@ -66,6 +68,9 @@ GROUP BY {{0}}{0}
 			base.Load(configuration);
 			XmlSection section = GetSection("RasSessionStatisticsSection");
 			fServerName = section.ReadStringBoolEx("cbServerName", null);
+			// The user name list keeps its operator beside its value.
+			TypeBoolString userName = section.ReadStringBoolEx("userNameOperatorList", null);
+			fUserName = new TypeBoolOp<string>(userName.Enabled, userName.Value, section.ReadString("userNameOperatorList/Operator", null));
 			fSessionLength = section.ReadIntBoolOp("SessionDurationList", 0);
 			fDisplayBy = section.ReadInt("cbReportingPer", 0);
 		}
@@ -85,8 +90,10 @@ GROUP BY {{0}}{0}
 			get
 			{
 				string condition = fServerName.AddCondition("Computer");
-				// The session length in minutes, as the page gives it.
-				condition += fSessionLength.AddCondition(string.Format("(({0} * 60 + {1}) / 60)", GetSqlCast("Param7", "int"), GetSqlCast("Param8", "int")));
+				condition += fUserName.AddCondition("Param1");
+				// The session length in whole minutes, as the page gives it.
+				condition += fSessionLength.AddCondition(string.Format(m_DatabaseImplementation.SqlIntegerDivision,
+					string.Format("({0} * 60 + {1})", GetSqlCast("Param7", "int"), GetSqlCast("Param8", "int")), 60));
 				OrderClauseField = "LastEventtime";
 				return GenerateSimpleQuery(string.Format(QueryFormat, PeriodFields[fDisplayBy],
 					GetSqlCast("Param7", "int"), GetSqlCast("Param8", "int"), GetSqlCast("Param9", "int"), GetSqlCast("Param10", "int")), condition);
@@ -99,6 +106,7 @@ GROUP BY {{0}}{0}
 			{
 				string residualResult = string.Empty;
 				residualResult += ((TypeBool<string>)fServerName).AddConditionDescription(string.Format("{0} = {{0}}", Resources.ServerName));
+				residualResult += ((TypeBool<string>)fUserName).AddConditionDescription(string.Format("{0} {{0}}", Resources.UserName));
 				residualResult += fSessionLength.AddConditionDescription(Resources.SessionLength, "{0} {{0}}");
 				residualResult += RtfHelper.GetBoolSectionDescription(Resources.DisplayBy + ":", EventReports.EventReportColumns.PeriodNames[fDisplayBy]);
 				residualResult = RtfHelper.GetSectionDescription(this.configSectionString, residualResult);

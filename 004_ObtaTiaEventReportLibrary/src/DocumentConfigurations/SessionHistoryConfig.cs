@@ -3,6 +3,7 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Xml;
 using ObtaTia.DocumentLibrary;
+using ObtaTia.DocumentLibrary.DatabaseHelper;
 using ObtaTia.DocumentConfigurations;
 using ObtaTia.DocumentConfigurations.DocumentConfigurations;
 using ObtaTia.EventReportLibrary.ConfigurationSections;
@@ -199,12 +200,13 @@ HAVING COUNT(*) = 1
                     condition += _domaineNameFilter.AddCondition("LogonTable.Param2");
                     condition += _serverNameFilter.AddCondition("LogonTable.Computer");
                     condition += _logonType.AddCondition("LogonTable.Param4");
-                    // The minimum duration is stored as ticks, turned into a DateTime and
-                    // formatted as SQL time; for example 36,000,000,000 ticks is one hour, so only
-                    // sessions longer than 01:00:00 are kept.
-                    condition += _sessionDurationEnabled ? string.Format(
-@"AND INTERVAL(DATEDIFF(s, LogonTable.EventTime, LogoffTable.EventTime), 's') > {0}", 
-                    GetSqlTime(new DateTime(_sessionDuration), DatabaseHelper.SqlGenerator.DateTimeImplementation.TSql)) : string.Empty;
+                    // The minimum duration is stored as ticks, given as a T-SQL time and in
+                    // seconds; for example 36,000,000,000 ticks is one hour, so only sessions
+                    // longer than 01:00:00 are kept.
+                    condition += _sessionDurationEnabled ? string.Format(m_DatabaseImplementation.SqlDurationLongerThan,
+                    "LogonTable.EventTime", "LogoffTable.EventTime",
+                    GetSqlTime(new DateTime(_sessionDuration), DatabaseHelper.SqlGenerator.DateTimeImplementation.TSql),
+                    _sessionDuration / TimeSpan.TicksPerSecond) : string.Empty;
                     // Each chosen sub-query is appended with UNION between them, and the combined
                     // text is wrapped once more at the end.
                     DatabaseHelper.SqlGenerator.MergeWithSeparator(ref queryText,

@@ -20,6 +20,8 @@ namespace ObtaTia.EventReportLibrary.Reports
 			AddColumn(Resources.Crash, "Crash");
 			AddColumn(Resources.TimeOut, "TimeOut");
 			AddColumn(Resources.CorrectiveAction, "CorrectiveAction");
+			AddColumn(Resources.Start, "Started");
+			AddColumn(Resources.Stop, "Stopped");
 			DataSource = new QueryEventDesign();
 		}
 	}

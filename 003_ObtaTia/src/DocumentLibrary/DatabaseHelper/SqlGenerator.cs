@@ -242,6 +242,28 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
                     }
                 }
             }
+
+            /// <summary>
+            /// The whole part of the integer {0} divided by {1}, as SQL Server divides integers.
+            /// </summary>
+            public string SqlIntegerDivision
+            {
+                get { return implementation == DbImplementation.MySql ? "({0} DIV {1})" : "({0} / {1})"; }
+            }
+
+            /// <summary>
+            /// The condition, beginning with AND, that the time from {0} to {1} is longer than a
+            /// threshold: {2} the threshold as a T-SQL time, {3} in seconds.
+            /// </summary>
+            public string SqlDurationLongerThan
+            {
+                get
+                {
+                    return implementation == DbImplementation.MySql
+                        ? " AND TIMESTAMPDIFF(SECOND, {0}, {1}) > {3}"
+                        : "AND INTERVAL(DATEDIFF(s, {0}, {1}), 's') > {2}";
+                }
+            }
         }
     }
 }

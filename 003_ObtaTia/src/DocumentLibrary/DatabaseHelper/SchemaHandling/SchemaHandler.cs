@@ -44,18 +44,6 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper.SchemaHandling
         }
 
         /// <summary>
-        /// The version the version table holds (its first field); 0 when there is none yet.
-        /// </summary>
-        public static int GetVersion(DatabaseConnectionSettings settings, TableDefinition versionTable)
-        {
-            using (DbConnection connection = settings.GetConnection())
-            {
-                connection.Open();
-                return GetVersion(connection, GetImplementation(settings), versionTable);
-            }
-        }
-
-        /// <summary>
         /// Creates and upgrades the tables up to the given version; returns the version the
         /// database held before.
         /// </summary>
