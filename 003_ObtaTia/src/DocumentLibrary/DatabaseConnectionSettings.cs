@@ -47,8 +47,8 @@ namespace ObtaTia.DocumentLibrary
             connection.ConnectionString = m_ConnectionString;
             if (DatabaseHelper.SqlGenerator.GetDatabaseImplementation(m_DatabaseProvider, m_ConnectionString) == DatabaseHelper.SqlGenerator.DbImplementation.MySql)
             {
-                // A backslash in a literal or a LIKE pattern is plain text there, as on SQL Server,
-                // and the provider sends parameters in that mode.
+                // A backslash in a string literal is plain text there, as on SQL Server, and the
+                // provider sends parameters in that mode.
                 connection.ConnectionString = m_ConnectionString + ";No Backslash Escapes=true";
                 connection.StateChange += delegate(object sender, StateChangeEventArgs e)
                 {
