@@ -1,9 +1,8 @@
 using System;
-using System.Data.Common;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
 using System.Xml;
+using DevExpress.XtraEditors;
 using ObtaTia.ConfigurationItems;
 using ObtaTia.DocumentConfigurations.ConfigurationSections;
 using ObtaTia.DocumentLibrary;
@@ -119,38 +118,22 @@ namespace ObtaTia.Tests
             Assert.Equal(2, loadedSnapshot.RelativePosition);
         }
 
-        private static readonly string ConnectionString = Environment.GetEnvironmentVariable("OBTATIA_TEST_DB")
-            ?? "Server=127.0.0.1;Port=3306;User ID=root;Database=obtatia_test";
-
-        private static void Execute(string sql)
-        {
-            using (DbConnection connection = new DatabaseConnectionSettings(ConnectionString, "MySqlConnector").GetConnection())
-            {
-                connection.Open();
-                using (DbCommand command = connection.CreateCommand())
-                {
-                    command.CommandText = sql;
-                    command.ExecuteNonQuery();
-                }
-            }
-        }
-
         private static void LoadDatabasePage(DatabaseSection databasePage, string connectionString)
         {
             XmlElement configuration = NewPage();
             XmlElement node = (XmlElement)configuration.AppendChild(configuration.OwnerDocument.CreateElement(databasePage.Name));
             XmlDataHelper.WriteString(node, "ConnectionString", connectionString);
-            XmlDataHelper.WriteString(node, "DatabaseProvider", "MySqlConnector");
+            XmlDataHelper.WriteString(node, "DatabaseProvider", TestDatabase.Provider);
             databasePage.LoadConfig(configuration);
         }
 
         [Fact]
         public void ItemsReadTheirListsFromTheDatabaseThatTheDatabasePageNames()
         {
-            Execute("DELETE FROM ET_Events WHERE Source LIKE 'ItemTest%'");
-            Execute("DELETE FROM ISMcProcessSnapshots WHERE mcpsSnapshotId = 990001");
-            Execute("INSERT INTO ET_Events (Source) VALUES ('ItemTest B'), ('ItemTest A'), ('ItemTest A')");
-            Execute("INSERT INTO ISMcProcessSnapshots (mcpsSnapshotId, mcpsDescription) VALUES (990001, 'ItemTest')");
+            TestDatabase.Execute("DELETE FROM ET_Events WHERE Source LIKE 'ItemTest%'");
+            TestDatabase.Execute("DELETE FROM ISMcProcessSnapshots WHERE mcpsSnapshotId = 990001");
+            TestDatabase.Execute("INSERT INTO ET_Events (Source) VALUES ('ItemTest B'), ('ItemTest A'), ('ItemTest A')");
+            TestDatabase.Execute("INSERT INTO ISMcProcessSnapshots (mcpsSnapshotId, mcpsDescription) VALUES (990001, 'ItemTest')");
             try
             {
                 CheckComboConfig source = new CheckComboConfig { Name = "Source", ReceiveNotifications = true, ComboBoxItemsSorted = true };
@@ -162,12 +145,12 @@ namespace ObtaTia.Tests
                 page.Controls.Add(snapshot);
                 databasePage.DialogPages = page.DialogPages = new ConfigurationSection[] { databasePage, page };
 
-                LoadDatabasePage(databasePage, ConnectionString);
+                LoadDatabasePage(databasePage, TestDatabase.ConnectionString);
                 Assert.Equal(new object[] { "ItemTest A", "ItemTest B" }, source.ComboBoxItems.Cast<object>().ToArray());
                 Assert.Equal(990001, snapshot.Snapshot);
 
-                Execute("DELETE FROM ET_Events WHERE Source = 'ItemTest B'");
-                LoadDatabasePage(databasePage, ConnectionString);
+                TestDatabase.Execute("DELETE FROM ET_Events WHERE Source = 'ItemTest B'");
+                LoadDatabasePage(databasePage, TestDatabase.ConnectionString);
                 Assert.Equal(new object[] { "ItemTest A" }, source.ComboBoxItems.Cast<object>().ToArray());
 
                 LoadDatabasePage(databasePage, "Server=127.0.0.1;Port=1;User ID=root;Database=obtatia_test");
@@ -175,16 +158,16 @@ namespace ObtaTia.Tests
             }
             finally
             {
-                Execute("DELETE FROM ET_Events WHERE Source LIKE 'ItemTest%'");
-                Execute("DELETE FROM ISMcProcessSnapshots WHERE mcpsSnapshotId = 990001");
+                TestDatabase.Execute("DELETE FROM ET_Events WHERE Source LIKE 'ItemTest%'");
+                TestDatabase.Execute("DELETE FROM ISMcProcessSnapshots WHERE mcpsSnapshotId = 990001");
             }
         }
 
         [Fact]
         public void ListDropDownShowsItsOkButtonAndOkPutsTheCheckedRowsInTheItem()
         {
-            Execute("DELETE FROM ET_Events WHERE Source LIKE 'ItemTest%'");
-            Execute("INSERT INTO ET_Events (Source) VALUES ('ItemTest A'), ('ItemTest B'), ('ItemTest C')");
+            TestDatabase.Execute("DELETE FROM ET_Events WHERE Source LIKE 'ItemTest%'");
+            TestDatabase.Execute("INSERT INTO ET_Events (Source) VALUES ('ItemTest A'), ('ItemTest B'), ('ItemTest C')");
             try
             {
                 CheckListBoxConfig sources = new CheckListBoxConfig { Name = "Sources", ReceiveNotifications = true, Checked = true, DisplayMember = "Source" };
@@ -197,7 +180,7 @@ namespace ObtaTia.Tests
                 {
                     form.Controls.Add(page);
                     form.Show();
-                    LoadDatabasePage(databasePage, ConnectionString);
+                    LoadDatabasePage(databasePage, TestDatabase.ConnectionString);
                     PopupContainerEdit edit = sources.Controls.OfType<PopupContainerEdit>().Single();
                     edit.ShowPopup();
 
@@ -218,7 +201,7 @@ namespace ObtaTia.Tests
             }
             finally
             {
-                Execute("DELETE FROM ET_Events WHERE Source LIKE 'ItemTest%'");
+                TestDatabase.Execute("DELETE FROM ET_Events WHERE Source LIKE 'ItemTest%'");
             }
         }
     }
