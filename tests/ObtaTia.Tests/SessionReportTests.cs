@@ -187,6 +187,33 @@ namespace ObtaTia.Tests
             Assert.DoesNotContain("calc", document);
         }
 
+        /// <summary>
+        /// Checks a kind list of the service errors page and chooses its entry.
+        /// </summary>
+        private static void SetServiceKind(ObtaTia.DocumentLibrary.ConfigurationForm form, string name, int index)
+        {
+            ObtaTia.ConfigurationItems.CheckComboConfig item = TestDatabase.Item<ObtaTia.ConfigurationItems.CheckComboConfig>(form, name);
+            item.Checked = true;
+            item.SelectedIndex = index;
+        }
+
+        [Fact]
+        public void ServiceErrorsPageListsTheStoppedServicesOfTheChosenKinds()
+        {
+            TestDatabase.AddEvent("SRV1", null, new DateTime(2026, 12, 1, 10, 0, 0), "Service Control Manager", "None", 7034, "System", "Error", "Spooler", "1");
+            TestDatabase.AddEvent("SRV1", null, new DateTime(2026, 12, 2, 10, 0, 0), "Service Control Manager", "None", 7031, "System", "Error", "W32Time", "1");
+            TestDatabase.Execute("UPDATE ET_Events SET StopServiceColumn = Param1");
+
+            TestDatabase.Configure<ServiceErrorsConfig>(form =>
+            {
+                // All starts and the crashes.
+                SetServiceKind(form, "ctlStartFiltered", 0);
+                SetServiceKind(form, "ctlStopFiltered", 1);
+                Assert.Equal(new[] { "Spooler" }, TestDatabase.Item<ObtaTia.ConfigurationItems.CheckComboConfig>(form, "ctlServiceStopFilter")
+                    .ComboBoxItems.Cast<object>().Select(item => item.ToString()));
+            });
+        }
+
         [Fact]
         public void ServiceErrorsCountsTheChosenKindOfStopByService()
         {

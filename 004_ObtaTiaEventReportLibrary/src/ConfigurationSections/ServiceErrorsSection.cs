@@ -16,11 +16,12 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
     public class ServiceErrorsSection : EventReportSectionBase
     {
         /// <summary>
-        /// {0} is the selected column, {1} the event condition (placed inside IN), and {2} is
-        /// appended unchanged after it, so any extra condition must begin with its own connector.
+        /// {0} is the selected column, {1} the event condition (a whole condition, placed in
+        /// brackets), and {2} is appended unchanged after it, so any extra condition must begin
+        /// with its own connector.
         /// </summary>
         private const string sSQLTemplateServicesList =
-            "SELECT DISTINCT {0} FROM ET_Events WHERE Source = 'Service Control Manager' AND EventID IN ({1}) {2} ";
+            "SELECT DISTINCT {0} FROM ET_Events WHERE Source = 'Service Control Manager' AND ({1}) {2} ";
 
         private IContainer components = null;
         private SplitContainer splitContainer1;
@@ -72,14 +73,14 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
                     switch (ctlStartFiltered.SelectedIndex)
                     {
                         case 0:
-                            DatabaseHelper.SqlGenerator.MergeWithSeparator(ref sUpdateFilters, "(EventID = 7036 AND (", "OR");
+                            DatabaseHelper.SqlGenerator.MergeWithSeparator(ref sUpdateFilters, "(EventID = 7036)", "OR");
                             break;
                         case 1:
-                            DatabaseHelper.SqlGenerator.MergeWithSeparator(ref sUpdateFilters, "(EventID = 7036 AND ",
+                            DatabaseHelper.SqlGenerator.MergeWithSeparator(ref sUpdateFilters, "(EventID = 7036)",
                                                                            "AND");
                             break;
                         case 2:
-                            DatabaseHelper.SqlGenerator.MergeWithSeparator(ref sUpdateFilters, "(EventID = 7036 AND CHARINDEX('running',EventDescription) > 0",
+                            DatabaseHelper.SqlGenerator.MergeWithSeparator(ref sUpdateFilters, "(EventID = 7036 AND CHARINDEX('running',EventDescription) > 0)",
                                                                            "AND");
                             break;
                     }
@@ -91,25 +92,25 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
                     {
                         case 0:
                             DatabaseHelper.SqlGenerator.MergeWithSeparator(ref sUpdateFilters,
-                                                                           "(EventID = 7034 OR EventID = 7031 OR (EventID = 7024 AND CHARINDEX('service terminated',EventDescription) > 0)",
+                                                                           "(EventID = 7034 OR EventID = 7031 OR (EventID = 7024 AND CHARINDEX('service terminated',EventDescription) > 0))",
                                                                            "OR");
                             break;
                         case 1:
-                            DatabaseHelper.SqlGenerator.MergeWithSeparator(ref sUpdateFilters, "(EventID = 7034",
+                            DatabaseHelper.SqlGenerator.MergeWithSeparator(ref sUpdateFilters, "(EventID = 7034)",
                                                                            "OR");
                             break;
                         case 2:
-                            DatabaseHelper.SqlGenerator.MergeWithSeparator(ref sUpdateFilters, "(EventID = 7031",
+                            DatabaseHelper.SqlGenerator.MergeWithSeparator(ref sUpdateFilters, "(EventID = 7031)",
                                                                            "OR");
                             break;
                         case 3:
                             DatabaseHelper.SqlGenerator.MergeWithSeparator(ref sUpdateFilters,
-                                                                           "(EventID = 7024 AND CHARINDEX('service terminated',EventDescription) > 0",
+                                                                           "(EventID = 7024 AND CHARINDEX('service terminated',EventDescription) > 0)",
                                                                            "OR");
                             break;
                         case 4:
                             DatabaseHelper.SqlGenerator.MergeWithSeparator(ref sUpdateFilters,
-                                                                           "(EventID = 7036 AND CHARINDEX('stopped',EventDescription) > 0",
+                                                                           "(EventID = 7036 AND CHARINDEX('stopped',EventDescription) > 0)",
                                                                            "OR");
                             break;
                     }
@@ -129,7 +130,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
                             DatabaseHelper.SqlGenerator.MergeWithSeparator(ref sInternalStart, "EventID IN(4097, 4098)", "OR");
                             break;
                         case 2:
-                            DatabaseHelper.SqlGenerator.MergeWithSeparator(ref sInternalStart, "InternalStartFilter", "OR");
+                            DatabaseHelper.SqlGenerator.MergeWithSeparator(ref sInternalStart, "EventID IN (InternalStartFilter)", "OR");
                             break;
                     }
                 }
@@ -169,11 +170,11 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             DatabaseHelper.SqlGenerator.MergeWithSeparator(ref sQueryCondition, sInternalCondition, "UNION");
             // If the internal select holds " IN", only the text after the first " IN" is kept.
             // Given "EventID IN (7000, ...)", eps[1] is " (7000, ...)" and the order clause
-            // becomes "ORDER BY 2 IN ( (7000, ...)) , 1".
+            // becomes "ORDER BY 2 IN  (7000, ...) , 1".
             if (sInternalSelect.Contains("IN"))
             {
                 string[] eps = sInternalSelect.Split(new[] {" IN"}, StringSplitOptions.None);
-                return sQueryCondition + string.Format(" ORDER BY 2 IN ({0}) , 1", eps[1]);
+                return sQueryCondition + string.Format(" ORDER BY 2 IN {0} , 1", eps[1]);
             }
             // Without " IN" the expression is used as given. "EventID = 7036" yields "ORDER BY
             // EventID = 7036 , 1".
