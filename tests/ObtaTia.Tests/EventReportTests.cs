@@ -99,6 +99,20 @@ namespace ObtaTia.Tests
         }
 
         [Fact]
+        public void ComputerStartStopPrintsTheUnexpectedShutdownsThemselves()
+        {
+            TestDatabase.AddEvent("SRV1", null, new DateTime(2026, 12, 1, 8, 0, 0), "EventLog", "None", 6008, "System", "Error");
+            TestDatabase.AddEvent("SRV1", null, new DateTime(2026, 12, 1, 8, 5, 0), "EventLog", "None", 6005, "System", "Information");
+            TestDatabase.Execute("UPDATE ET_Events SET Description = CONCAT('event ', EventID)");
+
+            ComputerStartStopConfig configuration = TestDatabase.Configure<ComputerStartStopConfig>(form => TestDatabase.Check(form, "checkBoxConfig3"));
+            string document = TestDatabase.Document(configuration);
+
+            Assert.Contains("Error\t6008\tSRV1\tevent 6008", document);
+            Assert.DoesNotContain("6005", document);
+        }
+
+        [Fact]
         public void FileAccessPrintsTheAccessesOfTheChosenUserInEachLayout()
         {
             // 17 parameters, user in Param9; 15 parameters, user in Param8.
@@ -192,13 +206,18 @@ namespace ObtaTia.Tests
             AddFileAccess("FS1", "alice", "DOM", 9, 17);
             AddFileAccess("FS2", "bob", "DOM2", 8, 15);
             AddFileAccess("FS1", "carol", "DOM3", 12, 17);
+            AddFileAccess("FS3", "o'brien", "DOM4", 9, 17);
 
             TestDatabase.Configure<FileAccessConfig>(form =>
             {
                 TestDatabase.Set(form, "cboxMainQueryFileComputer", "FS1");
-                Assert.Equal(new[] { "FS1", "FS2" }, List(form, "cboxMainQueryFileComputer"));
+                Assert.Equal(new[] { "FS1", "FS2", "FS3" }, List(form, "cboxMainQueryFileComputer"));
                 Assert.Equal(new[] { "alice", "carol" }, List(form, "cboxMainQueryFileUserName"));
                 Assert.Equal(new[] { "DOM", "DOM3" }, List(form, "cboxMainQueryFileDomain"));
+                // A quote in a chosen value stays in its literal.
+                TestDatabase.Item<CheckComboConfig>(form, "cboxMainQueryFileComputer").Checked = false;
+                TestDatabase.Set(form, "cboxMainQueryFileUserName", "o'brien");
+                Assert.Equal(new[] { "FS3" }, List(form, "cboxMainQueryFileComputer"));
             });
         }
 

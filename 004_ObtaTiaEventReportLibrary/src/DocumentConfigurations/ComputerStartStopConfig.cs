@@ -154,8 +154,13 @@ WHERE EventID IN (6008)
 
                     if (_unexpectedCondition)
                     {
-                        // The 6008 query is appended with UNION only when a query already exists;
-                        // otherwise it stands alone.
+                        // The unexpected shutdowns themselves and their 'Started' rows are appended
+                        // with UNION when a query already exists; otherwise the first stands alone.
+                        SqlGenerator.MergeWithSeparator(ref query
+                            , String.Format(GenericSqlQuery
+                            , this.GetSqlTime(new DateTime(1, 1, 1, 0, 0, 0), SqlGenerator.DateTimeImplementation.Specific)
+                            , this.GetSqlCast("Description", "text")
+                            , "6008"), "\r\nUNION\r\n");
                         SqlGenerator.MergeWithSeparator(ref query
                             , String.Format(GenericSqlQuery6008Only
                             , this.GetSqlTime(new DateTime(1, 1, 1, 0, 1, 0), SqlGenerator.DateTimeImplementation.Specific)
