@@ -108,6 +108,7 @@ namespace ObtaTia.Tests
         [Fact]
         public void DailyStatisticsTotalThePagesOfTheChosenUserPerMonthAboveBothThresholds()
         {
+            AddPrintStatistic("alice", new DateTime(2025, 12, 3, 10, 0, 0), "HP1", 6);
             AddPrintStatistic("alice", new DateTime(2026, 11, 3, 10, 0, 0), "HP1", 6);
             AddPrintStatistic("alice", new DateTime(2026, 12, 1, 10, 0, 0), "HP1", 3);
             AddPrintStatistic("alice", new DateTime(2026, 12, 20, 10, 0, 0), "HP2", 5);
@@ -125,7 +126,7 @@ namespace ObtaTia.Tests
             DataTable totals = new QueryDataTable(TestDatabase.ConnectionString, TestDatabase.Provider, configuration.Query);
 
             DataRow month = Assert.Single(totals.Rows.Cast<DataRow>());
-            Assert.Equal("12", Convert.ToString(month["PrintDate"]));
+            Assert.Equal("202612", Convert.ToString(month["PrintDate"]));
             Assert.Equal(8, Convert.ToInt32(month["NbPages"]));
             Assert.Equal(2, Convert.ToInt32(month["NbDoc"]));
             Assert.Equal(new DateTime(2026, 12, 20, 10, 0, 0), month["DateStop"]);

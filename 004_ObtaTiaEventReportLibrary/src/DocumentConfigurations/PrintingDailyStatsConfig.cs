@@ -184,9 +184,9 @@ GROUP BY {{0}} {0}
                         case 1:
                             return "DATE(EventTime)";
                         case 2:
-                            // MONTH returns only 1 to 12. With this expression, the same month in
-                            // different years falls into one group.
-                            return "MONTH(EventTime)";
+                            // The year and the month, e.g. 202612, so the same month of different
+                            // years falls into groups of its own.
+                            return "YEAR(EventTime) * 100 + MONTH(EventTime)";
                         case 3:
                             return "YEAR(EventTime)";
                         case 0:
