@@ -102,7 +102,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             if (!cmbProcessActionName.Checked)
                 AddLocalCondition(cmbTable, string.Empty, "ET_Events.IS_TableName");
 
-            AddLocalCondition(cmbDisplayedOn, string.Empty, "ET_Events.IS_ActionName");
+            AddLocalCondition(cmbDisplayedOn, string.Empty, "ET_Events.IS_QMachineName");
 
             // Configuration queries for each control
             ConfigRelationship(cmbUser, "ET_Events.IS_Username");
@@ -126,7 +126,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             // DisplayMember, as with cmbDisplayedOn.
             string selectField = string.IsNullOrEmpty(u) ? t : String.Format("{0} As {1}", t, u);
 
-            if (!u.Equals("IS_TableName"))
+            if (o != cmbTable)
             {
                 LocalConditions.Add(new ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationSection.ConditionListItem(NativeLoader.DecryptString(21134)));
             }
@@ -237,7 +237,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
         private void btnGetEventsFromList_Click(object sender, EventArgs e)
         {
             // Show the item selection form
-            ItemSelectionForm f = new ItemSelectionForm(myDisplayedEvents, NativeLoader.DecryptString(21502));
+            using ItemSelectionForm f = new ItemSelectionForm(myDisplayedEvents, NativeLoader.DecryptString(21502));
             f.ImageList = imageList1;
             f.Text = NativeLoader.DecryptString(21512);
             if (f.ShowDialog() == DialogResult.OK)
@@ -273,7 +273,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
         private void btnGetEventsFromComputers_Click(object sender, EventArgs e)
         {
             // Show the computer selection form
-            ComputerSelectionForm f = new ComputerSelectionForm(myComputerNames);
+            using ComputerSelectionForm f = new ComputerSelectionForm(myComputerNames);
             if (f.ShowDialog() == DialogResult.OK)
             {
                 using (HourGlass h = new HourGlass())
@@ -422,7 +422,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
                         {
                             myHasData = false;
                             ResetAddButtons();
-                            bw.RunWorkerAsync();
+                            bw.RunWorkerAsync(settings);
                         }
                         else
                         {
@@ -437,7 +437,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
                     {
                         myHasData = false;
                         ResetAddButtons();
-                        bw.RunWorkerAsync();
+                        bw.RunWorkerAsync(myDatabaseSettings);
                         myRefreshNeeded = false;
                     }
                     break;
@@ -448,17 +448,18 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 
         private void bw_DoWork(object sender, DoWorkEventArgs e)
         {
-            // This is a long running task, so it runs on the worker thread.
-            CreateProcessTrackingTables();
+            // This is a long running task, so it runs on the worker thread, on the settings it
+            // was started with.
+            CreateProcessTrackingTables((DatabaseConnectionSettings)e.Argument);
         }
 
         /// <summary>
         /// Loads the list of process definitions and the list of computer names from the database.
         /// </summary>
-        private void CreateProcessTrackingTables()
+        private void CreateProcessTrackingTables(DatabaseConnectionSettings databaseSettings)
         {
             // Load the process type lists
-            QueryDataTable dt = new QueryDataTable(myDatabaseSettings, string.Format(CLERICAL_PROCESS_DEFINITIONS_ID,
+            QueryDataTable dt = new QueryDataTable(databaseSettings, string.Format(CLERICAL_PROCESS_DEFINITIONS_ID,
                 Environment.NewLine, CLERICAL_PROCESS_DEFINITION_FILTER, CLERICAL_PROCESS_DEFINITION_ORDER));
 
             if (dt.Rows.Count > 0)
@@ -474,7 +475,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             }
 
             // Now load the computers
-            QueryDataTable computerTable = new QueryDataTable(myDatabaseSettings, string.Format(CLERICAL_COMPUTERS_ID,
+            QueryDataTable computerTable = new QueryDataTable(databaseSettings, string.Format(CLERICAL_COMPUTERS_ID,
                 NativeLoader.DecryptString(22316), NativeLoader.DecryptString(22336), NativeLoader.DecryptString(22448)));
 
             DataRowCollection rows = computerTable.Rows;
@@ -525,8 +526,10 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Completion runs on the thread that started the worker, so the buttons are updated
-            // here rather than in DoWork.
+            // and a failed load is shown here rather than in DoWork.
             ResetAddButtons();
+            if (e.Error != null)
+                XtraMessageBox.Show(this, e.Error.Message, Text);
 
         }
 

@@ -262,11 +262,9 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
                         break;
                     case 2:             //'Only incompleted processes
                         operativeOrderByClause = property;
-                        // This drops starts whose record number shows up among the matched stops,
-                        // so only unmatched starts remain. Stops with no start are then appended
-                        // below.
-                        ConcatWithAnd(ref operativeOrderByClause, "\r\nAND EnterTable.OrderNb NOT IN (SELECT ExiteTable.OrderNb " +
-                                " FROM ExiteTable)");
+                        // This drops starts that the left join matched with a stop, so only
+                        // unmatched starts remain. Stops with no start are then appended below.
+                        ConcatWithAnd(ref operativeOrderByClause, "ExiteTable.ProcessID IS NULL");
                         queryelement = string.Format(m_pszStatementWithEnterStop,
                                 Resources.Resource.LeftJoinText,
                                 operativeOrderByClause, GetTypeCompleteColumns());
@@ -353,15 +351,16 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
                 if (m_pszFilter.Enabled && !string.IsNullOrEmpty(m_pszListOfProcess))
                 {
                     string szRtf = string.Empty;
+                    string szListOfProcess = m_pszListOfProcess;
                     // IndexOf > 0 skips the replacement when "ґ" is missing or sits at position 0.
                     // Otherwise each "╔" item is put on its own line in the footer.
-                    if (m_pszListOfProcess.IndexOf("ґ") > 0)
+                    if (szListOfProcess.IndexOf("ґ") > 0)
                     {
-                        // This overwrites the loaded list field, so a later Query call splits
-                        // items that are now separated by line breaks instead of "╔".
-                        m_pszListOfProcess = m_pszListOfProcess.Replace("╔", "\r\n");
+                        // A copy is changed, so a later Query call still splits the loaded list
+                        // at "╔".
+                        szListOfProcess = szListOfProcess.Replace("╔", "\r\n");
                     }
-                    foreach (string szOneProcess in m_pszListOfProcess.Split(new string[] {"|"}, StringSplitOptions.None))
+                    foreach (string szOneProcess in szListOfProcess.Split(new string[] {"|"}, StringSplitOptions.None))
                     {
                         string[] param = szOneProcess.Split(new string[] {"ґ"}, StringSplitOptions.None);
                         // Each entry must contain "ґ", the same as in Query. The name becomes the
