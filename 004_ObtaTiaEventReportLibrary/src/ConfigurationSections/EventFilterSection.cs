@@ -20,8 +20,9 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             // stay in the list.
             Source.ComboBoxItems.Clear();
             // Each log's event sources are the subkeys of its key under this path in the local
-            // machine hive. This key is opened without a null check, so it must exist.
-            RegistryKey EventLogSourceKey = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Services\\EventLog");
+            // machine hive. This key is opened without a null check, so it must exist; it and each
+            // log's key are closed when done.
+            using RegistryKey EventLogSourceKey = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Services\\EventLog");
             int logIndex;
             RegistryKey LogNameKey;
             string[] SourceNames;
@@ -31,7 +32,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
                 if (m_InternalLogNamesToItem.TryGetValue(intLog, out logIndex)
                     && Logs.Items[logIndex].CheckState == CheckState.Checked)
                 {
-                    LogNameKey = EventLogSourceKey.OpenSubKey(intLog);
+                    using (LogNameKey = EventLogSourceKey.OpenSubKey(intLog))
                     // A checked log without a key of its own here adds no sources instead of
                     // failing.
                     if (LogNameKey != null)

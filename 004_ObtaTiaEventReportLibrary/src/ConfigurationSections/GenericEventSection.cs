@@ -193,10 +193,15 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 				}
 			}
 			// With every log checked an empty string is saved instead of the full list, and
-			// LoadConfig reads an empty value back as all checked.
+			// LoadConfig reads an empty value back as all checked; with none checked a lone comma,
+			// which names no log, is saved.
 			if (allChecked)
 			{
 				logs = string.Empty;
+			}
+			else if (logs == string.Empty)
+			{
+				logs = ",";
 			}
 
 			XmlDataHelper.WriteString(myNode, "logs", logs);

@@ -313,9 +313,8 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             // domain and username, then to the person for the display name.
             GenerateQuery(oPrintedByUser, "SELECT [Users].[ID],[Person].[Name] FROM[Network].[Scopes] , [Users], [Person] WHERE[Network].[Scopes].[ID] = 2 AND [Users].[Domain] = [Network].[Scopes].[Data1ID] AND [Users].[Username] = [Network].[Scopes].[Data2ID] AND [Users].[Person] = [Person].[ID]");
             GenerateQuery(oPrintedTo, "SELECT [ID],[Name] FROM [Printing].[Printers]");
-            // This list is filled from the same printer query as the "printed to" list, so both
-            // offer the same choices.
-            GenerateQuery(oCNumberOfPages, "SELECT [ID],[Name] FROM [Printing].[Printers]");
+            // The number-of-pages list reads the values of its own field.
+            GenerateQuery(oCNumberOfPages);
         }
 
 

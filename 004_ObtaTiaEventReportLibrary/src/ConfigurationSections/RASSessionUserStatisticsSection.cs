@@ -23,7 +23,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             // Drops rows whose YEAR is 0 and rows whose MONTH is 0, but keeps rows with a null
             // MONTH.
             LocalConditions.Add(new ConditionListItem("(ISCOMDATA.DBO.RASHistory.YEAR <> 0 and (ISCOMDATA.DBO.RASHistory.MONTH <> 0 OR ISCOMDATA.DBO.RASHistory.MONTH IS NULL))"));
-            LocalConditions.Add(new ConditionListItem("(ISCOMDATA.DBO.RASHistory.UserID IS NOT NULL OR ISCOMDATA.DBO.RASHistory.CallerStationID ISNULL OR	ISCOMDATA.DBO.RASHistory.ConnectTime IS NOT NULL OR ISCOMDATA.DBO.RASHistory.SessionDuration IS NOT NULL or ISCOMDATA.DBO.RASHistory.CalledStationID IS NOT NULL)"));
+            LocalConditions.Add(new ConditionListItem("(ISCOMDATA.DBO.RASHistory.UserID IS NOT NULL OR ISCOMDATA.DBO.RASHistory.CallerStationID IS NOT NULL OR	ISCOMDATA.DBO.RASHistory.ConnectTime IS NOT NULL OR ISCOMDATA.DBO.RASHistory.SessionDuration IS NOT NULL or ISCOMDATA.DBO.RASHistory.CalledStationID IS NOT NULL)"));
 
             AddLocalCondition(UserIDCheckComboConfigBase1, "ISCOMDATA.DBO.RASHistory.UserID");
             AddLocalCondition(IncludeNulled, "ISCOMDATA.DBO.RASHistory.CallerStationID");

@@ -177,13 +177,13 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
                 case DatabaseHelper.SqlGenerator.DbImplementation.MsSQL:
                     // The span runs from the earliest logon (logoff EventTime minus the session
                     // length) to the latest logoff. Index 0 of IntervalToTake is the working-day
-                    // choice (see m_FrequencyData), so the day count is divided by 7/5. The comma
-                    // is replaced so that a culture with a decimal comma still yields a valid SQL
-                    // number.
+                    // choice (see m_FrequencyData), so the day count is divided by 7.0/5 (integer
+                    // division would make 7/5 one). The comma is replaced so that a culture with a
+                    // decimal comma still yields a valid SQL number.
                     result = IntervalToTake.Enabled ? 
                                     string.Format(
                             @"DATEDIFF (day, MIN(ET_Events.EventTime - (INT(ET_Events.Param7)/60/24 + INT(ET_Events.Param8)/60/60/24)), MAX(ET_Events.EventTime)) {0} <{1} {2}",
-                                        IntervalToTake.Value == 0 ? "/(7/5)" : string.Empty, 
+                                        IntervalToTake.Value == 0 ? "/(7.0/5)" : string.Empty, 
                                         IntervalLength.Operator,
                                         ts.TotalDays.ToString().Replace(',', '.'))
                                     : String.Empty;
@@ -197,7 +197,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
                     result = IntervalToTake.Enabled ? 
                                     string.Format(
                             @"DATEDIFF (day, MIN(ET_Events.EventTime - (CAST(CAST(ET_Events.Param7 as int) / 60 /24 as datetime) + CAST((CONVERT(varchar,(CAST(ET_Events.Param7 as int) / 60 % 24)) + ':' + CONVERT(varchar,(CAST(ET_Events.Param7 as int) % 60)) + ':' + ET_Events.Param8) as datetime ))), MAX(ET_Events.EventTime)) {0} <{1} {2}",
-                                        IntervalToTake.Value == 0 ? "/(7/5)" : string.Empty, 
+                                        IntervalToTake.Value == 0 ? "/(7.0/5)" : string.Empty, 
                                         IntervalLength.Operator,
                                         ts.TotalDays.ToString().Replace(',', '.'))
                                     : String.Empty;
