@@ -182,8 +182,8 @@ namespace ObtaTia.ConfigurationItems
 
             // A date after today gives a negative span, which LoadConfig turns back into a future
             // date.
-            TimeSpan offsetPart = DateTime.Today - dateTimeEdit.DateTime;
-            // The cast truncates toward zero. A span of 1.6 days is saved as 1.
+            TimeSpan offsetPart = DateTime.Today - dateTimeEdit.DateTime.Date;
+            // Both ends are midnights, so the span is a whole number of days.
             XmlDataHelper.WriteInt(xmlCfg, "DaysOffset", (int) offsetPart.TotalDays);
         }
 

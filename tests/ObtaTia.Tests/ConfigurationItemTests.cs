@@ -90,8 +90,9 @@ namespace ObtaTia.Tests
             CheckValueConfig server = new CheckValueConfig { Name = "server", CheckBox = false, TextValue = "smtp.example.org" };
             CheckListBoxConfig logs = new CheckListBoxConfig { Name = "Logs", Checked = true, SelectedText = "Application;System" };
             DateTimeConfig from = new DateTimeConfig { Name = "From", Date = DateTime.Today.AddDays(-3), Time = DateTime.Today.AddHours(10.5) };
+            DateTimeConfig to = new DateTimeConfig { Name = "To", Date = DateTime.Today.AddDays(-1).AddHours(15) };
             SnapshotConfig snapshot = new SnapshotConfig { Name = "Snapshot", RelativePosition = 2 };
-            foreach (ConfigurationControl item in new ConfigurationControl[] { error, server, logs, from, snapshot })
+            foreach (ConfigurationControl item in new ConfigurationControl[] { error, server, logs, from, to, snapshot })
             {
                 item.SaveConfig(page);
             }
@@ -105,8 +106,9 @@ namespace ObtaTia.Tests
             CheckValueConfig loadedServer = new CheckValueConfig { Name = "server", CheckBox = false, MultiLine = true };
             CheckListBoxConfig loadedLogs = new CheckListBoxConfig { Name = "Logs" };
             DateTimeConfig loadedFrom = new DateTimeConfig { Name = "From" };
+            DateTimeConfig loadedTo = new DateTimeConfig { Name = "To" };
             SnapshotConfig loadedSnapshot = new SnapshotConfig { Name = "Snapshot" };
-            foreach (ConfigurationControl item in new ConfigurationControl[] { loadedError, loadedServer, loadedLogs, loadedFrom, loadedSnapshot })
+            foreach (ConfigurationControl item in new ConfigurationControl[] { loadedError, loadedServer, loadedLogs, loadedFrom, loadedTo, loadedSnapshot })
             {
                 item.LoadConfig(page);
             }
@@ -115,6 +117,7 @@ namespace ObtaTia.Tests
             Assert.True(loadedLogs.Checked);
             Assert.Equal("Application;System", loadedLogs.SelectedText);
             Assert.Equal(from.DateTime, loadedFrom.DateTime);
+            Assert.Equal(DateTime.Today.AddDays(-1), loadedTo.Date);
             Assert.Equal(2, loadedSnapshot.RelativePosition);
         }
 
