@@ -135,6 +135,12 @@ namespace DevExpress.XtraBars
 
         public string MenuCaption { get; set; }
 
+        /// <summary>The entries of the menu, in order.</summary>
+        public ReadOnlyCollection<BarItemLink> ItemLinks
+        {
+            get { return links.AsReadOnly(); }
+        }
+
         /// <summary>Adds an entry for the item and returns it.</summary>
         public BarItemLink AddItem(BarItem item)
         {

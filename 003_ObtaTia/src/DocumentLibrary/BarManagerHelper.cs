@@ -61,8 +61,15 @@ namespace ObtaTia.DocumentLibrary
                     return;
                 }
 
-                // Clears the old links so the actions of earlier selections do not pile up.
+                // Clears the old links, and disposes their items, which the shared manager would
+                // keep, so the actions of earlier selections do not pile up.
+                List<BarItem> oldItems = new List<BarItem>();
+                foreach (BarItemLink link in popupMenu.ItemLinks)
+                {
+                    oldItems.Add(link.Item);
+                }
                 popupMenu.ClearLinks();
+                oldItems.ForEach(item => item.Dispose());
                 popupMenu.MenuCaption = menuName;
                 AddPopupMenuItems(popupMenu, itemContextMenuItems);
                 popupMenu.ShowPopup(Control.MousePosition);
