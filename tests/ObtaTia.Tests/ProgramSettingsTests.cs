@@ -21,6 +21,8 @@ namespace ObtaTia.Tests
                 using (SettingsForm form = new SettingsForm())
                 {
                     Assert.Equal("smtp.google.com", Item(form, "server").TextValue);
+                    Assert.Equal(System.TypeCode.String, Item(form, "server").ValueType);
+                    Assert.Equal(System.TypeCode.Int32, Item(form, "port_number").ValueType);
                     Item(form, "server").TextValue = "mail.example.com";
                     Item(form, "port_number").TextValue = "587";
                     Item(form, "username").TextValue = "reports";

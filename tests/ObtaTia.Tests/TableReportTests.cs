@@ -198,6 +198,32 @@ namespace ObtaTia.Tests
             }
         }
 
+        private class EvolutionConfiguration : ObtaTia.DocumentConfigurations.DocumentConfigurations.SnapshotEvolutionConfiguration
+        {
+            public override string Query
+            {
+                get { return "SELECT * FROM ExecutionSnapshotInfo i WHERE 1=1" + TimeCondition; }
+            }
+
+            public override object GetDocument()
+            {
+                return null;
+            }
+        }
+
+        [Fact]
+        public void SnapshotEvolutionOfChosenSnapshotsWithNoOlderDateHasNoTimeCondition()
+        {
+            EvolutionConfiguration configuration = new EvolutionConfiguration();
+            using (SnapshotEvolutionSection page = new SnapshotEvolutionSection())
+            {
+                ((CheckComboConfig)page.Controls.Find("comboSnapshotPeriod", true)[0]).SelectedIndex = 0;
+                page.SaveConfig(configuration.GetConfiguration().DocumentElement);
+            }
+            configuration.Load(configuration.GetConfiguration());
+            Assert.Equal(string.Empty, configuration.TimeCondition);
+        }
+
         [Fact]
         public void SnapshotNumbersAreCountedFromTheNewest()
         {

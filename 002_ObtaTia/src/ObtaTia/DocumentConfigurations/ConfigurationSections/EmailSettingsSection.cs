@@ -51,7 +51,7 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
             this.port_number.TextValue = "";
             this.port_number.UseInternalValue = false;
             this.port_number.ValueTip = null;
-            this.port_number.ValueType = global::System.TypeCode.String;
+            this.port_number.ValueType = global::System.TypeCode.Int32;
             // 
             // server
             // 
@@ -70,7 +70,7 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
             this.server.TextValue = "smtp.google.com";
             this.server.UseInternalValue = false;
             this.server.ValueTip = null;
-            this.server.ValueType = global::System.TypeCode.Int32;
+            this.server.ValueType = global::System.TypeCode.String;
             // 
             // username
             // 

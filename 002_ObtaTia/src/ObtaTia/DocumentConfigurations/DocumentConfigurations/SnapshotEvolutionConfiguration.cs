@@ -28,7 +28,6 @@ namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
         private int nTimeCondition;
         private int nDaysBefore;
         private string m_strDateTimeOlder;
-        protected int m_Snapshot;
 
         #region Pages
 
@@ -68,7 +67,7 @@ namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
                 switch (nTimeCondition)
                 {
                     case 0:
-                        return String.Format(" AND {0}<=i.DateTime ", m_strDateTimeOlder != String.Empty ? ToSqlLiteral(m_strDateTimeOlder) : m_Snapshot);
+                        return m_strDateTimeOlder != String.Empty ? String.Format(" AND {0}<=i.DateTime ", ToSqlLiteral(m_strDateTimeOlder)) : String.Empty;
                     case 2:
                         DateTime date = DateTime.Today - new TimeSpan(nDaysBefore, 0, 0, 0, 0);
                         return String.Format(" AND '{0}'<=i.DateTime ", GetSqlTime(date));
