@@ -4,6 +4,7 @@ using ObtaTia.DocumentConfigurations.ConfigurationSections;
 using ObtaTia.ConfigurationItems;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.EventReportLibrary.DocumentConfigurations;
+using ObtaTia.EventReportLibrary.Reports;
 using Xunit;
 
 namespace ObtaTia.Tests
@@ -96,6 +97,20 @@ namespace ObtaTia.Tests
             Assert.Contains("Information\t6006\tSRV1\tevent 6006", document);
             Assert.DoesNotContain("6005", document);
             Assert.DoesNotContain("SRV2", document);
+        }
+
+        [Fact]
+        public void ComputerStartStopShowsTheIconOfTheRowsImageIndex()
+        {
+            System.Data.DataTable rows = new System.Data.DataTable("Table");
+            rows.Columns.Add("ImageIndex", typeof(int));
+            rows.Rows.Add(2);
+            ComputerStartStop report = new ComputerStartStop();
+            report.DataSource = rows;
+            report.CreateDocument();
+
+            Assert.NotNull(((DevExpress.XtraReports.UI.XRPictureBox)typeof(ComputerStartStop)
+                .GetField("pictureIcon", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(report)).Image);
         }
 
         [Fact]

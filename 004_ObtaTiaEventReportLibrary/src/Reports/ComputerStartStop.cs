@@ -297,14 +297,13 @@ namespace ObtaTia.EventReportLibrary.Reports {
 		}
 
 		/// <summary>
-		/// Runs once per detail row. The hidden labelIcon carries the row's ImageIndex, which is
-		/// used as a key into iconList, so it has to match a key name such as "infoIcon.bmp". An
-		/// unknown key gives no image. Empty text leaves the image unchanged, so the previous row's
-		/// icon is shown again.
+		/// Runs once per detail row. The hidden labelIcon carries the row's ImageIndex, the
+		/// position of its icon in iconList (0 "infoIcon.bmp", 1 "warnIcon.bmp", 2 "errorIcon.bmp").
+		/// Empty text leaves the image unchanged, so the previous row's icon is shown again.
 		/// </summary>
 		private void pictureIcon_BeforePrint(object sender, PrintEventArgs e) {
 			if ( !string.IsNullOrEmpty( labelIcon.Text ) ) {
-				pictureIcon.Image = iconList.Images[labelIcon.Text];
+				pictureIcon.Image = iconList.Images[Convert.ToInt32( labelIcon.Text )];
 			}
 		}
 	}
