@@ -38,6 +38,23 @@ namespace ObtaTia.Tests
             Assert.DoesNotContain("bob", document);
         }
 
+        [Fact]
+        public void SessionHistoryShowsTheIconsOfItsSessions()
+        {
+            TestDatabase.AddEvent("SRV1", "alice", new DateTime(2026, 12, 1, 8, 0, 0), "Security", "Logon/Logoff", 528, "Security", "AuditSuccess", "alice", "DOM", "0x1001", "2");
+            TestDatabase.AddEvent("SRV1", "alice", new DateTime(2026, 12, 1, 9, 30, 0), "Security", "Logon/Logoff", 538, "Security", "AuditSuccess", "alice", "DOM", "0x1001", "2");
+
+            DevExpress.XtraReports.UI.XtraReport report = (DevExpress.XtraReports.UI.XtraReport)TestDatabase.Configure<SessionHistoryConfig>(form => { }).GetDocument();
+            report.CreateDocument();
+
+            Assert.Contains("0x1001", report.DocumentText);
+            foreach (string picture in new[] { "iconPicture", "statusPicture" })
+            {
+                Assert.NotNull(((DevExpress.XtraReports.UI.XRPictureBox)report.GetType()
+                    .GetField(picture, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(report)).Image);
+            }
+        }
+
         /// <summary>
         /// A remote access session that ended at the time given: user, port, minutes and seconds,
         /// bytes sent and received.

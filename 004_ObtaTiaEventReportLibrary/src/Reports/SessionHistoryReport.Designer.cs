@@ -390,9 +390,9 @@ namespace ObtaTia.EventReportLibrary.Reports
 			// 
 			this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer) (resources.GetObject("EZgX6h3jQ1.ImageStream")));
 			this.imageList.TransparentColor = System.Drawing.Color.Transparent;
-			this.imageList.Images.SetKeyName(0, "");
-			this.imageList.Images.SetKeyName(1, "");
-			this.imageList.Images.SetKeyName(2, "");
+			this.imageList.Images.SetKeyName(0, "red.png");
+			this.imageList.Images.SetKeyName(1, "black.png");
+			this.imageList.Images.SetKeyName(2, "none.png");
 			// 
 			// SessionHistoryReport
 			// 
