@@ -444,7 +444,7 @@ namespace ObtaTia.EventReportLibrary.Reports
             switch (DisplayBy)
             {
                 // Case 0 keeps a date-like argument shown as a short date; cases 1 and 2 treat the
-                // period as a plain number, and case 3 uses a date-time scale with whole-number
+                // period as a plain number, and case 3 (the year) a number with whole-number
                 // labels.
                 case 0:
                     xrChart1.Series[0].ArgumentScaleType = ScaleType.Auto;
@@ -456,7 +456,7 @@ namespace ObtaTia.EventReportLibrary.Reports
                     xrChart1.Series[0].PointOptions.ArgumentNumericOptions.Format = NumericFormat.General;
                     break;
                 case 3:
-                    xrChart1.Series[0].ArgumentScaleType = ScaleType.DateTime;
+                    xrChart1.Series[0].ArgumentScaleType = ScaleType.Numerical;
                     xrChart1.Series[0].PointOptions.ArgumentNumericOptions.Format = NumericFormat.Number;
                     xrChart1.Series[0].PointOptions.ArgumentNumericOptions.Precision = 0;
                     break;
