@@ -138,6 +138,15 @@ namespace ObtaTia.Tests
         }
 
         [Fact]
+        public void FileAccessNamesTheOwnershipAndRightsChangesOfItsEvents()
+        {
+            AddFileAccess("FS1", "alice", "DOM", 9, 17);
+            TestDatabase.Execute("UPDATE ET_Events SET Param16 = '<OWNERSHIP> <RIGHTS>'");
+
+            Assert.Contains("\talice\tOwnership, Rights\t", TestDatabase.Document(TestDatabase.Configure<FileAccessConfig>(form => { })));
+        }
+
+        [Fact]
         public void FileAccessFilteredOnAPathWithBackslashesListsItsEventsAndShowsThePathAsTyped()
         {
             AddFileAccess("FS1", "alice", "DOM", 9, 17);

@@ -77,7 +77,7 @@ namespace ObtaTia.Tests
             });
             string document = TestDatabase.Document(configuration);
 
-            Assert.Contains("12/01/2026 09:59:45\t\t12/01/2026 10:30:00\t30\tRAS1\talice\tVPN1-0\t3.0", document);
+            Assert.Contains("12/01/2026 09:59:45\t\t12/01/2026 10:30:00\t30\tRAS1\talice\tVPN1-0\t3.00000000\t1.0", document);
             Assert.DoesNotContain("bob", document);
         }
 
