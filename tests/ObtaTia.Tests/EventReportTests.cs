@@ -4,6 +4,7 @@ using ObtaTia.DocumentConfigurations.ConfigurationSections;
 using ObtaTia.ConfigurationItems;
 using ObtaTia.DocumentLibrary;
 using ObtaTia.EventReportLibrary.DocumentConfigurations;
+using ObtaTia.EventReportLibrary.Reports;
 using Xunit;
 
 namespace ObtaTia.Tests
@@ -113,6 +114,20 @@ namespace ObtaTia.Tests
         }
 
         [Fact]
+        public void ComputerStartStopShowsTheIconOfTheRowsImageIndex()
+        {
+            System.Data.DataTable rows = new System.Data.DataTable("Table");
+            rows.Columns.Add("ImageIndex", typeof(int));
+            rows.Rows.Add(2);
+            ComputerStartStop report = new ComputerStartStop();
+            report.DataSource = rows;
+            report.CreateDocument();
+
+            Assert.NotNull(((DevExpress.XtraReports.UI.XRPictureBox)typeof(ComputerStartStop)
+                .GetField("pictureIcon", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(report)).Image);
+        }
+
+        [Fact]
         public void FileAccessPrintsTheAccessesOfTheChosenUserInEachLayout()
         {
             // 17 parameters, user in Param9; 15 parameters, user in Param8.
@@ -134,6 +149,15 @@ namespace ObtaTia.Tests
             Assert.Contains(@"C:\data\report.doc", document);
             Assert.Contains("Write", document);
             Assert.DoesNotContain("old.doc", document);
+        }
+
+        [Fact]
+        public void FileAccessNamesTheOwnershipAndRightsChangesOfItsEvents()
+        {
+            AddFileAccess("FS1", "alice", "DOM", 9, 17);
+            TestDatabase.Execute("UPDATE ET_Events SET Param16 = '<OWNERSHIP> <RIGHTS>'");
+
+            Assert.Contains("\talice\tOwnership, Rights\t", TestDatabase.Document(TestDatabase.Configure<FileAccessConfig>(form => { })));
         }
 
         [Fact]

@@ -38,6 +38,23 @@ namespace ObtaTia.Tests
             Assert.DoesNotContain("bob", document);
         }
 
+        [Fact]
+        public void SessionHistoryShowsTheIconsOfItsSessions()
+        {
+            TestDatabase.AddEvent("SRV1", "alice", new DateTime(2026, 12, 1, 8, 0, 0), "Security", "Logon/Logoff", 528, "Security", "AuditSuccess", "alice", "DOM", "0x1001", "2");
+            TestDatabase.AddEvent("SRV1", "alice", new DateTime(2026, 12, 1, 9, 30, 0), "Security", "Logon/Logoff", 538, "Security", "AuditSuccess", "alice", "DOM", "0x1001", "2");
+
+            DevExpress.XtraReports.UI.XtraReport report = (DevExpress.XtraReports.UI.XtraReport)TestDatabase.Configure<SessionHistoryConfig>(form => { }).GetDocument();
+            report.CreateDocument();
+
+            Assert.Contains("0x1001", report.DocumentText);
+            foreach (string picture in new[] { "iconPicture", "statusPicture" })
+            {
+                Assert.NotNull(((DevExpress.XtraReports.UI.XRPictureBox)report.GetType()
+                    .GetField(picture, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(report)).Image);
+            }
+        }
+
         /// <summary>
         /// A remote access session that ended at the time given: user, port, minutes and seconds,
         /// bytes sent and received.
@@ -60,7 +77,7 @@ namespace ObtaTia.Tests
             });
             string document = TestDatabase.Document(configuration);
 
-            Assert.Contains("12/01/2026 09:59:45\t\t12/01/2026 10:30:00\t30\tRAS1\talice\tVPN1-0\t3.0", document);
+            Assert.Contains("12/01/2026 09:59:45\t\t12/01/2026 10:30:00\t30\tRAS1\talice\tVPN1-0\t3.00000000\t1.0", document);
             Assert.DoesNotContain("bob", document);
         }
 
