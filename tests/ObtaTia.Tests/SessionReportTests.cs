@@ -150,17 +150,20 @@ namespace ObtaTia.Tests
             AddRasSession("RAS1", new DateTime(2026, 12, 1, 10, 30, 0), "alice", "VPN1-0", 30, 15, 524288, 0);
             AddRasSession("RAS2", new DateTime(2026, 12, 2, 11, 0, 0), "bob", "VPN2-0", 30, 0, 3145728, 0);
             AddRasSession("RAS1", new DateTime(2026, 12, 2, 12, 0, 0), "carol", "VPN1-1", 45, 0, 0, 0);
+            AddRasSession("RAS1", new DateTime(2026, 12, 3, 12, 0, 0), "dave", "VPN1-2", 30, 0, 0, 2097152);
 
             RasSessionHistoryConfig configuration = TestDatabase.Configure<RasSessionHistoryConfig>(form =>
             {
                 SetEqual(form, "rgOperatorStartDate", "30");
                 SetEqual(form, "rgOperatorZaman", "0");
+                SetEqual(form, "rgOperatorSessionTime", "0");
             });
             string document = TestDatabase.Document(configuration);
 
             Assert.Contains("\t30\tRAS1\talice", document);
             Assert.DoesNotContain("bob", document);
             Assert.DoesNotContain("carol", document);
+            Assert.DoesNotContain("dave", document);
         }
 
         [Fact]
