@@ -47,6 +47,24 @@ namespace ObtaTia.Tests
         }
 
         [Fact]
+        public void TextFlagsAndPathsFitTheColumnsTheyAreStoredIn()
+        {
+            using (InventoryDatabase database = new InventoryDatabase("obtatia_schema_test", false))
+            {
+                new DatabaseDefinition().UpdateSchema(database.Settings);
+                database.Execute("INSERT INTO CommandResults (id_snapshot, server_name, Command, ExitCode, LineOutput) VALUES (1, 'PC01', 'ver', 0, @p0)",
+                    "Microsoft Windows [Version 10.0.19045.5247]");
+                database.Execute("INSERT INTO VirtualMachines (id_snapshot, server_name, PNPDeviceId) VALUES (1, 'PC01', @p0)", @"ROOT\VMBUS\0000");
+                database.Execute("INSERT INTO users (id_snapshot, domain_name, `" + new users().Fields[1].Name
+                    + "`, first_name, last_name, is_password_set, profile_path) VALUES (1, 'CORP', 'jdoe', @p0, @p1, @p2, @p3)", "John", "Doe", 1, @"C:\Users\jdoe");
+
+                Assert.Equal(new[] { "Microsoft Windows [Version 10.0.19045.5247]" }, database.Column("SELECT LineOutput FROM CommandResults"));
+                Assert.Equal(new[] { @"ROOT\VMBUS\0000" }, database.Column("SELECT PNPDeviceId FROM VirtualMachines"));
+                Assert.Equal(new[] { @"John Doe 1 C:\Users\jdoe" }, database.Column("SELECT CONCAT_WS(' ', first_name, last_name, is_password_set, profile_path) FROM users"));
+            }
+        }
+
+        [Fact]
         public void AnOlderSchemaGetsTheTablesAndFieldsOfTheLaterVersion()
         {
             using (InventoryDatabase database = new InventoryDatabase("obtatia_schema_test", false))

@@ -44,7 +44,7 @@ namespace ObtaTia.WinReporterLibrary.DatabaseHelper.TableDefinitions
 			new FieldDefinition[] {
 				new WRFieldDefinition("Command", FieldType.String, FieldConstraint.NotNull),
 				new WRFieldDefinition("ExitCode", FieldType.Long),
-				new WRFieldDefinition("LineOutput", FieldType.Integer),
+				new WRFieldDefinition("LineOutput", FieldType.Text),
 			},
 			DbVersion.v4
 		)

@@ -21,7 +21,7 @@ namespace ObtaTia.WinReporterLibrary.DatabaseHelper.TableDefinitions
                 TableDefinition.FieldType.String
             ),
             // PNPDeviceId
-            new WRFieldDefinition("PNPDeviceId",TableDefinition.FieldType.Integer),
+            new WRFieldDefinition("PNPDeviceId",TableDefinition.FieldType.String),
             //VMServerVersion
             new WRFieldDefinition(
                 // Field name

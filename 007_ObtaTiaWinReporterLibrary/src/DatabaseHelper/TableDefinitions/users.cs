@@ -30,9 +30,9 @@ namespace ObtaTia.WinReporterLibrary.DatabaseHelper.TableDefinitions
             // Full name
             new WRFieldDefinition("full_name",TableDefinition.FieldType.String,100),
             // first_name
-            new WRFieldDefinition("first_name",TableDefinition.FieldType.Integer),
+            new WRFieldDefinition("first_name",TableDefinition.FieldType.String),
             // last_name
-            new WRFieldDefinition("last_name",TableDefinition.FieldType.Integer),
+            new WRFieldDefinition("last_name",TableDefinition.FieldType.String),
             // description
             new WRFieldDefinition("description",TableDefinition.FieldType.Text),
             // expired
@@ -46,7 +46,7 @@ namespace ObtaTia.WinReporterLibrary.DatabaseHelper.TableDefinitions
             // remote access
             new WRFieldDefinition(StringTransforms.DecodeBase64Text("cgBlAG0AbwB0AGUAXwBhAGMAYwBlAHMAcwA="),TableDefinition.FieldType.DateTime),
             // Is password set
-            new WRFieldDefinition("is_password_set",TableDefinition.FieldType.DateTime),
+            new WRFieldDefinition("is_password_set",TableDefinition.FieldType.Integer),
             // Expiry date
             new WRFieldDefinition(StringTransforms.DecodeBase64Text("ZQB4AHAAaQByAGUAXwBkAGEAdABlAA=="),TableDefinition.FieldType.DateTime),
             // logon server
@@ -66,7 +66,7 @@ namespace ObtaTia.WinReporterLibrary.DatabaseHelper.TableDefinitions
             // profile
             new WRFieldDefinition("profile",TableDefinition.FieldType.String),
             // profile path
-            new WRFieldDefinition("profile_path",TableDefinition.FieldType.String,3),
+            new WRFieldDefinition("profile_path",TableDefinition.FieldType.String),
             // Expired
             new WRFieldDefinition(StringTransforms.DecodeBase64Text("ZQB4AHAAaQByAGUAZAA="),TableDefinition.FieldType.Integer),
             // account name
