@@ -16,7 +16,7 @@ namespace ObtaTia.Tests
     /// </summary>
     public class NetworkScanTests
     {
-        private static ScanCoordinator Scan(InventoryDatabase database, ScanConfig.SnapshotMode mode, params string[] items)
+        private static ScanCoordinator Coordinator(InventoryDatabase database, ScanConfig.SnapshotMode mode, params string[] items)
         {
             ScanConfig config = new ScanConfig();
             config.ScanItems = items.Select(NetworkItem.Build).ToArray();
@@ -24,9 +24,23 @@ namespace ObtaTia.Tests
             config.DatabaseProvider = TestDatabase.Provider;
             config.ScanMode = mode;
             config.ThreadCount = 2;
-            ScanCoordinator scan = new ScanCoordinator(config);
+            return new ScanCoordinator(config);
+        }
+
+        private static ScanCoordinator Scan(InventoryDatabase database, ScanConfig.SnapshotMode mode, params string[] items)
+        {
+            ScanCoordinator scan = Coordinator(database, mode, items);
             Assert.True(Task.Run(() => ScanForm.Run(scan)).Wait(TimeSpan.FromSeconds(60)), "the scan did not end");
             return scan;
+        }
+
+        /// <summary>
+        /// StartScan and WaitFinal alone: nothing but the scan's own notifications stops it.
+        /// </summary>
+        private static int[] StartAndWait(ScanCoordinator scan)
+        {
+            Assert.True(Task.Run(() => { scan.StartScan(); scan.WaitFinal(); }).Wait(TimeSpan.FromSeconds(10)), "the scan did not end");
+            return new[] { scan.CompletedCount, scan.ActiveItems, scan.CompletedConnections };
         }
 
         [Fact]
@@ -70,6 +84,20 @@ namespace ObtaTia.Tests
                 ScanCoordinator scan = Scan(database, ScanConfig.SnapshotMode.New, "DOMAIN:NODOMAIN:nodomain.test", "OU:OU=Sales,DC=nodomain,DC=test:", "COMPUTER:127.0.0.1:");
 
                 Assert.Equal(new[] { 1, 1, 3 }, new[] { scan.ComputersSeen, scan.CompletedCount, scan.CompletedConnections });
+            }
+        }
+
+        [Fact]
+        public void AScanWhoseComputersAreDoneBeforeItsLastItemIsListedEnds()
+        {
+            using (InventoryDatabase database = new InventoryDatabase())
+            {
+                // The computer is mostly polled while the OUs after it are still browsed; the threads choose, so it runs five times.
+                for (int scan = 0; scan < 5; scan++)
+                {
+                    Assert.Equal(new[] { 1, 0, 4 }, StartAndWait(Coordinator(database, ScanConfig.SnapshotMode.New, "COMPUTER:127.0.0.1:",
+                        "OU:OU=Sales,DC=nodomain,DC=test:", "OU:OU=Lab,DC=nodomain,DC=test:", "OU:OU=Servers,DC=nodomain,DC=test:")));
+                }
             }
         }
 

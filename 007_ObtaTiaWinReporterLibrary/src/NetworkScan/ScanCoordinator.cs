@@ -462,10 +462,20 @@ GROUP BY ET_Events.EventTime, ET_Events.[Computer],ET_Events.LogName";
 
                 GetComputerItemsNearby();
 
-                mCanStop = true;
+                bool stopped;
+                lock (this)
+                {
+                    mCanStop = true;
+                    stopped = mCountPolling == 0;
+                }
                 if (mPollComputerList.SubmitedItems == 0)
                 {
                     AbortScan();
+                }
+                else if (stopped)
+                {
+                    // Every computer is done already: no later notification stops the scan.
+                    StopScan();
                 }
             }
             catch (ThreadAbortException)

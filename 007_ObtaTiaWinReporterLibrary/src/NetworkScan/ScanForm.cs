@@ -281,17 +281,11 @@ namespace NetworkScan
         }
 
         /// <summary>
-        /// Starts the scan and waits for the database writer to end. When the last computer is
-        /// done before the scan has produced them all, no notification is left to stop the scan,
-        /// so it is stopped here.
+        /// Starts the scan and waits for the database writer to end.
         /// </summary>
         internal static void Run(ScanCoordinator scan)
         {
             scan.StartScan();
-            if (scan.ActiveItems == 0)
-            {
-                scan.StopScan();
-            }
             scan.WaitFinal();
         }
 
