@@ -163,7 +163,10 @@ GROUP BY ET_Events.EventTime, ET_Events.[Computer],ET_Events.LogName";
             mPollInProcess++;
             if (!string.IsNullOrEmpty(item.NetBIOSName) && !mPollComputerList.IsNew(item.NetBIOSName, false))
             {
-                mPollAlreadyDone++;
+                lock (this)
+                {
+                    mPollAlreadyDone++;
+                }
                 return;
             }
 
@@ -177,14 +180,16 @@ GROUP BY ET_Events.EventTime, ET_Events.[Computer],ET_Events.LogName";
 
         void mAgentScanManager_Notifications(DatabaseWriterThread item, PooledWorkerThread.NotifyLevel level, object parameter)
         {
-            if (mScanProgressControl != null)
-                mScanProgressControl.Invoke(new DatabaseWriterThread.Notification(mScanProgressControl.ScanNotification), new object[] { item, level, parameter });
+            ScanForm form = mScanProgressControl;
+            if (form != null)
+                form.Invoke(new DatabaseWriterThread.Notification(form.ScanNotification), new object[] { item, level, parameter });
         }
 
         void mEvents_PoolNotifications(WorkerThreadPool object1, WorkerThreadPool.Action action)
         {
-            if (mScanProgressControl != null)
-                mScanProgressControl.Invoke(new WorkerThreadPool.PoolNotification(mScanProgressControl.DatabasePoolNotification), new object[] { object1, action });
+            ScanForm form = mScanProgressControl;
+            if (form != null)
+                form.Invoke(new WorkerThreadPool.PoolNotification(form.DatabasePoolNotification), new object[] { object1, action });
         }
 
         void mPollComputerList_Notifications(ConnectionItem item, PooledWorkerThread.NotifyLevel level)
@@ -289,10 +294,14 @@ GROUP BY ET_Events.EventTime, ET_Events.[Computer],ET_Events.LogName";
                     DirectoryEntry computer = result.GetDirectoryEntry();
                     string dnsHostName = (string)computer.Properties[StringTransforms.DecodeBase64Text("ZABOAFMASABvAHMAdABOAGEAbQBlAA==")].Value;
                     string domainHostName = computer.Properties[StringTransforms.DecodeBase64Text("cwBBAE0AQQBjAGMAbwB1AG4AdABOAGEAbQBlAA==")].Value.ToString().Replace(StringTransforms.DecodeBase64Text("JAA="), "");
+                    computer.Dispose();
                     string computerName = string.IsNullOrEmpty(dnsHostName) ? domainHostName : dnsHostName;
                     NetComputerItem computerItem = new NetComputerItem(computerName, domainHostName);
                     BooksDatabaseNewObject(computerItem);
                 }
+                results.Dispose();
+                search.Dispose();
+                domain.Dispose();
             }
             catch (Exception err)
             {
