@@ -242,12 +242,7 @@ namespace ObtaTia.Tests
             TestDatabase.AddEvent("SRV1", null, new DateTime(2026, 12, 3, 10, 0, 0), "Service Control Manager", "None", 7024, "System", "Error", "W32Time", "1290");
             TestDatabase.AddEvent("SRV1", null, new DateTime(2026, 12, 3, 11, 0, 0), "Service Control Manager", "None", 7036, "System", "Information", "Spooler", "stopped");
 
-            ServiceErrorsConfig configuration = TestDatabase.Configure<ServiceErrorsConfig>(form =>
-            {
-                ObtaTia.ConfigurationItems.CheckComboConfig stops = TestDatabase.Item<ObtaTia.ConfigurationItems.CheckComboConfig>(form, "ctlStopFiltered");
-                stops.Checked = true;
-                stops.SelectedIndex = 1;
-            });
+            ServiceErrorsConfig configuration = TestDatabase.Configure<ServiceErrorsConfig>(form => SetServiceKind(form, "ctlStopFiltered", 1));
             string document = TestDatabase.Document(configuration);
 
             Assert.Contains("Spooler\t\t0\t0\t0\t2\t0\t0", document);
@@ -268,12 +263,9 @@ namespace ObtaTia.Tests
             ServiceErrorsConfig configuration = TestDatabase.Configure<ServiceErrorsConfig>(form =>
             {
                 // All starts, internal start errors, and the stops into the stopped state.
-                foreach (var kind in new[] { Tuple.Create("ctlStartFiltered", 0), Tuple.Create("ctlInternalStart", 0), Tuple.Create("ctlStopFiltered", 4) })
-                {
-                    ObtaTia.ConfigurationItems.CheckComboConfig item = TestDatabase.Item<ObtaTia.ConfigurationItems.CheckComboConfig>(form, kind.Item1);
-                    item.Checked = true;
-                    item.SelectedIndex = kind.Item2;
-                }
+                SetServiceKind(form, "ctlStartFiltered", 0);
+                SetServiceKind(form, "ctlInternalStart", 0);
+                SetServiceKind(form, "ctlStopFiltered", 4);
                 TestDatabase.Set(form, "ctlServiceStartFilter", "Spooler");
             });
             string document = TestDatabase.Document(configuration);
