@@ -21,13 +21,13 @@ namespace ObtaTia.DocumentLibrary.DatabaseHelper
         /// <summary>
         /// A length of -1 leaves the type's own length.
         /// </summary>
-        public FieldDefinition(string fieldName, string displayName, TableDefinition.FieldType fieldType, int fieldLength, TableDefinition.FieldConstraint nullable)
+        public FieldDefinition(string fieldName, string displayName, TableDefinition.FieldType fieldType, int fieldLength, TableDefinition.FieldConstraint constraint)
         {
             m_Name = fieldName;
             m_DisplayName = displayName;
             m_Type = fieldType;
             m_Length = fieldLength;
-            m_Constraint = nullable;
+            m_Constraint = constraint;
         }
 
         public string Name
