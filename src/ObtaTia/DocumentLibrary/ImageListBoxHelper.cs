@@ -14,11 +14,9 @@ namespace ObtaTia.DocumentLibrary
 
             foreach (object item in listBox.SelectedItems)
             {
-                object target = item;
-
-                if (target != null)
+                if (item != null)
                 {
-                    selectedItems.Add(target);
+                    selectedItems.Add(item);
                 }
             }
 
