@@ -4,7 +4,7 @@ using DevExpress.XtraEditors.Controls;
 
 namespace ObtaTia.DocumentLibrary
 {
-    public static partial class ImageListBoxHelper
+    public static class ImageListBoxHelper
     {
         public static void DeleteSelectedItems(ImageListBoxControl listBox)
         {
