@@ -4,7 +4,7 @@ using DevExpress.XtraEditors.Controls;
 
 namespace ObtaTia.DocumentLibrary
 {
-    public static partial class ImageListBoxHelper
+    public static class ImageListBoxHelper
     {
         public static void DeleteSelectedItems(ImageListBoxControl listBox)
         {
@@ -14,11 +14,9 @@ namespace ObtaTia.DocumentLibrary
 
             foreach (object item in listBox.SelectedItems)
             {
-                object target = item;
-
-                if (target != null)
+                if (item != null)
                 {
-                    selectedItems.Add(target);
+                    selectedItems.Add(item);
                 }
             }
 
