@@ -347,7 +347,7 @@ namespace ObtaTia.ConfigurationItems
 		{
 			// Only DatabaseConfiguration notifications carrying a DatabaseConnectionSettings
 			// object replace the settings and trigger a reload.
-			if (SourceItem == "DatabaseConfiguration")
+			if (SourceItem == DatabaseHelper.SqlGenerator.ChangeNotificationSourceTypeName)
 			{
 				DatabaseConnectionSettings par = param as DatabaseConnectionSettings;
 				if (par != null)
