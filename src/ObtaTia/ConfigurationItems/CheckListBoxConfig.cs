@@ -281,7 +281,7 @@ namespace ObtaTia.ConfigurationItems
 				List<CheckedListBoxItem> _ListBoxItem = new List<CheckedListBoxItem>();
 				// Matching is case-insensitive. For example, an EditValue of "a;B" gives keys "A"
 				// and "B", so a row whose value is "b" comes back checked.
-				string[] _SelectedItems = ((object)(this.popupContainerEdit1.EditValue)).ToString().Split(';');
+				string[] _SelectedItems = this.popupContainerEdit1.EditValue.ToString().Split(';');
 				SortedList<string, bool> _SelectedItems_SortedList = new SortedList<string, bool>();
 
 				foreach (string SelectedLoop in _SelectedItems)
