@@ -30,7 +30,7 @@ namespace ObtaTia.ConfigurationItems
 		private string query_OLD;
 		private string displayMember_old;
 		private string m_DisplayMember;
-		private bool isInit = true;
+		private bool initialized = true;
 
 		private const string categoryName = "Configuration ListBox item properties";
 
@@ -38,7 +38,7 @@ namespace ObtaTia.ConfigurationItems
 		public CheckListBoxConfig()
 		{
 			this.InitializeComponent();
-			isInit = true;
+			initialized = true;
 
 			this.popupContainerEdit1.Enabled = this.ItemCheckBox.Checked;
 
@@ -111,8 +111,8 @@ namespace ObtaTia.ConfigurationItems
 			[System.Diagnostics.DebuggerNonUserCode()]
 			set
 			{
-				// While isInit is false, values assigned here are ignored.
-				if (isInit == false)
+				// While initialized is false, values assigned here are ignored.
+				if (initialized == false)
 				{
 					return;
 				}
@@ -246,9 +246,9 @@ namespace ObtaTia.ConfigurationItems
 				this.connectionString_OLD = "";
 			}
 
-			// isInit is false only between BeginInit and EndInit, so no query runs during that
+			// initialized is false only between BeginInit and EndInit, so no query runs during that
 			// window.
-			if (isInit == false)
+			if (initialized == false)
 			{
 				return;
 			}
@@ -477,7 +477,7 @@ namespace ObtaTia.ConfigurationItems
 			{
 				// Same rule as SelectedEditValue: values assigned between BeginInit and EndInit
 				// are ignored.
-				if (isInit == false)
+				if (initialized == false)
 				{
 					return;
 				}
@@ -488,12 +488,12 @@ namespace ObtaTia.ConfigurationItems
 
 		void ISupportInitialize.BeginInit()
 		{
-			isInit = false;
+			initialized = false;
 		}
 
 		void ISupportInitialize.EndInit()
 		{
-			isInit = true;
+			initialized = true;
 			// In the designer the list is loaded straight away from the designer-set properties.
 			if (this.DesignMode)
 			{
