@@ -412,11 +412,11 @@ namespace ObtaTia.ConfigurationItems
 			{
 				// Keeps the right edge fixed. For example, with Right = 321 and value = 150, the
 				// width becomes 171.
-				int t = this.popupContainerEdit1.Right - value;
+				int width = this.popupContainerEdit1.Right - value;
 				this.popupContainerEdit1.Left = value;
-				this.popupContainerEdit1.Width = t;
+				this.popupContainerEdit1.Width = width;
 				this.popupContainerControl1.Left = value;
-				this.popupContainerControl1.Width = t;
+				this.popupContainerControl1.Width = width;
 			}
 		}
 
