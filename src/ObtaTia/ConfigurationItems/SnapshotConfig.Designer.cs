@@ -72,7 +72,7 @@ namespace ObtaTia.ConfigurationItems
             this.txtSnapshot.Properties.ValueMember = "mcpsSnapshotId";
             this.txtSnapshot.Properties.EditValueChanged += new System.EventHandler(this.txtSnapshot_EditValueChanged_1);
             this.txtSnapshot.EditValueChanged += new System.EventHandler(this.txtSnapshot_EditValueChanged);
-            this.txtSnapshot.TextChanged += new System.EventHandler(this.OnSechemaChanged);
+            this.txtSnapshot.TextChanged += new System.EventHandler(this.OnSnapshotTextChanged);
             // 
             // SnapshotConfig
             // 

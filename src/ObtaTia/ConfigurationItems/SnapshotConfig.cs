@@ -172,7 +172,7 @@ namespace ObtaTia.ConfigurationItems
             XmlDataHelper.WriteInt(xmlMyNode, "RelativePosition", this.RelativePosition);
         }
 
-        void OnSechemaChanged(object sender, EventArgs e)
+        void OnSnapshotTextChanged(object sender, EventArgs e)
         {
             this.TriggerChangeNotification();
         }
