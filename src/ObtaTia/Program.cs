@@ -14,7 +14,7 @@ namespace ObtaTia
         private static int Main(string[] args)
         {
             // The user skin of part 005 is the look of every window.
-            DevExpress.LookAndFeel.UserLookAndFeel.Default.SkinName = new DevExpress.UserSkins.DalneZa().SkinInfo1[0];
+            DevExpress.LookAndFeel.UserLookAndFeel.Default.SkinName = new DevExpress.UserSkins.DalneZa().SkinInfo[0];
             if (args.Length > 0)
             {
                 return RunUnattended(args[0]);

@@ -6,7 +6,7 @@ namespace DevExpress.UserSkins
         {
         }
 
-        public string[] SkinInfo1
+        public string[] SkinInfo
         {
             // A new array is built on every read, so callers may modify it.
             get { return new string[] { "DalneZa", "dalneza." }; }
