@@ -28,7 +28,7 @@ namespace NativeLibrary
 
 		private string currentRecord;
 
-		private ValueType startTime;
+		private DateTime startTime;
 
 		public RecordNotification RecordAdded;
 
@@ -45,8 +45,7 @@ namespace NativeLibrary
 			currentRecord = string.Empty;
 			// With no handler attached, progress reporting is off until a caller assigns one.
 			RecordAdded = null;
-			DateTime now = DateTime.Now;
-			startTime = now;
+			startTime = DateTime.Now;
 		}
 
 		/// <summary>
