@@ -23,49 +23,49 @@ namespace NativeLibrary
 		/// </summary>
 		public static NetworkItem Build(string textItem)
 		{
-			string[] array = textItem.Split(new char[]
+			string[] fields = textItem.Split(new char[]
 			{
 				':'
 			});
-			int num = array.Length;
+			int fieldCount = fields.Length;
 			NetworkItem result;
-			if (num >= 2)
+			if (fieldCount >= 2)
 			{
-				string stringLocation;
-				if (num > 2)
+				string secondField;
+				if (fieldCount > 2)
 				{
-					stringLocation = array[2];
+					secondField = fields[2];
 				}
 				else
 				{
-					stringLocation = null;
+					secondField = null;
 				}
-				if (array[0] == "DOMAIN")
+				if (fields[0] == "DOMAIN")
 				{
-					result = new NetDomainItem { NetBIOSName = array[1], FQDN = stringLocation };
+					result = new NetDomainItem { NetBIOSName = fields[1], FQDN = secondField };
 				}
 				else
 				{
-					if (array[0] == "OU")
+					if (fields[0] == "OU")
 					{
 						// The OU field order is distinguished name first, then canonical name,
 						// which matches NetOuItem.TextInfo.
-						result = new NetOuItem { CanonicalName = stringLocation, DistinguishName = array[1] };
+						result = new NetOuItem { CanonicalName = secondField, DistinguishName = fields[1] };
 					}
 					else
 					{
-						if (array[0] == "IPRANGE")
+						if (fields[0] == "IPRANGE")
 						{
-							result = new NetIpRangeItem { IpFrom = array[1], IpTo = stringLocation };
+							result = new NetIpRangeItem { IpFrom = fields[1], IpTo = secondField };
 						}
 						else
 						{
-							if (array[0] == "COMPUTER")
+							if (fields[0] == "COMPUTER")
 							{
 								// The address comes before the NetBIOS name, matching
 								// NetComputerItem.TextInfo. DomainName and FromIpRange are not
 								// part of the saved line.
-								result = new NetComputerItem { NetAddress = array[1], NetBIOSName = stringLocation };
+								result = new NetComputerItem { NetAddress = fields[1], NetBIOSName = secondField };
 							}
 							else
 							{
