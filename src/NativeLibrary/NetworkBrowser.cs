@@ -199,28 +199,28 @@ namespace NativeLibrary
 
 		public static int StringIpToInt(string stringIp)
 		{
-			int num = 0;
-			string[] array = stringIp.Split(new char[]
+			int ipv4 = 0;
+			string[] octets = stringIp.Split(new char[]
 			{
 				'.'
 			});
 			// Text without exactly four dot-separated parts yields 0. A non-numeric part throws
 			// from Convert.ToInt32.
-			if (array.Length == 4)
+			if (octets.Length == 4)
 			{
-				int num2 = 0;
+				int shift = 0;
 				int i = 3;
 				do
 				{
 					// Octets are not range-checked, so a value above 255 spills into the next
 					// byte.
-					num |= Convert.ToInt32(array[i]) << num2;
+					ipv4 |= Convert.ToInt32(octets[i]) << shift;
 					i--;
-					num2 += 8;
+					shift += 8;
 				}
 				while (i > -1);
 			}
-			return num;
+			return ipv4;
 		}
 	}
 }
