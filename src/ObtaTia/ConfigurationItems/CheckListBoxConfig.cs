@@ -30,7 +30,7 @@ namespace ObtaTia.ConfigurationItems
 		private string query_OLD;
 		private string displayMember_old;
 		private string m_DisplayMember;
-		private bool isInit = true;
+		private bool initialized = true;
 
 		private const string categoryName = "Configuration ListBox item properties";
 
@@ -38,7 +38,7 @@ namespace ObtaTia.ConfigurationItems
 		public CheckListBoxConfig()
 		{
 			this.InitializeComponent();
-			isInit = true;
+			initialized = true;
 
 			this.popupContainerEdit1.Enabled = this.ItemCheckBox.Checked;
 
@@ -111,8 +111,8 @@ namespace ObtaTia.ConfigurationItems
 			[System.Diagnostics.DebuggerNonUserCode()]
 			set
 			{
-				// While isInit is false, values assigned here are ignored.
-				if (isInit == false)
+				// While initialized is false, values assigned here are ignored.
+				if (initialized == false)
 				{
 					return;
 				}
@@ -246,9 +246,9 @@ namespace ObtaTia.ConfigurationItems
 				this.connectionString_OLD = "";
 			}
 
-			// isInit is false only between BeginInit and EndInit, so no query runs during that
+			// initialized is false only between BeginInit and EndInit, so no query runs during that
 			// window.
-			if (isInit == false)
+			if (initialized == false)
 			{
 				return;
 			}
@@ -281,7 +281,7 @@ namespace ObtaTia.ConfigurationItems
 				List<CheckedListBoxItem> _ListBoxItem = new List<CheckedListBoxItem>();
 				// Matching is case-insensitive. For example, an EditValue of "a;B" gives keys "A"
 				// and "B", so a row whose value is "b" comes back checked.
-				string[] _SelectedItems = ((object)(this.popupContainerEdit1.EditValue)).ToString().Split(';');
+				string[] _SelectedItems = this.popupContainerEdit1.EditValue.ToString().Split(';');
 				SortedList<string, bool> _SelectedItems_SortedList = new SortedList<string, bool>();
 
 				foreach (string SelectedLoop in _SelectedItems)
@@ -347,7 +347,7 @@ namespace ObtaTia.ConfigurationItems
 		{
 			// Only DatabaseConfiguration notifications carrying a DatabaseConnectionSettings
 			// object replace the settings and trigger a reload.
-			if (SourceItem == "DatabaseConfiguration")
+			if (SourceItem == DatabaseHelper.SqlGenerator.ChangeNotificationSourceTypeName)
 			{
 				DatabaseConnectionSettings par = param as DatabaseConnectionSettings;
 				if (par != null)
@@ -412,11 +412,11 @@ namespace ObtaTia.ConfigurationItems
 			{
 				// Keeps the right edge fixed. For example, with Right = 321 and value = 150, the
 				// width becomes 171.
-				int t = this.popupContainerEdit1.Right - value;
+				int width = this.popupContainerEdit1.Right - value;
 				this.popupContainerEdit1.Left = value;
-				this.popupContainerEdit1.Width = t;
+				this.popupContainerEdit1.Width = width;
 				this.popupContainerControl1.Left = value;
-				this.popupContainerControl1.Width = t;
+				this.popupContainerControl1.Width = width;
 			}
 		}
 
@@ -477,7 +477,7 @@ namespace ObtaTia.ConfigurationItems
 			{
 				// Same rule as SelectedEditValue: values assigned between BeginInit and EndInit
 				// are ignored.
-				if (isInit == false)
+				if (initialized == false)
 				{
 					return;
 				}
@@ -488,12 +488,12 @@ namespace ObtaTia.ConfigurationItems
 
 		void ISupportInitialize.BeginInit()
 		{
-			isInit = false;
+			initialized = false;
 		}
 
 		void ISupportInitialize.EndInit()
 		{
-			isInit = true;
+			initialized = true;
 			// In the designer the list is loaded straight away from the designer-set properties.
 			if (this.DesignMode)
 			{
