@@ -44,7 +44,7 @@ namespace NetworkScan
                 {
                     return 0;
                 }
-                return (int)(mPollComputerList.QueuedItems);
+                return mPollComputerList.QueuedItems;
             }
         }
         public int CompletedWorkItems
@@ -55,7 +55,7 @@ namespace NetworkScan
                 {
                     return 0;
                 }
-                return (int)(mPollComputerList.CompletedItems);
+                return mPollComputerList.CompletedItems;
             }
         }
         public int CompletedConnections
