@@ -158,7 +158,7 @@ GROUP BY ET_Events.EventTime, ET_Events.[Computer],ET_Events.LogName";
         }
         #endregion
 
-        private void BooksDatabaseNewObject(NetComputerItem item)
+        private void QueueComputer(NetComputerItem item)
         {
             mPollInProcess++;
             if (!string.IsNullOrEmpty(item.NetBIOSName) && !mPollComputerList.IsNew(item.NetBIOSName, false))
@@ -270,7 +270,7 @@ GROUP BY ET_Events.EventTime, ET_Events.[Computer],ET_Events.LogName";
             foreach (String computername in computers)
             {
                 NetComputerItem computerItem = new NetComputerItem(computername, computername);
-                BooksDatabaseNewObject(computerItem);
+                QueueComputer(computerItem);
             }
         }
         private void GetComputerItemsActiveDomain(String strDomainName, bool bOu)
@@ -297,7 +297,7 @@ GROUP BY ET_Events.EventTime, ET_Events.[Computer],ET_Events.LogName";
                     computer.Dispose();
                     string computerName = string.IsNullOrEmpty(dnsHostName) ? domainHostName : dnsHostName;
                     NetComputerItem computerItem = new NetComputerItem(computerName, domainHostName);
-                    BooksDatabaseNewObject(computerItem);
+                    QueueComputer(computerItem);
                 }
                 results.Dispose();
                 search.Dispose();
@@ -356,7 +356,7 @@ GROUP BY ET_Events.EventTime, ET_Events.[Computer],ET_Events.LogName";
 
                 if (item is NetComputerItem)
                 {
-                    BooksDatabaseNewObject((NetComputerItem)item);
+                    QueueComputer((NetComputerItem)item);
                 }
                 else if (item is NetIpRangeItem)
                 {
@@ -365,7 +365,7 @@ GROUP BY ET_Events.EventTime, ET_Events.[Computer],ET_Events.LogName";
                     {
                         NetComputerItem computer = new NetComputerItem(NetIpRangeItem.Ipv4ToString(ipnum));
                         computer.FromIpRange = true;
-                        BooksDatabaseNewObject(computer);
+                        QueueComputer(computer);
                     }
                 }
                 else if (item is NetDomainItem)
