@@ -178,14 +178,14 @@ GROUP BY ET_Events.EventTime, ET_Events.[Computer],ET_Events.LogName";
             mPollComputerList.Produce(item);
         }
 
-        void mAgentScanManager_Notifications(DatabaseWriterThread item, PooledWorkerThread.NotifyLevel level, object parameter)
+        void mQueueDatabase_Notifications(DatabaseWriterThread item, PooledWorkerThread.NotifyLevel level, object parameter)
         {
             ScanForm form = mScanProgressControl;
             if (form != null)
                 form.Invoke(new DatabaseWriterThread.Notification(form.ScanNotification), new object[] { item, level, parameter });
         }
 
-        void mEvents_PoolNotifications(WorkerThreadPool object1, WorkerThreadPool.Action action)
+        void mQueueDatabase_PoolNotifications(WorkerThreadPool object1, WorkerThreadPool.Action action)
         {
             ScanForm form = mScanProgressControl;
             if (form != null)
@@ -432,8 +432,8 @@ GROUP BY ET_Events.EventTime, ET_Events.[Computer],ET_Events.LogName";
                 EventLogger.WriteEvent(EventCode.PollingStarted, new object[] { mSnapshot });
 
                 mQueueDatabase = new DataQueue(settings, 1, mSnapshot, Config);
-                mQueueDatabase.Notifications += new DatabaseWriterThread.Notification(mAgentScanManager_Notifications);
-                mQueueDatabase.PoolNotifications += new WorkerThreadPool.PoolNotification(mEvents_PoolNotifications);
+                mQueueDatabase.Notifications += new DatabaseWriterThread.Notification(mQueueDatabase_Notifications);
+                mQueueDatabase.PoolNotifications += new WorkerThreadPool.PoolNotification(mQueueDatabase_PoolNotifications);
                 mQueueDatabase.Start();
 
                 mPollComputerList = new ScanWorkerPool(mScanConfiguration.ThreadCount, mQueueDatabase, mScanConfiguration.ScanMode);
