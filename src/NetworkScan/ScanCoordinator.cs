@@ -185,11 +185,11 @@ GROUP BY ET_Events.EventTime, ET_Events.[Computer],ET_Events.LogName";
                 form.Invoke(new DatabaseWriterThread.Notification(form.ScanNotification), new object[] { item, level, parameter });
         }
 
-        void mQueueDatabase_PoolNotifications(WorkerThreadPool object1, WorkerThreadPool.Action action)
+        void mQueueDatabase_PoolNotifications(WorkerThreadPool pool, WorkerThreadPool.Action action)
         {
             ScanForm form = mScanProgressControl;
             if (form != null)
-                form.Invoke(new WorkerThreadPool.PoolNotification(form.DatabasePoolNotification), new object[] { object1, action });
+                form.Invoke(new WorkerThreadPool.PoolNotification(form.DatabasePoolNotification), new object[] { pool, action });
         }
 
         void mPollComputerList_Notifications(ConnectionItem item, PooledWorkerThread.NotifyLevel level)
