@@ -235,14 +235,14 @@ GROUP BY ET_Events.EventTime, ET_Events.[Computer],ET_Events.LogName";
             }
         }
 
-        public delegate void ErrorReportHandler(String computer, String error, String event_num);
+        public delegate void ErrorReportHandler(String computer, String error, String details);
 
-        public void ReportError(String computer, String error, String event_num)
+        public void ReportError(String computer, String error, String details)
         {
             try
             {
                 if (mScanProgressControl != null)
-                    mScanProgressControl.Invoke(new ErrorReportHandler(mScanProgressControl.InsertError), new object[] { computer, error, event_num });
+                    mScanProgressControl.Invoke(new ErrorReportHandler(mScanProgressControl.InsertError), new object[] { computer, error, details });
             }
             catch
             {

@@ -393,9 +393,9 @@ namespace NetworkScan
             AddProgress(string.Format(Properties.Resources.DatabaseWriterAction, action));
         }
 
-        public void InsertError(string computer, string error, string event_num)
+        public void InsertError(string computer, string error, string details)
         {
-            errorList.Items.Add(new ListViewItem(new string[] { computer, error, event_num }));
+            errorList.Items.Add(new ListViewItem(new string[] { computer, error, details }));
         }
 
         public void SetTitle(string info)
