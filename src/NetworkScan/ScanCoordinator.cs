@@ -316,7 +316,7 @@ GROUP BY ET_Events.EventTime, ET_Events.[Computer],ET_Events.LogName";
                         if (domainEx.Step == 0)
                         {
                             ReportError(strDomainName, Properties.Resources.CONNECTION_ERROR, string.Empty);
-                            mQueueDatabase.Produce(2, 1001, strDomainName);
+                            mQueueDatabase.Produce(PooledConnectionThread.ConnectionErrorType, PooledConnectionThread.ConnectionErrorCode, strDomainName);
                         }
                         else if (domainEx.Step == 1)
                         {

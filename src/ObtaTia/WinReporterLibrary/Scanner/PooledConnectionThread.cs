@@ -25,8 +25,8 @@ namespace ObtaTia.WinReporterLibrary.Scanner
         /// <summary>
         /// The event type and code that a computer that cannot be reached is queued with.
         /// </summary>
-        private const int ConnectionErrorType = 2;
-        private const int ConnectionErrorCode = 1001;
+        internal const int ConnectionErrorType = 2;
+        internal const int ConnectionErrorCode = 1001;
 
         private readonly ScanWorkerPool mPool;
 
