@@ -178,11 +178,11 @@ GROUP BY ET_Events.EventTime, ET_Events.[Computer],ET_Events.LogName";
             mPollComputerList.Produce(item);
         }
 
-        void mQueueDatabase_Notifications(DatabaseWriterThread item, PooledWorkerThread.NotifyLevel level, object parameter)
+        void mQueueDatabase_Notifications(DatabaseWriterThread thread, PooledWorkerThread.NotifyLevel level, object parameter)
         {
             ScanForm form = mScanProgressControl;
             if (form != null)
-                form.Invoke(new DatabaseWriterThread.Notification(form.ScanNotification), new object[] { item, level, parameter });
+                form.Invoke(new DatabaseWriterThread.Notification(form.ScanNotification), new object[] { thread, level, parameter });
         }
 
         void mQueueDatabase_PoolNotifications(WorkerThreadPool pool, WorkerThreadPool.Action action)

@@ -372,7 +372,7 @@ namespace NetworkScan
             AddProgress(item + ": " + text);
         }
 
-        public void ScanNotification(DatabaseWriterThread item, PooledWorkerThread.NotifyLevel level, object parameter)
+        public void ScanNotification(DatabaseWriterThread thread, PooledWorkerThread.NotifyLevel level, object parameter)
         {
             if (level == PooledWorkerThread.NotifyLevel.Info)
             {

@@ -16,7 +16,7 @@ namespace ObtaTia.WinReporterLibrary.Scanner
     /// </summary>
     public class DatabaseWriterThread : PooledWorkerThread
     {
-        public delegate void Notification(DatabaseWriterThread item, NotifyLevel level, object parameter);
+        public delegate void Notification(DatabaseWriterThread thread, NotifyLevel level, object parameter);
 
         private readonly DataQueue mQueue;
         private readonly DataLoader mLoader = new DataLoader();
