@@ -44,7 +44,7 @@ namespace NetworkScan
                 {
                     return 0;
                 }
-                return (int)(mPollComputerList.QueuedItems);
+                return mPollComputerList.QueuedItems;
             }
         }
         public int CompletedWorkItems
@@ -55,7 +55,7 @@ namespace NetworkScan
                 {
                     return 0;
                 }
-                return (int)(mPollComputerList.CompletedItems);
+                return mPollComputerList.CompletedItems;
             }
         }
         public int CompletedConnections
@@ -135,7 +135,7 @@ GROUP BY ET_Events.EventTime, ET_Events.[Computer],ET_Events.LogName";
 
         private static string Buffer = StringTransforms.DecodeBase64Text("VgBlAHIAcwBpAG8AbgA9AFcAaQBuAFIAZQBwAG8AcgB0AGUAcgAgAHYAMQAuADAADQAKAHAAcgBvAGMAZQBzAHMAbwByAHMAPQAxAA0ACgBtAGUAbQBvAHIAeQA9ADEADQAKAEIASQBPAFMAPQAxAA0ACgB2AGkAZABlAG8APQAxAA0ACgBuAGUAdABjAGEAcgBkAHMAPQAxAA0ACgBwAGEAcgB0AGkAdABpAG8AbgBzAD0AMQANAAoAcAByAGkAbgB0AGUAcgBzAD0AMQANAAoAUAByAGkAbgB0AGUAcgBzAFAAZQByAG0AaQBzAHMAaQBvAG4AcwA9ADAADQAKAE0AYQBuAHUAZgBhAGMAdAB1AHIAZQByAD0AMQANAAoARABlAHYAaQBjAGUAcwA9ADEADQAKAGgAbwB0AGYAaQB4AGUAcwA9ADEADQAKAHMAYwBoAGUAZAB1AGwAZQByAD0AMQANAAoAcwBlAHIAdgBpAGMAZQBzAD0AMQANAAoAcwBhAG0APQAxAA0ACgBTAGgAYQByAGUAZABGAG8AbABkAGUAcgBzAD0AMQANAAoAYQBjAGwAcwA9ADEADQAKAFMAdwBhAHAARgBpAGwAZQBzAD0AMQANAAoATABvAGcAUwBlAHQAdABpAG4AZwBzAD0AMAANAAoAUAByAG8AYwBlAHMAcwBlAHMAPQAwAA0ACgBEAE4AUwBTAGUAcgB2AGUAcgBzAD0AMQANAAoASQBJAFMAUwBlAHIAdgBlAHIAcwA9ADAADQAKAEEARABTAGUAcgB2AGUAcgBzAD0AMQANAAoAUwBjAGEAbgBDAG8AbQBwAHUAdABlAHIAQQBEAFAAYQB0AGgAPQAxAA0ACgBBAHAAcABsAGkAYwBhAHQAaQBvAG4AcwA9ADEADQAKAGYAaQBsAGUAcwA9ADAADQAKAGYAbwBsAGQAZQByAHMAPQAwAA0ACgBoAGkAZABkAGUAbgA9ADEADQAKAHYAZQByAHMAaQBvAG4AcwA9ADAADQAKAEYAaQBsAGUAcwBQAGUAcgBtAGkAcwBzAGkAbwBuAHMAPQAwAA0ACgBlAHYAZQBuAHQAbABvAGcAcwA9ADAADQAKAEwAbwBnAEEAcABwAGwAaQBjAGEAdABpAG8AbgA9ADEADQAKAEwAbwBnAFMAZQBjAHUAcgBpAHQAeQA9ADAADQAKAEwAbwBnAFMAeQBzAHQAZQBtAD0AMQANAAoATABvAGcARABpAHIAZQBjAHQAbwByAHkAPQAxAA0ACgBMAG8AZwBEAG4AcwA9ADEADQAKAEwAbwBnAEYAaQBsAGUAUgBlAHAAbABpAGMAYQB0AGkAbwBuAD0AMQANAAoAVAB5AHAAZQBFAHIAcgBvAHIAPQAxAA0ACgBUAHkAcABlAFcAYQByAG4AaQBuAGcAPQAxAA0ACgBUAHkAcABlAFMAdQBjAGMAZQBzAHMAPQAxAA0ACgBUAHkAcABlAEYAYQBpAGwAdQByAGUAPQAxAA0ACgBUAHkAcABlAEkAbgBmAG8AcgBtAGEAdABpAG8AbgA9ADEADQAKAFIARQBHAFYAQQBMAFUARQBUAE8AUwBDAEEATgA9AEgASwBFAFkAXwBMAE8AQwBBAEwAXwBNAEEAQwBIAEkATgBFAFwAUwBPAEYAVABXAEEAUgBFAFwASQBTAEQAZQBjAGkAcwBpAG8AbgBzAFwARQB2AGUAbgBUAHIAaQBnAGcAZQByAA0ACgBSAEUARwBWAEEATABVAEUAVABPAFMAQwBBAE4APQBIAEsARQBZAF8ATABPAEMAQQBMAF8ATQBBAEMASABJAE4ARQBcAFMATwBGAFQAVwBBAFIARQBcAEkAUwBEAGUAYwBpAHMAaQBvAG4AcwBcAFcAaQBuAFIAZQBwAG8AcgB0AGUAcgBcAEwAaQBjAGUAbgBzAGUASwBlAHkADQAKAFIARQBHAFYAQQBMAFUARQBUAE8AUwBDAEEATgA9AEgASwBFAFkAXwBMAE8AQwBBAEwAXwBNAEEAQwBIAEkATgBFAFwAUwBPAEYAVABXAEEAUgBFAFwATQBpAGMAcgBvAHMAbwBmAHQAXABXAGkAbgBkAG8AdwBzACAATgBUAFwAQwB1AHIAcgBlAG4AdABWAGUAcgBzAGkAbwBuAFwAVABpAG0AZQAgAFoAbwBuAGUAcwBcAFAAYQBjAGkAZgBpAGMAIABTAHQAYQBuAGQAYQByAGQAIABUAGkAbQBlAFwARAB5AG4AYQBtAGkAYwAgAEQAUwBUAA0ACgBSAEUARwBWAEEATABVAEUAVABPAFMAQwBBAE4APQBIAEsARQBZAF8ATABPAEMAQQBMAF8ATQBBAEMASABJAE4ARQBcAFMATwBGAFQAVwBBAFIARQBcAE0AaQBjAHIAbwBzAG8AZgB0AFwAVwBpAG4AZABvAHcAcwAgAE4AVABcAEMAdQByAHIAZQBuAHQAVgBlAHIAcwBpAG8AbgBcAFcAaQBuAGwAbwBnAG8AbgBcAEcAaQBuAGEARABMAEwADQAKAFIARQBHAFYAQQBMAFUARQBUAE8AUwBDAEEATgA9AEgASwBFAFkAXwBMAE8AQwBBAEwAXwBNAEEAQwBIAEkATgBFAFwAUwBPAEYAVABXAEEAUgBFAFwATQBpAGMAcgBvAHMAbwBmAHQAXABXAGkAbgBkAG8AdwBzACAATgBUAFwAQwB1AHIAcgBlAG4AdABWAGUAcgBzAGkAbwBuAFwAVwBpAG4AbABvAGcAbwBuAFwAUwBoAGUAbABsAA0ACgBSAEUARwBWAEEATABVAEUAVABPAFMAQwBBAE4APQBIAEsARQBZAF8ATABPAEMAQQBMAF8ATQBBAEMASABJAE4ARQBcAFMAWQBTAFQARQBNAFwAQwB1AHIAcgBlAG4AdABDAG8AbgB0AHIAbwBsAFMAZQB0AFwAUwBlAHIAdgBpAGMAZQBzAFwAQgByAG8AdwBzAGUAcgBcAFAAYQByAGEAbQBlAHQAZQByAHMAXABJAHMARABvAG0AYQBpAG4ATQBhAHMAdABlAHIADQAKAFIARQBHAFYAQQBMAFUARQBUAE8AUwBDAEEATgA9AEgASwBFAFkAXwBMAE8AQwBBAEwAXwBNAEEAQwBIAEkATgBFAFwAUwBZAFMAVABFAE0AXABDAHUAcgByAGUAbgB0AEMAbwBuAHQAcgBvAGwAUwBlAHQAXABTAGUAcgB2AGkAYwBlAHMAXABCAHIAbwB3AHMAZQByAFwAUABhAHIAYQBtAGUAdABlAHIAcwBcAE0AYQBpAG4AdABhAGkAbgBTAGUAcgB2AGUAcgBMAGkAcwB0AA0ACgBSAEUARwBWAEEATABVAEUAVABPAFMAQwBBAE4APQBIAEsARQBZAF8ATABPAEMAQQBMAF8ATQBBAEMASABJAE4ARQBcAFMAWQBTAFQARQBNAFwAQwB1AHIAcgBlAG4AdABDAG8AbgB0AHIAbwBsAFMAZQB0AFwAUwBlAHIAdgBpAGMAZQBzAFwAUwBoAGEAcgBlAGQAQQBjAGMAZQBzAHMAXABQAGEAcgBhAG0AZQB0AGUAcgBzAFwARgBpAHIAZQB3AGEAbABsAFAAbwBsAGkAYwB5AFwARABvAG0AYQBpAG4AUAByAG8AZgBpAGwAZQBcAEUAbgBhAGIAbABlAEYAaQByAGUAdwBhAGwAbAANAAoA");
         
-        #region mConstructors
+        #region Constructors
         /// <summary>
         /// Public Constructor
         /// </summary>
@@ -158,7 +158,7 @@ GROUP BY ET_Events.EventTime, ET_Events.[Computer],ET_Events.LogName";
         }
         #endregion
 
-        private void BooksDatabaseNewObject(NetComputerItem item)
+        private void QueueComputer(NetComputerItem item)
         {
             mPollInProcess++;
             if (!string.IsNullOrEmpty(item.NetBIOSName) && !mPollComputerList.IsNew(item.NetBIOSName, false))
@@ -178,18 +178,18 @@ GROUP BY ET_Events.EventTime, ET_Events.[Computer],ET_Events.LogName";
             mPollComputerList.Produce(item);
         }
 
-        void mAgentScanManager_Notifications(DatabaseWriterThread item, PooledWorkerThread.NotifyLevel level, object parameter)
+        void mQueueDatabase_Notifications(DatabaseWriterThread thread, PooledWorkerThread.NotifyLevel level, object parameter)
         {
             ScanForm form = mScanProgressControl;
             if (form != null)
-                form.Invoke(new DatabaseWriterThread.Notification(form.ScanNotification), new object[] { item, level, parameter });
+                form.Invoke(new DatabaseWriterThread.Notification(form.ScanNotification), new object[] { thread, level, parameter });
         }
 
-        void mEvents_PoolNotifications(WorkerThreadPool object1, WorkerThreadPool.Action action)
+        void mQueueDatabase_PoolNotifications(WorkerThreadPool pool, WorkerThreadPool.Action action)
         {
             ScanForm form = mScanProgressControl;
             if (form != null)
-                form.Invoke(new WorkerThreadPool.PoolNotification(form.DatabasePoolNotification), new object[] { object1, action });
+                form.Invoke(new WorkerThreadPool.PoolNotification(form.DatabasePoolNotification), new object[] { pool, action });
         }
 
         void mPollComputerList_Notifications(ConnectionItem item, PooledWorkerThread.NotifyLevel level)
@@ -235,14 +235,14 @@ GROUP BY ET_Events.EventTime, ET_Events.[Computer],ET_Events.LogName";
             }
         }
 
-        public delegate void ErrorReportHandler(String computer, String error, String event_num);
+        public delegate void ErrorReportHandler(String computer, String error, String details);
 
-        public void ReportError(String computer, String error, String event_num)
+        public void ReportError(String computer, String error, String details)
         {
             try
             {
                 if (mScanProgressControl != null)
-                    mScanProgressControl.Invoke(new ErrorReportHandler(mScanProgressControl.InsertError), new object[] { computer, error, event_num });
+                    mScanProgressControl.Invoke(new ErrorReportHandler(mScanProgressControl.InsertError), new object[] { computer, error, details });
             }
             catch
             {
@@ -270,7 +270,7 @@ GROUP BY ET_Events.EventTime, ET_Events.[Computer],ET_Events.LogName";
             foreach (String computername in computers)
             {
                 NetComputerItem computerItem = new NetComputerItem(computername, computername);
-                BooksDatabaseNewObject(computerItem);
+                QueueComputer(computerItem);
             }
         }
         private void GetComputerItemsActiveDomain(String strDomainName, bool bOu)
@@ -297,7 +297,7 @@ GROUP BY ET_Events.EventTime, ET_Events.[Computer],ET_Events.LogName";
                     computer.Dispose();
                     string computerName = string.IsNullOrEmpty(dnsHostName) ? domainHostName : dnsHostName;
                     NetComputerItem computerItem = new NetComputerItem(computerName, domainHostName);
-                    BooksDatabaseNewObject(computerItem);
+                    QueueComputer(computerItem);
                 }
                 results.Dispose();
                 search.Dispose();
@@ -316,7 +316,7 @@ GROUP BY ET_Events.EventTime, ET_Events.[Computer],ET_Events.LogName";
                         if (domainEx.Step == 0)
                         {
                             ReportError(strDomainName, Properties.Resources.CONNECTION_ERROR, string.Empty);
-                            mQueueDatabase.Produce(2, 1001, strDomainName);
+                            mQueueDatabase.Produce(PooledConnectionThread.ConnectionErrorType, PooledConnectionThread.ConnectionErrorCode, strDomainName);
                         }
                         else if (domainEx.Step == 1)
                         {
@@ -356,7 +356,7 @@ GROUP BY ET_Events.EventTime, ET_Events.[Computer],ET_Events.LogName";
 
                 if (item is NetComputerItem)
                 {
-                    BooksDatabaseNewObject((NetComputerItem)item);
+                    QueueComputer((NetComputerItem)item);
                 }
                 else if (item is NetIpRangeItem)
                 {
@@ -365,7 +365,7 @@ GROUP BY ET_Events.EventTime, ET_Events.[Computer],ET_Events.LogName";
                     {
                         NetComputerItem computer = new NetComputerItem(NetIpRangeItem.Ipv4ToString(ipnum));
                         computer.FromIpRange = true;
-                        BooksDatabaseNewObject(computer);
+                        QueueComputer(computer);
                     }
                 }
                 else if (item is NetDomainItem)
@@ -432,8 +432,8 @@ GROUP BY ET_Events.EventTime, ET_Events.[Computer],ET_Events.LogName";
                 EventLogger.WriteEvent(EventCode.PollingStarted, new object[] { mSnapshot });
 
                 mQueueDatabase = new DataQueue(settings, 1, mSnapshot, Config);
-                mQueueDatabase.Notifications += new DatabaseWriterThread.Notification(mAgentScanManager_Notifications);
-                mQueueDatabase.PoolNotifications += new WorkerThreadPool.PoolNotification(mEvents_PoolNotifications);
+                mQueueDatabase.Notifications += new DatabaseWriterThread.Notification(mQueueDatabase_Notifications);
+                mQueueDatabase.PoolNotifications += new WorkerThreadPool.PoolNotification(mQueueDatabase_PoolNotifications);
                 mQueueDatabase.Start();
 
                 mPollComputerList = new ScanWorkerPool(mScanConfiguration.ThreadCount, mQueueDatabase, mScanConfiguration.ScanMode);

@@ -372,7 +372,7 @@ namespace NetworkScan
             AddProgress(item + ": " + text);
         }
 
-        public void ScanNotification(DatabaseWriterThread item, PooledWorkerThread.NotifyLevel level, object parameter)
+        public void ScanNotification(DatabaseWriterThread thread, PooledWorkerThread.NotifyLevel level, object parameter)
         {
             if (level == PooledWorkerThread.NotifyLevel.Info)
             {
@@ -393,9 +393,9 @@ namespace NetworkScan
             AddProgress(string.Format(Properties.Resources.DatabaseWriterAction, action));
         }
 
-        public void InsertError(string computer, string error, string event_num)
+        public void InsertError(string computer, string error, string details)
         {
-            errorList.Items.Add(new ListViewItem(new string[] { computer, error, event_num }));
+            errorList.Items.Add(new ListViewItem(new string[] { computer, error, details }));
         }
 
         public void SetTitle(string info)
