@@ -6,7 +6,7 @@
 
 SET NAMES utf8mb4;
 
--- Read by 004 DocumentConfigurations/{SessionHistoryConfig,ProcessTrackingConfig,GenericEventReportConfig,ComputerStartStopConfig,FileAccessConfig,PrintingReportConfig,PrintingDailyStatsConfig,PrintingUserStatsConfig,RasSessionHistoryConfig,RASSessionUserStatistics}.cs, 004 ConfigurationSections/{ServiceErrorsSection,ProcessTrackingSection,FileAccessSection,ComputerStopStartSection,GenericEventSection}.cs, 007 NetworkScan/ScanCoordinator.cs, 002 EventCleanup/EventCleanerRunner.cs
+-- Read by DocumentConfigurations/{SessionHistoryConfig,ProcessTrackingConfig,GenericEventReportConfig,ComputerStartStopConfig,FileAccessConfig,PrintingReportConfig,PrintingDailyStatsConfig,PrintingUserStatsConfig,RasSessionHistoryConfig,RASSessionUserStatistics}.cs, ConfigurationSections/{ServiceErrorsSection,ProcessTrackingSection,FileAccessSection,ComputerStopStartSection,GenericEventSection}.cs, NetworkScan/ScanCoordinator.cs, EventCleanup/EventCleanerRunner.cs
 DROP TABLE IF EXISTS ET_Events;
 CREATE TABLE ET_Events (
     RecordNumber          INT          NOT NULL AUTO_INCREMENT,
@@ -69,7 +69,7 @@ CREATE TABLE ET_Events (
     KEY IX_ET_Events_Computer_LogName (Computer, LogName)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- Read by 004 DocumentConfigurations/RasSessionHistoryConfig.cs (getStyleConversionQuery: DateStart + ConnectionTime)
+-- Read by DocumentConfigurations/RasSessionHistoryConfig.cs (getStyleConversionQuery: DateStart + ConnectionTime)
 DROP VIEW IF EXISTS V_ET_IncomingConnections;
 CREATE VIEW V_ET_IncomingConnections AS
 SELECT e.RecordNumber,
@@ -84,7 +84,7 @@ FROM ET_Events e
 WHERE e.Source = 'RemoteAccess'
   AND e.EventID IN (20048, 20194);
 
--- Read by 004 DocumentConfigurations/RasSessionHistoryConfig.cs (getOuterQueryPartForSubQuery: Max(V_ET_RemoteAccessClientDisconnect.EventTime))
+-- Read by DocumentConfigurations/RasSessionHistoryConfig.cs (getOuterQueryPartForSubQuery: Max(V_ET_RemoteAccessClientDisconnect.EventTime))
 DROP VIEW IF EXISTS V_ET_RemoteAccessClientDisconnect;
 CREATE VIEW V_ET_RemoteAccessClientDisconnect AS
 SELECT e.RecordNumber,
@@ -97,34 +97,34 @@ FROM ET_Events e
 WHERE e.Source = 'RemoteAccess'
   AND e.EventID IN (20048, 20194);
 
--- Read by 004 DocumentConfigurations/GenericEventReportConfig.cs (UserADContainer group field: SELECT CN FROM CO_Users u WHERE TRIM(u.DomainSamLogon) = ...)
+-- Read by DocumentConfigurations/GenericEventReportConfig.cs (UserADContainer group field: SELECT CN FROM CO_Users u WHERE TRIM(u.DomainSamLogon) = ...)
 DROP TABLE IF EXISTS CO_Users;
 CREATE TABLE CO_Users (
     CN                    VARCHAR(255) NULL,
     DomainSamLogon        VARCHAR(255) NULL
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- Read by 004 DocumentConfigurations/GenericEventReportConfig.cs (ComputerADContainer group field and LEFT OUTER JOIN CO_Computers c ON c.FQDN = e.Computer)
+-- Read by DocumentConfigurations/GenericEventReportConfig.cs (ComputerADContainer group field and LEFT OUTER JOIN CO_Computers c ON c.FQDN = e.Computer)
 DROP TABLE IF EXISTS CO_Computers;
 CREATE TABLE CO_Computers (
     CN                    VARCHAR(255) NULL,
     FQDN                  VARCHAR(255) NULL
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- Read by 004 DocumentConfigurations/PrintingReportConfig.cs (SortGroupField needed table DirectoryEntryInfo, conditions ADContainer / ADContainerComputers)
+-- Read by DocumentConfigurations/PrintingReportConfig.cs (SortGroupField needed table DirectoryEntryInfo, conditions ADContainer / ADContainerComputers)
 DROP TABLE IF EXISTS DirectoryEntryInfo;
 CREATE TABLE DirectoryEntryInfo (
     ADContainer           VARCHAR(255) NULL,
     ADContainerComputers  VARCHAR(255) NULL
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- Read by 004 DocumentConfigurations/ProcessTrackingConfig.cs (EnterTable.ProcessID IN (SELECT [param] FROM [ISTempTableSimpleProcessTrackinglist]))
+-- Read by DocumentConfigurations/ProcessTrackingConfig.cs (EnterTable.ProcessID IN (SELECT [param] FROM [ISTempTableSimpleProcessTrackinglist]))
 DROP TABLE IF EXISTS ISTempTableSimpleProcessTrackinglist;
 CREATE TABLE ISTempTableSimpleProcessTrackinglist (
     param                 TEXT         NULL
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- Read by 004 ConfigurationSections/PrintingUserStatsSection.cs (printed-by-user list: [Users].[ID], [Domain], [Username], [Person])
+-- Read by ConfigurationSections/PrintingUserStatsSection.cs (printed-by-user list: [Users].[ID], [Domain], [Username], [Person])
 DROP TABLE IF EXISTS Users;
 CREATE TABLE Users (
     ID                    INT          NOT NULL,
@@ -134,7 +134,7 @@ CREATE TABLE Users (
     PRIMARY KEY (ID)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- Read by 004 ConfigurationSections/PrintingUserStatsSection.cs (printed-by-user list: [Person].[ID], [Person].[Name])
+-- Read by ConfigurationSections/PrintingUserStatsSection.cs (printed-by-user list: [Person].[ID], [Person].[Name])
 DROP TABLE IF EXISTS Person;
 CREATE TABLE Person (
     ID                    INT          NOT NULL,
@@ -142,8 +142,8 @@ CREATE TABLE Person (
     PRIMARY KEY (ID)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- Read by 001 SnapshotConfig.cs (select * from ISMcProcessSnapshots; ValueMember mcpsSnapshotId, then columns 1..3 by position: time, two name texts)
--- and 003 DatabaseHelper/CommonQueries.cs (GetSnapshot, GetSnapshotDescription): the list of snapshots, one row each
+-- Read by SnapshotConfig.cs (select * from ISMcProcessSnapshots; ValueMember mcpsSnapshotId, then columns 1..3 by position: time, two name texts)
+-- and DatabaseHelper/CommonQueries.cs (GetSnapshot, GetSnapshotDescription): the list of snapshots, one row each
 DROP TABLE IF EXISTS ISMcProcessSnapshots;
 CREATE TABLE ISMcProcessSnapshots (
     mcpsSnapshotId        INT          NOT NULL,
@@ -153,7 +153,7 @@ CREATE TABLE ISMcProcessSnapshots (
     PRIMARY KEY (mcpsSnapshotId)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- Read by 002 DocumentConfigurations/SnapshotReportConfiguration.cs (SELECT SubjectID, SubjectName FROM vis_HistorySubject ORDER BY SubjectID) and DatabaseReportConfiguration.GetSnapshot;
+-- Read by DocumentConfigurations/SnapshotReportConfiguration.cs (SELECT SubjectID, SubjectName FROM vis_HistorySubject ORDER BY SubjectID) and DatabaseReportConfiguration.GetSnapshot;
 -- the same list as ISMcProcessSnapshots, so that a position counted on one names the same snapshot on the other
 DROP TABLE IF EXISTS vis_HistorySubject;
 DROP VIEW IF EXISTS vis_HistorySubject;
@@ -162,7 +162,7 @@ SELECT s.mcpsSnapshotId AS SubjectID,
        COALESCE(NULLIF(s.mcpsProcessName, ''), s.mcpsDescription) AS SubjectName
 FROM ISMcProcessSnapshots s;
 
--- Read by 002 ConfigurationSections/SnapshotEvolutionSection.cs (SELECT * FROM ExecutionSnapshotInfo; SnapshotInfo reads shot, date, processName, description)
+-- Read by ConfigurationSections/SnapshotEvolutionSection.cs (SELECT * FROM ExecutionSnapshotInfo; SnapshotInfo reads shot, date, processName, description)
 DROP TABLE IF EXISTS ExecutionSnapshotInfo;
 DROP VIEW IF EXISTS ExecutionSnapshotInfo;
 CREATE VIEW ExecutionSnapshotInfo AS
@@ -172,7 +172,7 @@ SELECT s.mcpsSnapshotId AS shot,
        s.mcpsDescription AS description
 FROM ISMcProcessSnapshots s;
 
--- Read by 002 ComputerReportSupport/ComputerReportHelper.cs and 007 DocumentConfigurations/TableConfiguration.cs
+-- Read by ComputerReportSupport/ComputerReportHelper.cs and DocumentConfigurations/TableConfiguration.cs
 -- (the computers of each snapshot: d for the computer filter, g for the grouping; the inventory
 -- tables name their computer by id_snapshot and server_name). OsLevel 0 is a workstation, 1 a server.
 DROP TABLE IF EXISTS vis_Computers;
@@ -187,7 +187,7 @@ CREATE TABLE vis_Computers (
     PRIMARY KEY (id_snapshot, server_name)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- Read by 002 ComputerReportSupport/ComputerReportHelper.cs (GetSelectFrom: the view the subnet filter adds to the computer query)
+-- Read by ComputerReportSupport/ComputerReportHelper.cs (GetSelectFrom: the view the subnet filter adds to the computer query)
 DROP VIEW IF EXISTS vis_ComputerSubnets;
 CREATE VIEW vis_ComputerSubnets AS
 SELECT c.id_snapshot, c.server_name, c.Subnet
