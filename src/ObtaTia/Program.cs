@@ -13,7 +13,7 @@ namespace ObtaTia
         [STAThread]
         private static int Main(string[] args)
         {
-            // The user skin of part 005 is the look of every window.
+            // The user skin is the look of every window.
             DevExpress.LookAndFeel.UserLookAndFeel.Default.SkinName = new DevExpress.UserSkins.DalneZa().SkinInfo1[0];
             if (args.Length > 0)
             {
