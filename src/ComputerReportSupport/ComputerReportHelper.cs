@@ -122,8 +122,8 @@ namespace ComputerReportSupport
         {
             XmlSection section = reportConfiguration.GetSection( SectionNames.SnapshotComputerSortSection );
 			sortFieldIndex = section.ReadInt( ComputerSortSection.SortFieldIndex, 0 );
-            secondarySortIndex = section.ReadIndexBool(ComputerSortSection.OS, 0);
-			sortDescending = section.ReadInt( ComputerSortSection.SortField, 0 );
+            secondarySortIndex = section.ReadIndexBool(ComputerSortSection.SecondarySortField, 0);
+			sortDescending = section.ReadInt( ComputerSortSection.SortOrder, 0 );
 			groupingEnabled = section.ReadInt( ComputerSortSection.GroupField, 0 );
 
             section = reportConfiguration.GetSection( SectionNames.SnapshotComputerFilterSection );

@@ -142,10 +142,10 @@ namespace ObtaTia.Tests
             MemSlotsConfig configuration = database.Configure<MemSlotsConfig>(form =>
             {
                 TestDatabase.Item<CheckComboConfig>(form, ComputerSortSection.SortFieldIndex).SelectedIndex = sortField;
-                CheckComboConfig second = TestDatabase.Item<CheckComboConfig>(form, ComputerSortSection.OS);
+                CheckComboConfig second = TestDatabase.Item<CheckComboConfig>(form, ComputerSortSection.SecondarySortField);
                 second.Checked = secondField >= 0;
                 second.SelectedIndex = Math.Max(secondField, 0);
-                TestDatabase.Item<CheckComboConfig>(form, ComputerSortSection.SortField).SelectedIndex = order;
+                TestDatabase.Item<CheckComboConfig>(form, ComputerSortSection.SortOrder).SelectedIndex = order;
                 TestDatabase.Item<CheckComboConfig>(form, ComputerSortSection.GroupField).SelectedIndex = group;
             });
             return Rows(TestDatabase.Document(configuration)).Select(row => row.Split(' ')[1]).ToList();

@@ -13,8 +13,8 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
     public class ComputerSortSection : ConfigurationSection
     {
         public const string SortFieldIndex = "SortFieldIndex";
-        public const string OS = "SecondarySortField";
-        public const string SortField = "SortOrder";
+        public const string SecondarySortField = "SecondarySortField";
+        public const string SortOrder = "SortOrder";
         public const string GroupField = "GroupField";
 
         public ComputerSortSection(DatabaseReportConfiguration.SortGroupField[] sortFields, DatabaseReportConfiguration.SortGroupField[] groupFields)
@@ -23,8 +23,8 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
 
             string[] sortNames = Names(sortFields, Resources.ComputerName);
             AddItem(SortFieldIndex, Resources.SortBy, 8, false, sortNames);
-            AddItem(OS, Resources.ThenBy, 40, true, sortNames);
-            AddItem(SortField, Resources.SortOrder, 72, false, new string[] { Resources.Ascending, Resources.Descending });
+            AddItem(SecondarySortField, Resources.ThenBy, 40, true, sortNames);
+            AddItem(SortOrder, Resources.SortOrder, 72, false, new string[] { Resources.Ascending, Resources.Descending });
             AddItem(GroupField, Resources.GroupBy, 104, false, Names(groupFields, Resources.Domain));
         }
 
