@@ -128,10 +128,10 @@ namespace ComputerReportSupport
 
             section = reportConfiguration.GetSection( SectionNames.SnapshotComputerFilterSection );
             computerLevel = section.ReadIndexBool(ComputerFilterSection.OS, 0);
-			computerName = section.ReadStringBoolEx( ComputerFilterSection.ComputerName, ComputerFilterSection.U_NoValue );
-			domain = section.ReadStringBoolEx( ComputerFilterSection.Domain, ComputerFilterSection.U_NoValue );
-			adContainer = section.ReadStringBoolEx( ComputerFilterSection.Container, ComputerFilterSection.U_NoValue );
-			subnet = section.ReadStringBoolEx( ComputerFilterSection.Subnet, ComputerFilterSection.U_NoValue );
+			computerName = section.ReadStringBoolEx( ComputerFilterSection.ComputerName, ComputerFilterSection.NoValue );
+			domain = section.ReadStringBoolEx( ComputerFilterSection.Domain, ComputerFilterSection.NoValue );
+			adContainer = section.ReadStringBoolEx( ComputerFilterSection.Container, ComputerFilterSection.NoValue );
+			subnet = section.ReadStringBoolEx( ComputerFilterSection.Subnet, ComputerFilterSection.NoValue );
         }
 
         /// <summary>

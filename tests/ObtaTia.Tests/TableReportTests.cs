@@ -129,7 +129,7 @@ namespace ObtaTia.Tests
             Assert.Equal(new[] { "LABSRV" }, Filtered(ComputerFilterSection.ComputerName, "L" + ComputerFilterSection.NTH_GROUP + "S" + ComputerFilterSection.CN_SUFFIX_GROUP));
             Assert.Equal(new[] { "LABSRV", "PC02" }, Filtered(ComputerFilterSection.Domain, "LAB"));
             Assert.Equal(new[] { "SRV01", "LABSRV" }, Filtered(ComputerFilterSection.Container, "OU=Servers"));
-            Assert.Equal(new[] { "PC01", "SRV01", "LABSRV", "PC02" }, Filtered(ComputerFilterSection.Domain, ComputerFilterSection.U_NoValue));
+            Assert.Equal(new[] { "PC01", "SRV01", "LABSRV", "PC02" }, Filtered(ComputerFilterSection.Domain, ComputerFilterSection.NoValue));
 
             MemSlotsConfig subnet = database.Configure<MemSlotsConfig>(form => TestDatabase.Set(form, ComputerFilterSection.Subnet, "10.0.1.0"));
             string document = TestDatabase.Document(subnet);

@@ -22,7 +22,7 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
         /// <summary>
         /// The text of a filter that holds no value.
         /// </summary>
-        public const string U_NoValue = "(none)";
+        public const string NoValue = "(none)";
 
         public const string CN_PREFIX_GROUP = "<prefix>";
         public const string CN_SUFFIX_GROUP = "<suffix>";
@@ -58,7 +58,7 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
             item.ReceiveNotifications = true;
             if (column != null)
             {
-                item.SelectedText = U_NoValue;
+                item.SelectedText = NoValue;
                 item.Query = string.Format("SELECT DISTINCT {0} FROM {1} WHERE {0} IS NOT NULL ORDER BY {0}", column, DatabaseViews.Computers);
             }
             Controls.Add(item);
