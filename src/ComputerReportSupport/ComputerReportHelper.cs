@@ -25,7 +25,7 @@ namespace ComputerReportSupport
 
         protected TypeBool<int> secondarySortIndex;
 
-        protected int groupingEnabled;
+        protected int groupFieldIndex;
         protected int sortDescending;
 
         protected TypeBool<int> computerLevel;
@@ -124,7 +124,7 @@ namespace ComputerReportSupport
 			sortFieldIndex = section.ReadInt( ComputerSortSection.SortFieldIndex, 0 );
             secondarySortIndex = section.ReadIndexBool(ComputerSortSection.SecondarySortField, 0);
 			sortDescending = section.ReadInt( ComputerSortSection.SortOrder, 0 );
-			groupingEnabled = section.ReadInt( ComputerSortSection.GroupField, 0 );
+			groupFieldIndex = section.ReadInt( ComputerSortSection.GroupField, 0 );
 
             section = reportConfiguration.GetSection( SectionNames.SnapshotComputerFilterSection );
             computerLevel = section.ReadIndexBool(ComputerFilterSection.OS, 0);
@@ -139,7 +139,7 @@ namespace ComputerReportSupport
         /// </summary>
         public string GetGroupingField()
         {
-            return (groupingEnabled == 0 ? DatabaseFields.Domain : DatabaseFields.Container);
+            return (groupFieldIndex == 0 ? DatabaseFields.Domain : DatabaseFields.Container);
         }
 
         /// <summary>
