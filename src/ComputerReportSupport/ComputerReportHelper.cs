@@ -96,13 +96,13 @@ namespace ComputerReportSupport
                 (computerName.Value.Contains(ComputerFilterSection.CN_SUFFIX_GROUP) ||
                  computerName.Value.Contains(ComputerFilterSection.CN_PREFIX_GROUP)))
             {
-                string LikeValues =
+                string likePattern =
                     computerName.Value.Replace(ComputerFilterSection.CN_SUFFIX_GROUP, "%")
                         .Replace(ComputerFilterSection.CN_PREFIX_GROUP, "%")
                         .Replace(ComputerFilterSection.NTH_GROUP, "%")
                         .Replace("'", "''");
                 DatabaseConnectionSettings settings = reportConfiguration.DatabaseSettings;
-                sqlQuery += String.Format(" AND d.ComputerName LIKE '{0}' {1} ", LikeValues, SqlGenerator.GetCaseInsensitiveCollation(
+                sqlQuery += String.Format(" AND d.ComputerName LIKE '{0}' {1} ", likePattern, SqlGenerator.GetCaseInsensitiveCollation(
                     SqlGenerator.GetDatabaseImplementation(settings.DatabaseProvider, settings.ConnectionString)));
             }
             else
