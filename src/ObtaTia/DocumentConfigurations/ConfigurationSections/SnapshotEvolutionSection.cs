@@ -205,8 +205,8 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
         public class SnapshotInfo
         {
             string _representation;
-            string _startCode;
-            string _descriptionCode;
+            string _processName;
+            string _description;
 
             public SnapshotInfo(DataRow snapshotRow)
             {
@@ -218,10 +218,10 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
                 if (taskname is DBNull)
                 {
                     if (!(description is DBNull))
-                        _representation = _descriptionCode = (string)description;
+                        _representation = _description = (string)description;
                 }
                 else
-                    _representation = _startCode = (string)taskname;
+                    _representation = _processName = (string)taskname;
 
                 // Displayed as "id - date - name", using the process name when present, else the
                 // description, else nothing.
