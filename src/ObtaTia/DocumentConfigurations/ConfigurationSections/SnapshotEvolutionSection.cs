@@ -212,16 +212,16 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
             {
                 ShotTime = (DateTime)snapshotRow["date"];
                 Snapshot = (int)snapshotRow["shot"];
-                object taskname = snapshotRow["processName"];
+                object processName = snapshotRow["processName"];
                 object description = snapshotRow["description"];
                 _representation = string.Empty;
-                if (taskname is DBNull)
+                if (processName is DBNull)
                 {
                     if (!(description is DBNull))
                         _representation = _description = (string)description;
                 }
                 else
-                    _representation = _processName = (string)taskname;
+                    _representation = _processName = (string)processName;
 
                 // Displayed as "id - date - name", using the process name when present, else the
                 // description, else nothing.
