@@ -20,14 +20,14 @@ namespace EventCleanup
 			_config = config;
 		}
 
-		public void Start(EventCleanerFormBase executioner)
+		public void Start(EventCleanerFormBase form)
 		{
-			ExecuteCleanup(executioner);
+			ExecuteCleanup(form);
 		}
 
-		public void ExecuteCleanup(EventCleanerFormBase executioner)
+		public void ExecuteCleanup(EventCleanerFormBase form)
 		{
-			_form = executioner;
+			_form = form;
 
 			string errorMessage = String.Empty;
 			SqlGenerator.DbImplementation dbImplementation = SqlGenerator.GetDatabaseImplementation(
