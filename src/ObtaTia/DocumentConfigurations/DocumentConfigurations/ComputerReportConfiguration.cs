@@ -100,8 +100,7 @@ namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
         {
             get
             {
-                string orderby = " ORDER BY g.{0}, {1}";
-                return string.Format( orderby, GroupingField, SelectedSortFields );
+                return string.Format( " ORDER BY g.{0}, {1}", GroupingField, SelectedSortFields );
             }
         }
 
