@@ -69,8 +69,7 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
                         int i = 0;
                         foreach (DataRow row in snapshots.Tables[0].Rows)
                         {
-                            SnapshotInfo snapshotInfo = new SnapshotInfo(row);
-                            _snapshotList[i++] = snapshotInfo;
+                            _snapshotList[i++] = new SnapshotInfo(row);
                         }
                         FillSnapshotChosenList();
 						ReevaluateIfIsReady();
