@@ -37,7 +37,7 @@ namespace EventCleanup
 			string clause = dbImplementation.SqlCommandCleanupEvents;
 			string orClause = string.Empty;
 			if(_config.Operation == 1)
-				orClause = String.Format("OR (`EventTime` < {0})", SqlGenerator.GetSqlTime(DateTime.Now.AddDays(-Convert.ToDouble(_config.ConfigurationDays)), dbImplementation));
+				orClause = String.Format("OR (`EventTime` < {0})", SqlGenerator.GetSqlTime(DateTime.Now.AddDays(-_config.ConfigurationDays), dbImplementation));
 			// The command template takes the database name as {0} and an optional extra condition
 			// as {1}; with Operation other than 1 the extra condition is left empty.
 			clause = String.Format(clause, _config.DatabaseName, orClause);
