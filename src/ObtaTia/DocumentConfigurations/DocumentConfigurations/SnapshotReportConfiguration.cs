@@ -47,7 +47,7 @@ namespace ObtaTia.DocumentConfigurations.DocumentConfigurations
         {
             get
             {
-                return "DatabaseSnapshotView";
+                return ProfileModes.Snapshot;
             }
         }
 
