@@ -25,7 +25,7 @@ namespace ComputerReportSupport
 
         protected TypeBool<int> secondarySortIndex;
 
-        protected int groupingEnabled;
+        protected int groupFieldIndex;
         protected int sortDescending;
 
         protected TypeBool<int> computerLevel;
@@ -96,13 +96,13 @@ namespace ComputerReportSupport
                 (computerName.Value.Contains(ComputerFilterSection.CN_SUFFIX_GROUP) ||
                  computerName.Value.Contains(ComputerFilterSection.CN_PREFIX_GROUP)))
             {
-                string LikeValues =
+                string likePattern =
                     computerName.Value.Replace(ComputerFilterSection.CN_SUFFIX_GROUP, "%")
                         .Replace(ComputerFilterSection.CN_PREFIX_GROUP, "%")
                         .Replace(ComputerFilterSection.NTH_GROUP, "%")
                         .Replace("'", "''");
                 DatabaseConnectionSettings settings = reportConfiguration.DatabaseSettings;
-                sqlQuery += String.Format(" AND d.ComputerName LIKE '{0}' {1} ", LikeValues, SqlGenerator.GetCaseInsensitiveCollation(
+                sqlQuery += String.Format(" AND d.ComputerName LIKE '{0}' {1} ", likePattern, SqlGenerator.GetCaseInsensitiveCollation(
                     SqlGenerator.GetDatabaseImplementation(settings.DatabaseProvider, settings.ConnectionString)));
             }
             else
@@ -122,16 +122,16 @@ namespace ComputerReportSupport
         {
             XmlSection section = reportConfiguration.GetSection( SectionNames.SnapshotComputerSortSection );
 			sortFieldIndex = section.ReadInt( ComputerSortSection.SortFieldIndex, 0 );
-            secondarySortIndex = section.ReadIndexBool(ComputerSortSection.OS, 0);
-			sortDescending = section.ReadInt( ComputerSortSection.SortField, 0 );
-			groupingEnabled = section.ReadInt( ComputerSortSection.GroupField, 0 );
+            secondarySortIndex = section.ReadIndexBool(ComputerSortSection.SecondarySortField, 0);
+			sortDescending = section.ReadInt( ComputerSortSection.SortOrder, 0 );
+			groupFieldIndex = section.ReadInt( ComputerSortSection.GroupField, 0 );
 
             section = reportConfiguration.GetSection( SectionNames.SnapshotComputerFilterSection );
             computerLevel = section.ReadIndexBool(ComputerFilterSection.OS, 0);
-			computerName = section.ReadStringBoolEx( ComputerFilterSection.ComputerName, ComputerFilterSection.U_NoValue );
-			domain = section.ReadStringBoolEx( ComputerFilterSection.Domain, ComputerFilterSection.U_NoValue );
-			adContainer = section.ReadStringBoolEx( ComputerFilterSection.Container, ComputerFilterSection.U_NoValue );
-			subnet = section.ReadStringBoolEx( ComputerFilterSection.Subnet, ComputerFilterSection.U_NoValue );
+			computerName = section.ReadStringBoolEx( ComputerFilterSection.ComputerName, ComputerFilterSection.NoValue );
+			domain = section.ReadStringBoolEx( ComputerFilterSection.Domain, ComputerFilterSection.NoValue );
+			adContainer = section.ReadStringBoolEx( ComputerFilterSection.Container, ComputerFilterSection.NoValue );
+			subnet = section.ReadStringBoolEx( ComputerFilterSection.Subnet, ComputerFilterSection.NoValue );
         }
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace ComputerReportSupport
         /// </summary>
         public string GetGroupingField()
         {
-            return (groupingEnabled == 0 ? DatabaseFields.Domain : DatabaseFields.Container);
+            return (groupFieldIndex == 0 ? DatabaseFields.Domain : DatabaseFields.Container);
         }
 
         /// <summary>

@@ -129,7 +129,7 @@ namespace ObtaTia.Tests
             Assert.Equal(new[] { "LABSRV" }, Filtered(ComputerFilterSection.ComputerName, "L" + ComputerFilterSection.NTH_GROUP + "S" + ComputerFilterSection.CN_SUFFIX_GROUP));
             Assert.Equal(new[] { "LABSRV", "PC02" }, Filtered(ComputerFilterSection.Domain, "LAB"));
             Assert.Equal(new[] { "SRV01", "LABSRV" }, Filtered(ComputerFilterSection.Container, "OU=Servers"));
-            Assert.Equal(new[] { "PC01", "SRV01", "LABSRV", "PC02" }, Filtered(ComputerFilterSection.Domain, ComputerFilterSection.U_NoValue));
+            Assert.Equal(new[] { "PC01", "SRV01", "LABSRV", "PC02" }, Filtered(ComputerFilterSection.Domain, ComputerFilterSection.NoValue));
 
             MemSlotsConfig subnet = database.Configure<MemSlotsConfig>(form => TestDatabase.Set(form, ComputerFilterSection.Subnet, "10.0.1.0"));
             string document = TestDatabase.Document(subnet);
@@ -142,10 +142,10 @@ namespace ObtaTia.Tests
             MemSlotsConfig configuration = database.Configure<MemSlotsConfig>(form =>
             {
                 TestDatabase.Item<CheckComboConfig>(form, ComputerSortSection.SortFieldIndex).SelectedIndex = sortField;
-                CheckComboConfig second = TestDatabase.Item<CheckComboConfig>(form, ComputerSortSection.OS);
+                CheckComboConfig second = TestDatabase.Item<CheckComboConfig>(form, ComputerSortSection.SecondarySortField);
                 second.Checked = secondField >= 0;
                 second.SelectedIndex = Math.Max(secondField, 0);
-                TestDatabase.Item<CheckComboConfig>(form, ComputerSortSection.SortField).SelectedIndex = order;
+                TestDatabase.Item<CheckComboConfig>(form, ComputerSortSection.SortOrder).SelectedIndex = order;
                 TestDatabase.Item<CheckComboConfig>(form, ComputerSortSection.GroupField).SelectedIndex = group;
             });
             return Rows(TestDatabase.Document(configuration)).Select(row => row.Split(' ')[1]).ToList();

@@ -69,8 +69,7 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
                         int i = 0;
                         foreach (DataRow row in snapshots.Tables[0].Rows)
                         {
-                            SnapshotInfo snapshotInfo = new SnapshotInfo(row);
-                            _snapshotList[i++] = snapshotInfo;
+                            _snapshotList[i++] = new SnapshotInfo(row);
                         }
                         FillSnapshotChosenList();
 						ReevaluateIfIsReady();
@@ -205,23 +204,23 @@ namespace ObtaTia.DocumentConfigurations.ConfigurationSections
         public class SnapshotInfo
         {
             string _representation;
-            string _startCode;
-            string _descriptionCode;
+            string _processName;
+            string _description;
 
             public SnapshotInfo(DataRow snapshotRow)
             {
                 ShotTime = (DateTime)snapshotRow["date"];
                 Snapshot = (int)snapshotRow["shot"];
-                object taskname = snapshotRow["processName"];
+                object processName = snapshotRow["processName"];
                 object description = snapshotRow["description"];
                 _representation = string.Empty;
-                if (taskname is DBNull)
+                if (processName is DBNull)
                 {
                     if (!(description is DBNull))
-                        _representation = _descriptionCode = (string)description;
+                        _representation = _description = (string)description;
                 }
                 else
-                    _representation = _startCode = (string)taskname;
+                    _representation = _processName = (string)processName;
 
                 // Displayed as "id - date - name", using the process name when present, else the
                 // description, else nothing.
