@@ -101,7 +101,7 @@ WHERE EventID IN (6008)
             // The report reads its time bounds from these named fields.
             report.MinTimeField = "StopMinTime";
             report.MaxTimeField = "StartMaxTime";
-            PrepareEventReport(report as EventReportBase);
+            PrepareEventReport(report);
             return report;
         }
 

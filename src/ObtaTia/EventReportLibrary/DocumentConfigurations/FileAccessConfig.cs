@@ -133,11 +133,11 @@ AND  ET_Events.Param11 <> '-'
 
             // Until Load runs these fields are null, so Query and Description need Load to have
             // been called.
-            ckUserName = section.ReadStringBoolEx("cboxMainQueryFileUserName", (string)null);
-            ckDomainName = section.ReadStringBoolEx("cboxMainQueryFileDomain", (string)null);
-            ckComputerName = section.ReadStringBoolEx("cboxMainQueryFileComputer", (string)null);
-            ckAccessType = section.ReadStringBoolEx("cboxMainQueryFileAccessType", (string)null);
-            ckFileName = section.ReadStringBoolEx("cboxMainQueryFileName", (string)null);
+            ckUserName = section.ReadStringBoolEx("cboxMainQueryFileUserName", null);
+            ckDomainName = section.ReadStringBoolEx("cboxMainQueryFileDomain", null);
+            ckComputerName = section.ReadStringBoolEx("cboxMainQueryFileComputer", null);
+            ckAccessType = section.ReadStringBoolEx("cboxMainQueryFileAccessType", null);
+            ckFileName = section.ReadStringBoolEx("cboxMainQueryFileName", null);
         }
 
         public override object GetDocument()

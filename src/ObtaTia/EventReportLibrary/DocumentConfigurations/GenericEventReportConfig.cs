@@ -132,13 +132,13 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
             if (_detailedReport)
             {
                 GenericEventReportDetail report = new GenericEventReportDetail();
-                PrepareEventReport(report as EventReportBase);
+                PrepareEventReport(report);
                 return report;
             }
             else
             {
                 GenericEventReport report = new GenericEventReport();
-                PrepareEventReport(report as EventReportBase);
+                PrepareEventReport(report);
                 return report;
             }
         }
