@@ -19,7 +19,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
     /// Configuration for the computer start, stop and unexpected shutdown report, optionally
     /// filtered by computer.
     /// </summary>
-    [Localization.LocalizedDisplay("ComputerStartStopConfig_Title", "EventReports", Security.SecurityTask.COMPUTERSTARTSTOP)]
+    [Localization.LocalizedDisplay("ComputerStartStopConfig_Title", EventReportsFolders.EventReports, Security.SecurityTask.COMPUTERSTARTSTOP)]
     public class ComputerStartStopConfig : EventLogReportConfiguration
     {
         /// <summary>

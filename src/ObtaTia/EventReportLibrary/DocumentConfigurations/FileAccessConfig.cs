@@ -7,7 +7,7 @@ using Localization;
 
 namespace ObtaTia.EventReportLibrary.DocumentConfigurations
 {
-    [LocalizedDisplay("FileAccessConfig_Title", "EventReports", 4)]
+    [LocalizedDisplay("FileAccessConfig_Title", EventReportsFolders.EventReports, 4)]
     public class FileAccessConfig : EventLogReportConfiguration
     {
         #region Placeholders

@@ -19,7 +19,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
     /// Configuration for the generic event report: filters logged events by source, category, event
     /// id, user, computer, log and event type, and picks the detailed or plain layout.
     /// </summary>
-    [Localization.LocalizedDisplay("GenericEventReport", "EventReports", Security.SecurityTask.EVENTREPORT)]
+    [Localization.LocalizedDisplay("GenericEventReport", EventReportsFolders.EventReports, Security.SecurityTask.EVENTREPORT)]
     public class GenericEventReportConfig : EventLogReportConfiguration
     {
         private readonly string _configurationPageText;

@@ -11,7 +11,7 @@ using Localization;
 
 namespace ObtaTia.EventReportLibrary.DocumentConfigurations
 {
-    [LocalizedDisplay("PrintStatisticEvolution_Title", "EventReportsPrint", 1)]
+    [LocalizedDisplay("PrintStatisticEvolution_Title", EventReportsFolders.PrintReports, 1)]
     public class PrintingDailyStatsConfig : EventLogReportConfiguration
     {
         #region Fields

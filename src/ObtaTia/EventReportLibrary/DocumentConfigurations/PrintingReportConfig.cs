@@ -11,7 +11,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
     /// <summary>
     /// Shown in the event report list under the localized print-report title.
     /// </summary>
-    [LocalizedDisplay("PrintingReportConfig_Title", "EventReportsPrint", 0)]
+    [LocalizedDisplay("PrintingReportConfig_Title", EventReportsFolders.PrintReports, 0)]
     public class PrintingReportConfig : EventLogReportConfiguration
     {
         #region Private Variables

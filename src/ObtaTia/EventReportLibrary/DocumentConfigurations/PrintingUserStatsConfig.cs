@@ -11,7 +11,7 @@ using Localization;
 
 namespace ObtaTia.EventReportLibrary.DocumentConfigurations
 {
-    [LocalizedDisplay("PrintingUserStatsConfig_Title", "EventReportsPrint", 1)]
+    [LocalizedDisplay("PrintingUserStatsConfig_Title", EventReportsFolders.PrintReports, 1)]
     public class PrintingUserStatsConfig : EventLogReportConfiguration
     {
         #region Fields

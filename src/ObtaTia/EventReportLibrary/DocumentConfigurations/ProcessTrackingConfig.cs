@@ -12,7 +12,7 @@ using Resources = ObtaTia.EventReportLibrary.Properties;
 
 namespace ObtaTia.EventReportLibrary.DocumentConfigurations
 {
-    [LocalizedDisplay("ProcessTrackingConfig_Title", "EventReports", 1)]
+    [LocalizedDisplay("ProcessTrackingConfig_Title", EventReportsFolders.EventReports, 1)]
     public class ProcessTrackingConfig : EventLogReportConfiguration
     {
         public override SortGroupField[] SortFields

@@ -12,7 +12,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
 {
     using DatabaseHelper = ObtaTia.DocumentLibrary.DatabaseHelper;
 
-    [LocalizedDisplay("RASSessionUserStatistics_Title", "EventReportsSession", 2)]
+    [LocalizedDisplay("RASSessionUserStatistics_Title", EventReportsFolders.Connections, 2)]
     public class RASSessionUserStatistics : EventLogReportConfiguration
     {
         /// <summary>

@@ -13,7 +13,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
 	using DevExpress.XtraReports.UI;
 	using global::Localization;
 
-	[LocalizedDisplay("RasSessionHistoryConfig_Title", "EventReportsSession", 1)]
+	[LocalizedDisplay("RasSessionHistoryConfig_Title", EventReportsFolders.Connections, 1)]
 	public class RasSessionHistoryConfig : EventLogReportConfiguration
 	{
 		#region Constants

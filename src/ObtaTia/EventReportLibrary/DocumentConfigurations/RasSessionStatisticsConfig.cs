@@ -14,7 +14,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
 	/// Remote access session totals per period (day, week, month or year, as the page's
 	/// reporting period lists them) of the disconnect events: session time and traffic.
 	/// </summary>
-	[LocalizedDisplay("RasSessionStatisticsConfig_Title", "EventReportsSession", 3)]
+	[LocalizedDisplay("RasSessionStatisticsConfig_Title", EventReportsFolders.Connections, 3)]
 	public class RasSessionStatisticsConfig : EventLogReportConfiguration
 	{
 		/// <summary>

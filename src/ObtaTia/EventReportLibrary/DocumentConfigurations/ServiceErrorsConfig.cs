@@ -13,7 +13,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
 	/// <summary>
 	/// The service errors of the Service Control Manager, counted by service and kind.
 	/// </summary>
-	[LocalizedDisplay("ServiceErrorsConfig_Title", "EventReports", 3)]
+	[LocalizedDisplay("ServiceErrorsConfig_Title", EventReportsFolders.EventReports, 3)]
 	public class ServiceErrorsConfig : EventLogReportConfiguration
 	{
 		/// <summary>

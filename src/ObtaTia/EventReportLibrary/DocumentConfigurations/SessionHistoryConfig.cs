@@ -17,7 +17,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
 {
     using DatabaseHelper = ObtaTia.DocumentLibrary.DatabaseHelper;
 
-    [LocalizedDisplay("SessionHistoryConfig_Title", "EventReportsSession", 0)]
+    [LocalizedDisplay("SessionHistoryConfig_Title", EventReportsFolders.Connections, 0)]
     public class SessionHistoryConfig : EventLogReportConfiguration
     {
         /// <summary>
