@@ -138,7 +138,7 @@ WHERE EventID IN (6008)
                     // The event IDs of the chosen kinds: 6006 a stop, 6005 and 6009 a start. With
                     // only the unexpected option set this yields the stop, but it is not used then
                     // because no plain query is built.
-                    String stopering = (_startCondition && _stopCondition)
+                    String eventIds = (_startCondition && _stopCondition)
                             ? "6006,6005,6009"
                             : (_startCondition) ? "6005,6009"
                                 : "6006";
@@ -149,7 +149,7 @@ WHERE EventID IN (6008)
                             String.Format(GenericSqlQuery
                             , this.GetSqlTime(new DateTime(1, 1, 1, 0, 0, 0), SqlGenerator.DateTimeImplementation.Specific)
                             , this.GetSqlCast("Description", "text")
-                            , stopering);
+                            , eventIds);
                     }
 
                     if (_unexpectedCondition)
