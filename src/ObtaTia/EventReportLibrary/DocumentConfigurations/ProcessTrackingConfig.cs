@@ -105,12 +105,12 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
         private TypeBoolString m_pszUserName, m_pszDomainName, m_NomOrdinateur, m_pszProcess;
         private TypeBoolString m_pszNomFichier;
 
-        private int m_pszIndexFile;
+        private int m_CompletionFilter;
         private TypeBool<int> m_pszFilter;
 
         bool m_pszShowChildren;
         string m_pszListOfProcess;
-        string[] m_pszBoolTitles;
+        string[] m_CompletionFilterTitles;
 
         protected override void AddPages()
         {
@@ -127,7 +127,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
             m_pszDomainName = simpleProcessTrackingSection.ReadStringBoolEx("cmbApplication", null);
             m_NomOrdinateur = simpleProcessTrackingSection.ReadStringBoolEx("cmbMachine", null);
             m_pszProcess = simpleProcessTrackingSection.ReadStringBoolEx("cmbTable", null);
-            m_pszIndexFile = simpleProcessTrackingSection.ReadInt("cmbProcDefn", 0);
+            m_CompletionFilter = simpleProcessTrackingSection.ReadInt("cmbProcDefn", 0);
             m_pszFilter = simpleProcessTrackingSection.ReadIndexBool("cmbProcessActionName", 0);
             m_pszNomFichier = simpleProcessTrackingSection.ReadStringBoolEx("cmbDisplayedOn", null);
             m_pszShowChildren = simpleProcessTrackingSection.ReadBool("chkSpecifyTables", false);
@@ -249,9 +249,9 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
                 }
 
                 // 0 shows all processes, 1 only completed ones and 2 only unfinished ones. This
-                // order matches m_pszBoolTitles, which Description indexes with the same value, so
+                // order matches m_CompletionFilterTitles, which Description indexes with the same value, so
                 // the value must stay between 0 and 2.
-                switch (m_pszIndexFile)
+                switch (m_CompletionFilter)
                 {
                     // An inner join keeps only starts that have a matching stop, and no stop-only
                     // rows are added.
@@ -290,7 +290,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
 
                 // On SQL Server, sorting completed processes by the second sort field orders by
                 // start and then by type.
-                if (m_pszIndexFile == 1 && EventSortField == 1 && SqlGenerator.GetDatabaseImplementation(m_DatabaseProvider,m_ConnectionString) == SqlGenerator.DbImplementation.SQL)
+                if (m_CompletionFilter == 1 && EventSortField == 1 && SqlGenerator.GetDatabaseImplementation(m_DatabaseProvider,m_ConnectionString) == SqlGenerator.DbImplementation.SQL)
                     base.OrderClauseField = "DateStart, TypeComplet";
                 else
                     base.OrderClauseField = SortFields[EventSortField].FieldName;
@@ -317,8 +317,8 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
             {
                 string pszFilter = string.Empty;
 
-                // m_pszIndexFile selects the title, so a value outside 0 to 2 throws here.
-                pszFilter += RtfHelper.GetBoolSectionDescription(m_pszBoolTitles[m_pszIndexFile]);
+                // m_CompletionFilter selects the title, so a value outside 0 to 2 throws here.
+                pszFilter += RtfHelper.GetBoolSectionDescription(m_CompletionFilterTitles[m_CompletionFilter]);
                 pszFilter += m_pszUserName.AddConditionDescription(string.Format(Properties.Resources.EmptyDescriptionText, Properties.Resources.UserName));
                 pszFilter += m_pszDomainName.AddConditionDescription(string.Format(Properties.Resources.EmptyDescriptionText, Properties.Resources.DomainName));
                 pszFilter += m_NomOrdinateur.AddConditionDescription(string.Format(Properties.Resources.EmptyDescriptionText, Properties.Resources.ComputerName));
@@ -402,9 +402,9 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
                  new SortGroupField(Properties.Resources.FileName, "Fichier", true, null, null, false)
             };
 
-            // The order must match the m_pszIndexFile values: 0 for all, 1 for completed and 2 for
+            // The order must match the m_CompletionFilter values: 0 for all, 1 for completed and 2 for
             // incomplete.
-            m_pszBoolTitles = new string[]
+            m_CompletionFilterTitles = new string[]
             {
                 Properties.Resources.AllProcesses,
                 Properties.Resources.OnlyFullProcesses,
