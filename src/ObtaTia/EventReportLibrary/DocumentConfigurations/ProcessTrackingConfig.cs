@@ -106,7 +106,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
         private TypeBoolString m_pszNomFichier;
 
         private int m_CompletionFilter;
-        private TypeBool<int> m_pszFilter;
+        private TypeBool<int> m_ApprovalFilter;
 
         bool m_pszShowChildren;
         string m_pszListOfProcess;
@@ -128,13 +128,13 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
             m_NomOrdinateur = simpleProcessTrackingSection.ReadStringBoolEx("cmbMachine", null);
             m_pszProcess = simpleProcessTrackingSection.ReadStringBoolEx("cmbTable", null);
             m_CompletionFilter = simpleProcessTrackingSection.ReadInt("cmbProcDefn", 0);
-            m_pszFilter = simpleProcessTrackingSection.ReadIndexBool("cmbProcessActionName", 0);
+            m_ApprovalFilter = simpleProcessTrackingSection.ReadIndexBool("cmbProcessActionName", 0);
             m_pszNomFichier = simpleProcessTrackingSection.ReadStringBoolEx("cmbDisplayedOn", null);
             m_pszShowChildren = simpleProcessTrackingSection.ReadBool("chkSpecifyTables", false);
             // The list key depends on the selected filter index, so index 1 reads
             // "ListOfProcessIndexFilter1". With the filter off, the list is empty and no temp
             // table is built.
-            m_pszListOfProcess = m_pszFilter.Enabled ? simpleProcessTrackingSection.ReadString(string.Format("ListOfProcessIndexFilter{0}", m_pszFilter.Value), "") : string.Empty;
+            m_pszListOfProcess = m_ApprovalFilter.Enabled ? simpleProcessTrackingSection.ReadString(string.Format("ListOfProcessIndexFilter{0}", m_ApprovalFilter.Value), "") : string.Empty;
 
         }
 
@@ -189,7 +189,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
                 
                 // The free-text process filter applies only when no approved or unapproved list is
                 // chosen. Description follows the same rule.
-                if(!m_pszFilter.Enabled)
+                if(!m_ApprovalFilter.Enabled)
                     ConcatWithAnd(ref property, m_pszProcess.AddFieldCondition("Fichier"));
 
                 // Store the list for filtering all processes within the list
@@ -232,7 +232,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
 
                     // In case of filter approved we consider only children of authorized process
                     ConcatWithAnd(ref property, string.Format("\r\nOR (EnterTable.ProcessID IN (SELECT [param] COLLATE DATABASE_DEFAULT FROM [ISTempTableSimpleProcessTrackinglist]) {0})", 
-                        m_pszFilter.Value == 0 ? "AND EnterTable.NomFichier = '--'" : string.Empty));
+                        m_ApprovalFilter.Value == 0 ? "AND EnterTable.NomFichier = '--'" : string.Empty));
                 }
 
                 string operativeOrderByClause;
@@ -326,10 +326,10 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
                 // "Display children" is listed only when a file-name filter is active, because
                 // that is the only place the query uses m_pszShowChildren.
                 pszFilter += m_pszShowChildren && m_pszNomFichier.Enabled ? RtfHelper.GetBoolSectionDescription(Properties.Resources.DisplayChildren) : string.Empty;
-                pszFilter += !m_pszFilter.Enabled ? m_pszProcess.AddConditionDescription(string.Format(Properties.Resources.EmptyDescriptionText, Properties.Resources.FileName)) : string.Empty;
-                pszFilter += m_pszFilter.AddConditionDescription(
+                pszFilter += !m_ApprovalFilter.Enabled ? m_pszProcess.AddConditionDescription(string.Format(Properties.Resources.EmptyDescriptionText, Properties.Resources.FileName)) : string.Empty;
+                pszFilter += m_ApprovalFilter.AddConditionDescription(
                     string.Format(Properties.Resources.EmptyDescriptionText, Properties.Resources.Filter),
-                    m_pszFilter.Value == 0 ? Properties.Resources.Approved : Properties.Resources.Unapproved);
+                    m_ApprovalFilter.Value == 0 ? Properties.Resources.Approved : Properties.Resources.Unapproved);
 
                 if (pszFilter != string.Empty)
                 {
@@ -345,10 +345,10 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
             get
             {
 
-                string pszFilter = m_pszFilter.AddConditionDescription(
+                string pszFilter = m_ApprovalFilter.AddConditionDescription(
                     string.Format(Properties.Resources.EmptyDescriptionText, Properties.Resources.Filter),
-                    m_pszFilter.Value == 0 ? Properties.Resources.Approved : Properties.Resources.Unapproved);
-                if (m_pszFilter.Enabled && !string.IsNullOrEmpty(m_pszListOfProcess))
+                    m_ApprovalFilter.Value == 0 ? Properties.Resources.Approved : Properties.Resources.Unapproved);
+                if (m_ApprovalFilter.Enabled && !string.IsNullOrEmpty(m_pszListOfProcess))
                 {
                     string szRtf = string.Empty;
                     string szListOfProcess = m_pszListOfProcess;
