@@ -30,7 +30,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
         {
             get
             {
-                return m_pszGroupFields;
+                return m_GroupFields;
             }
         }
 
@@ -108,7 +108,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
         private int m_CompletionFilter;
         private TypeBool<int> m_ApprovalFilter;
 
-        bool m_pszShowChildren;
+        bool m_ShowChildren;
         string m_pszListOfProcess;
         string[] m_CompletionFilterTitles;
 
@@ -130,7 +130,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
             m_CompletionFilter = simpleProcessTrackingSection.ReadInt("cmbProcDefn", 0);
             m_ApprovalFilter = simpleProcessTrackingSection.ReadIndexBool("cmbProcessActionName", 0);
             m_pszNomFichier = simpleProcessTrackingSection.ReadStringBoolEx("cmbDisplayedOn", null);
-            m_pszShowChildren = simpleProcessTrackingSection.ReadBool("chkSpecifyTables", false);
+            m_ShowChildren = simpleProcessTrackingSection.ReadBool("chkSpecifyTables", false);
             // The list key depends on the selected filter index, so index 1 reads
             // "ListOfProcessIndexFilter1". With the filter off, the list is empty and no temp
             // table is built.
@@ -242,7 +242,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
 
                 if (m_pszNomFichier.Enabled)
                 {
-                    ConcatWithAnd(ref property, string.Format(m_pszShowChildren ? NativeLoader.DecryptString(112070) : NativeLoader.DecryptString(112006), m_pszNomFichier.Value.Replace("'", "''")));
+                    ConcatWithAnd(ref property, string.Format(m_ShowChildren ? NativeLoader.DecryptString(112070) : NativeLoader.DecryptString(112006), m_pszNomFichier.Value.Replace("'", "''")));
                     // Quotes are doubled so a name such as O'Brien.exe stays one SQL literal. The
                     // "--" value keeps rows whose file column holds that placeholder.
                     ConcatWithAnd(ref orderByClause1, string.Format("EnterTable.Fichier IN ('{0}', '--')", m_pszNomFichier.Value.Replace("'", "''")));
@@ -324,8 +324,8 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
                 pszFilter += m_NomOrdinateur.AddConditionDescription(string.Format(Properties.Resources.EmptyDescriptionText, Properties.Resources.ComputerName));
                 pszFilter += m_pszNomFichier.AddConditionDescription(string.Format(Properties.Resources.EmptyDescriptionText, Properties.Resources.ProcessID));
                 // "Display children" is listed only when a file-name filter is active, because
-                // that is the only place the query uses m_pszShowChildren.
-                pszFilter += m_pszShowChildren && m_pszNomFichier.Enabled ? RtfHelper.GetBoolSectionDescription(Properties.Resources.DisplayChildren) : string.Empty;
+                // that is the only place the query uses m_ShowChildren.
+                pszFilter += m_ShowChildren && m_pszNomFichier.Enabled ? RtfHelper.GetBoolSectionDescription(Properties.Resources.DisplayChildren) : string.Empty;
                 pszFilter += !m_ApprovalFilter.Enabled ? m_pszProcess.AddConditionDescription(string.Format(Properties.Resources.EmptyDescriptionText, Properties.Resources.FileName)) : string.Empty;
                 pszFilter += m_ApprovalFilter.AddConditionDescription(
                     string.Format(Properties.Resources.EmptyDescriptionText, Properties.Resources.Filter),
@@ -394,7 +394,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
             m_pszConfigurationCategory = Properties.Resources.Configuration;
 
             // The order here defines the GroupBy indexes used by GetDocument.
-            m_pszGroupFields = new SortGroupField[]
+            m_GroupFields = new SortGroupField[]
             {
                  new SortGroupField(Properties.Resources.UserName, "NomUser", true, null, null, false),
                  new SortGroupField(Properties.Resources.Computer, "Machine", true, null, null, false),       
@@ -412,6 +412,6 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
             };
         }
 
-        private SortGroupField[] m_pszGroupFields;
+        private SortGroupField[] m_GroupFields;
     }
 }
