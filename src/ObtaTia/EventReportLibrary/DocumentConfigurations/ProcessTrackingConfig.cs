@@ -153,17 +153,17 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
         /// Empty conditions are skipped. The first non-empty condition opens the WHERE clause, and
         /// later ones are merged with AND.
         /// </summary>
-        private void ConcatWithAnd(ref string setstring, string stastement)
+        private void ConcatWithAnd(ref string conditions, string condition)
         {
-            if (!string.IsNullOrEmpty(stastement))
+            if (!string.IsNullOrEmpty(condition))
             {
-                if (string.IsNullOrEmpty(setstring))
+                if (string.IsNullOrEmpty(conditions))
                 {
-                    setstring = string.Format("\r\nWHERE {0}", stastement);
+                    conditions = string.Format("\r\nWHERE {0}", condition);
                 }
                 else
                 {
-                    SqlGenerator.MergeWithAnd(ref setstring, stastement);
+                    SqlGenerator.MergeWithAnd(ref conditions, condition);
                 }
             }
         }
