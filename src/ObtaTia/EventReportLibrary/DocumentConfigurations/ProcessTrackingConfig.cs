@@ -178,19 +178,19 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
                 // c) Considering process's children
                 // d) Filter list of process
 
-                string property = string.Empty;
+                string whereClause = string.Empty;
                 
                 string queryelement = string.Empty;
 
-                ConcatWithAnd(ref property, m_pszUserName.AddFieldCondition("NomUser"));
-                ConcatWithAnd(ref property, m_pszDomainName.AddFieldCondition("NomDomain"));
-                ConcatWithAnd(ref property, m_NomOrdinateur.AddFieldCondition("Machine"));
+                ConcatWithAnd(ref whereClause, m_pszUserName.AddFieldCondition("NomUser"));
+                ConcatWithAnd(ref whereClause, m_pszDomainName.AddFieldCondition("NomDomain"));
+                ConcatWithAnd(ref whereClause, m_NomOrdinateur.AddFieldCondition("Machine"));
  
                 
                 // The free-text process filter applies only when no approved or unapproved list is
                 // chosen. Description follows the same rule.
                 if(!m_ApprovalFilter.Enabled)
-                    ConcatWithAnd(ref property, m_pszProcess.AddFieldCondition("Fichier"));
+                    ConcatWithAnd(ref whereClause, m_pszProcess.AddFieldCondition("Fichier"));
 
                 // Store the list for filtering all processes within the list
                 if (!string.IsNullOrEmpty(m_pszListOfProcess))
@@ -231,21 +231,21 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
                     }
 
                     // In case of filter approved we consider only children of authorized process
-                    ConcatWithAnd(ref property, string.Format("\r\nOR (EnterTable.ProcessID IN (SELECT [param] COLLATE DATABASE_DEFAULT FROM [ISTempTableSimpleProcessTrackinglist]) {0})", 
+                    ConcatWithAnd(ref whereClause, string.Format("\r\nOR (EnterTable.ProcessID IN (SELECT [param] COLLATE DATABASE_DEFAULT FROM [ISTempTableSimpleProcessTrackinglist]) {0})", 
                         m_ApprovalFilter.Value == 0 ? "AND EnterTable.NomFichier = '--'" : string.Empty));
                 }
 
-                string operativeOrderByClause;
+                string incompleteWhereClause;
                 // This copy is taken before the file-name condition is added, and it is used only
                 // by the stop-only statement.
-                string orderByClause1 = property.Replace(NativeLoader.DecryptString(111958), NativeLoader.DecryptString(111982));
+                string stopOnlyWhereClause = whereClause.Replace(NativeLoader.DecryptString(111958), NativeLoader.DecryptString(111982));
 
                 if (m_pszNomFichier.Enabled)
                 {
-                    ConcatWithAnd(ref property, string.Format(m_ShowChildren ? NativeLoader.DecryptString(112070) : NativeLoader.DecryptString(112006), m_pszNomFichier.Value.Replace("'", "''")));
+                    ConcatWithAnd(ref whereClause, string.Format(m_ShowChildren ? NativeLoader.DecryptString(112070) : NativeLoader.DecryptString(112006), m_pszNomFichier.Value.Replace("'", "''")));
                     // Quotes are doubled so a name such as O'Brien.exe stays one SQL literal. The
                     // "--" value keeps rows whose file column holds that placeholder.
-                    ConcatWithAnd(ref orderByClause1, string.Format("EnterTable.Fichier IN ('{0}', '--')", m_pszNomFichier.Value.Replace("'", "''")));
+                    ConcatWithAnd(ref stopOnlyWhereClause, string.Format("EnterTable.Fichier IN ('{0}', '--')", m_pszNomFichier.Value.Replace("'", "''")));
                 }
 
                 // 0 shows all processes, 1 only completed ones and 2 only unfinished ones. This
@@ -258,30 +258,30 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
                     case 1:             //'Only completed processes
                         queryelement = string.Format(m_pszStatementWithEnterStop,
                                 Resources.Resource.InnerJoinSQLText,
-                                property, GetTypeCompleteColumns());
+                                whereClause, GetTypeCompleteColumns());
                         break;
                     case 2:             //'Only incompleted processes
-                        operativeOrderByClause = property;
+                        incompleteWhereClause = whereClause;
                         // This drops starts that the left join matched with a stop, so only
                         // unmatched starts remain. Stops with no start are then appended below.
-                        ConcatWithAnd(ref operativeOrderByClause, "ExiteTable.ProcessID IS NULL");
+                        ConcatWithAnd(ref incompleteWhereClause, "ExiteTable.ProcessID IS NULL");
                         queryelement = string.Format(m_pszStatementWithEnterStop,
                                 Resources.Resource.LeftJoinText,
-                                operativeOrderByClause, GetTypeCompleteColumns());
+                                incompleteWhereClause, GetTypeCompleteColumns());
 
                         queryelement += "\r\n UNION ALL\r\n";
                         queryelement += string.Format(m_pszStatementAlone,
-                                    orderByClause1);
+                                    stopOnlyWhereClause);
                         break;
                     // A left join keeps every start, matched or not, and the stop-only rows are
                     // appended.
                     default:
                         queryelement = string.Format(m_pszStatementWithEnterStop,
                                 Resources.Resource.LeftJoinText,
-                                property, GetTypeCompleteColumns());
+                                whereClause, GetTypeCompleteColumns());
                         queryelement += "\r\n UNION ALL\r\n";
                         queryelement += string.Format(m_pszStatementAlone,
-                                orderByClause1);
+                                stopOnlyWhereClause);
                         break;
                 }
                 // The filters are already written inside the statement text, so the base class is
