@@ -8,7 +8,6 @@ using ObtaTia.DocumentConfigurations.DocumentConfigurations;
 using ObtaTia.EventReportLibrary.Reports;
 using Licensing;
 using Localization;
-using Resources = ObtaTia.EventReportLibrary.Properties;
 
 namespace ObtaTia.EventReportLibrary.DocumentConfigurations
 {
@@ -257,7 +256,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
                     // rows are added.
                     case 1:             //'Only completed processes
                         queryelement = string.Format(m_pszStatementWithEnterStop,
-                                Resources.Resource.InnerJoinSQLText,
+                                Properties.Resource.InnerJoinSQLText,
                                 whereClause, GetTypeCompleteColumns());
                         break;
                     case 2:             //'Only incompleted processes
@@ -266,7 +265,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
                         // unmatched starts remain. Stops with no start are then appended below.
                         ConcatWithAnd(ref incompleteWhereClause, "ExiteTable.ProcessID IS NULL");
                         queryelement = string.Format(m_pszStatementWithEnterStop,
-                                Resources.Resource.LeftJoinText,
+                                Properties.Resource.LeftJoinText,
                                 incompleteWhereClause, GetTypeCompleteColumns());
 
                         queryelement += "\r\n UNION ALL\r\n";
@@ -277,7 +276,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
                     // appended.
                     default:
                         queryelement = string.Format(m_pszStatementWithEnterStop,
-                                Resources.Resource.LeftJoinText,
+                                Properties.Resource.LeftJoinText,
                                 whereClause, GetTypeCompleteColumns());
                         queryelement += "\r\n UNION ALL\r\n";
                         queryelement += string.Format(m_pszStatementAlone,
@@ -294,7 +293,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
                     base.OrderClauseField = "DateStart, TypeComplet";
                 else
                     base.OrderClauseField = SortFields[EventSortField].FieldName;
-                return base.GenerateSimpleQuery(queryelement + Resources.Resource.GROUPBYText, string.Empty, "ET_Events.EventTime");
+                return base.GenerateSimpleQuery(queryelement + Properties.Resource.GROUPBYText, string.Empty, "ET_Events.EventTime");
             }
         }
 
