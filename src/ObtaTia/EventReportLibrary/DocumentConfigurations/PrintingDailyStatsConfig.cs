@@ -23,7 +23,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
         TypeBoolOp<Int32> m_Pages;
         TypeBoolOp<Int32> m_Documents;
 
-        int m_SaveAsGroup;
+        int m_DisplayBy;
 
         string[] m_GroupFields = new string[4];
 
@@ -95,9 +95,9 @@ GROUP BY {{0}} {0}
             m_Pages = section.ReadIntBoolOp("oplSolutions", 1);
             m_Documents = section.ReadIntBoolOp("oplResponseCompliance", 10);
 
-            // GroupBy selects the time bucket: 0 day, 1 raw event time, 2 month, 3 year. Any other
+            // m_DisplayBy selects the time bucket: 0 day, 1 raw event time, 2 month, 3 year. Any other
             // value falls back to the day bucket in GetGroupByClause.
-            m_SaveAsGroup = section.ReadInt("cmbTime", 0);
+            m_DisplayBy = section.ReadInt("cmbTime", 0);
         }
         #endregion
 
@@ -105,7 +105,7 @@ GROUP BY {{0}} {0}
         {
             // GroupBy.Value is used as an index into GroupFields, which has three entries. A value
             // outside 0 to 2 throws IndexOutOfRangeException.
-            PrintingDailyStatsReport report = new PrintingDailyStatsReport(GroupFields[base.GroupBy.Value].GroupField ? GroupFields[base.GroupBy.Value].FieldName : string.Empty, m_SaveAsGroup);
+            PrintingDailyStatsReport report = new PrintingDailyStatsReport(GroupFields[base.GroupBy.Value].GroupField ? GroupFields[base.GroupBy.Value].FieldName : string.Empty, m_DisplayBy);
             report.MinTimeField = "DateStart";
             report.MaxTimeField = "DateStop";
             // Unlike the constructor argument, this setting also requires GroupBy.Enabled. When
@@ -159,7 +159,7 @@ GROUP BY {{0}} {0}
 
                 case SqlGenerator.DbImplementation.SQL_2005:
                 case SqlGenerator.DbImplementation.SQL_2008:
-                    switch (m_SaveAsGroup)
+                    switch (m_DisplayBy)
                     {
                         case 1:
 							return "EventTime";
@@ -179,7 +179,7 @@ GROUP BY {{0}} {0}
                     break;
                 case SqlGenerator.DbImplementation.SQL_2000:
                 default:
-                    switch (m_SaveAsGroup)
+                    switch (m_DisplayBy)
                     {
                         case 1:
                             return "DATE(EventTime)";
