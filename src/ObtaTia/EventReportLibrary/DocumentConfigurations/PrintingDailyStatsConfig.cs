@@ -32,7 +32,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
         /// expression and appears in both SELECT and GROUP BY, so the two must stay identical. {3}
         /// takes the HAVING text.
         /// </summary>
-        const string strSqlQueryLowGB = @"
+        const string QueryFormat = @"
 SELECT {{0}} {0} as PrintDate, 
        MIN(EventTime) as DateStart, MAX(EventTime) as DateStop, 
        SUM({1}) as NbPages,
@@ -140,7 +140,7 @@ GROUP BY {{0}} {0}
                 // order.
                 OrderClauseField = GetGroupByClause();
 
-                sql = string.Format(strSqlQueryLowGB, GetGroupByClause(), 
+                sql = string.Format(QueryFormat, GetGroupByClause(), 
                                     GetSqlCast("Param10", "int"),
                                     GetSqlCast("Param9", "int"),
                                     pagesCondition);

@@ -30,7 +30,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
         /// the size cast and {2} with the HAVING text, and each {{n}} becomes {n} for the second
         /// pass inside GenerateSimpleQuery.
         /// </summary>
-        const string strSqlQueryLowGB = @"
+        const string QueryFormat = @"
 SELECT {{0}} MIN(EventTime) as MinDate, MAX(EventTime) as MaxDate, Param3 as UserName, 
        SUM({0}) as NbPages,
        SUM({1}/1024.0/1024.0) as Taille, COUNT(Param2) as NbDoc
@@ -137,7 +137,7 @@ GROUP BY {{0}} Param3
 
                 // Only the first-pass arguments are supplied here. Any literal brace added to the
                 // template must be doubled, or string.Format throws a FormatException.
-                sql = string.Format(strSqlQueryLowGB,
+                sql = string.Format(QueryFormat,
                                     GetSqlCast("Param10", "int"),
                                     GetSqlCast("Param9", "int"),
                                     pagesCondition);
