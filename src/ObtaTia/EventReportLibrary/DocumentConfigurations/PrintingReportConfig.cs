@@ -33,7 +33,7 @@ AND Source = 'Print'
 {5}
 ";
 
-        private readonly string m_sqlQueryConfigSection = Properties.Resources.Configuration;
+        private readonly string m_ConfigSectionTitle = Properties.Resources.Configuration;
         private TypeBoolString m_PrinterName;
         private TypeBoolString m_ServerName;
         private TypeBoolString m_UserName;
@@ -136,7 +136,7 @@ AND Source = 'Print'
         protected override void AddPages()
         {
             // The report page is registered before the base pages, which places it ahead of them.
-            AddPage("Report", m_sqlQueryConfigSection, typeof(PrintingReportSection));
+            AddPage("Report", m_ConfigSectionTitle, typeof(PrintingReportSection));
             base.AddPages();
         }
 
@@ -224,7 +224,7 @@ AND Source = 'Print'
                 // global event descriptions are appended either way.
                 if (description != string.Empty)
                 {
-                    description = RtfHelper.GetSectionDescription(m_sqlQueryConfigSection, description);
+                    description = RtfHelper.GetSectionDescription(m_ConfigSectionTitle, description);
                 }
 
                 return AddEventGlobalDescriptions(description);
