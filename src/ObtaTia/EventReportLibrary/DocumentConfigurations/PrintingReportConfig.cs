@@ -188,23 +188,23 @@ AND Source = 'Print'
             {
                 // Each AddCondition appends its own fragment, so the filter order here fixes the
                 // order of the generated conditions.
-                string textField = string.Empty;
+                string condition = string.Empty;
                 // Condition
-                textField += m_PrinterName.AddCondition(@"Param3");
-                textField += m_ServerName.AddCondition(@"Computer");
-                textField += m_UserName.AddCondition(@"Param2");
-                textField += m_TotalSize.AddCondition(@"Param6");
+                condition += m_PrinterName.AddCondition(@"Param3");
+                condition += m_ServerName.AddCondition(@"Computer");
+                condition += m_UserName.AddCondition(@"Param2");
+                condition += m_TotalSize.AddCondition(@"Param6");
                 // The page-count filter is built around a text comparison: Param7 is cast to text,
                 // and a null count is treated as '0', so events without a page count still match a
                 // filter of zero pages.
-                textField += m_PagesNumber.AddCondition(GetSqlCast(@"COALESCE(Param7, '0')", GetCastAlias()));
+                condition += m_PagesNumber.AddCondition(GetSqlCast(@"COALESCE(Param7, '0')", GetCastAlias()));
 
                 // Assigned on every read of Query, so the page-count descending order is always
                 // appended after whatever order precedes it; the leading comma assumes an earlier
                 // order term.
                 OrderClauseField = ",Param7 Desc";
 
-                return GenerateSimpleQuery(m_queryText, textField);
+                return GenerateSimpleQuery(m_queryText, condition);
             }
         }
 
