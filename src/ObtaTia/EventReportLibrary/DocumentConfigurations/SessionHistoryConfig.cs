@@ -24,7 +24,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
         /// Denied logons have no session span, so the event time fills both LogonTime and
         /// LogoffTime and LogonType is fixed at 0.
         /// </summary>
-        private const string DenniedTextQuery = @"
+        private const string DeniedTextQuery = @"
 SELECT  ET_Events.RecordNumber as OrderNb, ET_Events.EventTime as LogonTime, ET_Events.EventTime as LogoffTime, 
 		'Denied' as FullSession, ET_Events.Param1 as UserName, ET_Events.Param2 as Domaine, 
 		0 AS LogonType, ET_Events.Computer as Serveur, ET_Events.Param7 as Workstation, 
@@ -241,7 +241,7 @@ HAVING COUNT(*) = 1
                     if (_deniedLogon)
                     {
                         DatabaseHelper.SqlGenerator.MergeWithSeparator(ref queryText,
-                            GenerateSimpleQuery(DenniedTextQuery, conditionDenied, "ET_Events.EventTime"), "\r\nUNION\r\n");
+                            GenerateSimpleQuery(DeniedTextQuery, conditionDenied, "ET_Events.EventTime"), "\r\nUNION\r\n");
                     }
                 }
 
