@@ -116,7 +116,7 @@ HAVING COUNT(*) = 1
         private long _sessionDuration;
         private DatabaseReportConfiguration.SortGroupField[] _sortGroupFields;
         private string[] _groupFieldNames;
-        private string[] _groupFieldNamesType;
+        private string[] _groupFieldAliases;
 
         public override DatabaseReportConfiguration.SortGroupField[] GroupFields
         { get { return _sortGroupFields; } }
@@ -257,7 +257,7 @@ HAVING COUNT(*) = 1
                 }
                 else
                 {
-                    _sortGroupFields[GroupBy.Value].FieldName = _groupFieldNamesType[GroupBy.Value];
+                    _sortGroupFields[GroupBy.Value].FieldName = _groupFieldAliases[GroupBy.Value];
                     OrderClauseField = "OrderNb DESC";
                 }
 
@@ -265,7 +265,7 @@ HAVING COUNT(*) = 1
                 // The grouping field is reset to the alias after the query text is built, so the
                 // report layout always binds to UserName, Domaine or Serveur whatever name the
                 // query used.
-                _sortGroupFields[GroupBy.Value].FieldName = _groupFieldNamesType[GroupBy.Value];
+                _sortGroupFields[GroupBy.Value].FieldName = _groupFieldAliases[GroupBy.Value];
                 return queryText;
             }
         }
@@ -305,7 +305,7 @@ HAVING COUNT(*) = 1
         {
             _configTitle = Resources.Configuration;
             // The order of these three fields must match _groupFieldNames and
-            // _groupFieldNamesType, because GroupBy.Value indexes all three arrays.
+            // _groupFieldAliases, because GroupBy.Value indexes all three arrays.
             _sortGroupFields = new DatabaseReportConfiguration.SortGroupField[]
                 {
                     new DatabaseReportConfiguration.SortGroupField(Properties.Resources.UserName,
@@ -316,7 +316,7 @@ HAVING COUNT(*) = 1
                         "Serveur", true, null, null, true)
                 };
             _groupFieldNames = new string[] { "Param1", "Param2", "Computer" };
-            _groupFieldNamesType = new string[] { "UserName", "Domaine", "Serveur" };
+            _groupFieldAliases = new string[] { "UserName", "Domaine", "Serveur" };
         }
     }
 }
