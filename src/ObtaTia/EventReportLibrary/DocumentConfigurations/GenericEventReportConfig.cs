@@ -38,14 +38,14 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
         
         public override SortGroupField[] GroupFields
         {
-            get { return _groupFieds; }
+            get { return _groupFields; }
         }
 
         /// <summary>
         /// The AD container entries sort on a subquery that takes the first CN whose trimmed logon
         /// or FQDN equals the row value, so rows with no match get a null container.
         /// </summary>
-        private SortGroupField[] _groupFieds =
+        private SortGroupField[] _groupFields =
             new SortGroupField[]
             {
                 new SortGroupField(Properties.Resources.UserName, "UserName", true),
