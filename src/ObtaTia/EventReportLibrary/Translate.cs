@@ -10,11 +10,11 @@ namespace ObtaTia.EventReportLibrary
         /// </summary>
         public static class FileAccessSectionTexts
         {
-            public const string C_SPLASH_FILENAME = "NomFichier";
-            public const string C_SPLASH_ACCESS_TYPE = "AccessType";
-            public const string C_SPLASH_USER_NAME = "UserName";
-            public const string C_SPLASH_COMPUTER = "Computer";
-            public const string C_SPLASH_DOMAIN = "Domaine";
+            public const string C_COLUMN_FILENAME = "NomFichier";
+            public const string C_COLUMN_ACCESS_TYPE = "AccessType";
+            public const string C_COLUMN_USER_NAME = "UserName";
+            public const string C_COLUMN_COMPUTER = "Computer";
+            public const string C_COLUMN_DOMAIN = "Domaine";
         }
     }
 }

@@ -97,11 +97,11 @@ AND  ET_Events.Param11 <> '-'
     {
       // Must run before the queries are built, because GetLocalCondition reads what it prepares.
       this.AddGlobalConditions();
-      this.cboxMainQueryFileName.Query = BuildMainQuery( cboxMainQueryFileName, Translate.FileAccessSectionTexts.C_SPLASH_FILENAME );
-      this.cboxMainQueryFileAccessType.Query = BuildMainQuery( cboxMainQueryFileAccessType, Translate.FileAccessSectionTexts.C_SPLASH_ACCESS_TYPE );
-      this.cboxMainQueryFileUserName.Query = BuildMainQuery( cboxMainQueryFileUserName, Translate.FileAccessSectionTexts.C_SPLASH_USER_NAME );
-      this.cboxMainQueryFileComputer.Query = BuildMainQuery( cboxMainQueryFileComputer, Translate.FileAccessSectionTexts.C_SPLASH_COMPUTER );
-      this.cboxMainQueryFileDomain.Query = BuildMainQuery( cboxMainQueryFileDomain, Translate.FileAccessSectionTexts.C_SPLASH_DOMAIN );
+      this.cboxMainQueryFileName.Query = BuildMainQuery( cboxMainQueryFileName, Translate.FileAccessSectionTexts.C_COLUMN_FILENAME );
+      this.cboxMainQueryFileAccessType.Query = BuildMainQuery( cboxMainQueryFileAccessType, Translate.FileAccessSectionTexts.C_COLUMN_ACCESS_TYPE );
+      this.cboxMainQueryFileUserName.Query = BuildMainQuery( cboxMainQueryFileUserName, Translate.FileAccessSectionTexts.C_COLUMN_USER_NAME );
+      this.cboxMainQueryFileComputer.Query = BuildMainQuery( cboxMainQueryFileComputer, Translate.FileAccessSectionTexts.C_COLUMN_COMPUTER );
+      this.cboxMainQueryFileDomain.Query = BuildMainQuery( cboxMainQueryFileDomain, Translate.FileAccessSectionTexts.C_COLUMN_DOMAIN );
     }
     private string BuildMainQuery( CheckComboConfig excludedBox, string elementName )
     {
@@ -118,7 +118,7 @@ AND  ET_Events.Param11 <> '-'
       qryConditions += AddConditions( cboxMainQueryFileComputer, excludedBox, " AND NomQuery.Computer = '{0}'" );
       qryConditions += AddConditions( cboxMainQueryFileDomain, excludedBox, " AND NomQuery.Domaine = '{0}'" );
       // Only the access-type list drops rows whose type is SUCCESS AUDIT.
-      if( elementName == Translate.FileAccessSectionTexts.C_SPLASH_ACCESS_TYPE )
+      if( elementName == Translate.FileAccessSectionTexts.C_COLUMN_ACCESS_TYPE )
       {
         qryConditions += " AND NomQuery.TypeAccess NOT LIKE 'SUCCESS AUDIT'";
       }
