@@ -276,7 +276,7 @@ namespace ObtaTia.EventReportLibrary.Reports
         /// <summary>
         /// Formats a duration given in days as hours:minutes:seconds
         /// </summary>
-        private void FormatHumanBytes(XRTableCell cell)
+        private void FormatDuration(XRTableCell cell)
         {
             if (string.IsNullOrEmpty(cell.Text))
             {
@@ -299,7 +299,7 @@ namespace ObtaTia.EventReportLibrary.Reports
         /// </summary>
         private void OnTableRowEventTimePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
-            FormatHumanBytes(xrTableCell8);
+            FormatDuration(xrTableCell8);
         }
 
         /// <summary>
