@@ -17,7 +17,7 @@ namespace ObtaTia.EventReportLibrary.Reports
         private DataTable _dataTable;
         private string _connectionString;
         private string _databaseProvider;
-        private string _currentTimeValue;
+        private string _currentGroupValue;
         private string _timeStart;
         private string _timeEnd;
         private string _valueGroupField;
@@ -111,11 +111,11 @@ namespace ObtaTia.EventReportLibrary.Reports
             DataView tempDataView = new DataView(_dataTable);
 
             // Filter on the group field
-            if (!string.IsNullOrEmpty(_currentTimeValue))
+            if (!string.IsNullOrEmpty(_currentGroupValue))
             {
                 // Single quotes in the group value are doubled so that a value such as O'Neil
                 // stays inside the string literal of the row filter expression.
-                tempDataView.RowFilter = String.Format("[{0}] = '{1}'", ValueGroupField, _currentTimeValue.Replace("'", "''"));
+                tempDataView.RowFilter = String.Format("[{0}] = '{1}'", ValueGroupField, _currentGroupValue.Replace("'", "''"));
             }
 
             DataTable tablename = tempDataView.ToTable();
@@ -215,15 +215,15 @@ namespace ObtaTia.EventReportLibrary.Reports
         {
             if (!string.IsNullOrEmpty(ValueGroupField))
             {
-                _currentTimeValue = GetCurrentColumnString(ValueGroupField);
+                _currentGroupValue = GetCurrentColumnString(ValueGroupField);
                 // Replaces the previous group's filter so the main chart shows only rows whose
                 // group field equals the current value, compared as strings.
                 chartEventCount.Series[0].DataFilters.Clear();
-                chartEventCount.Series[0].DataFilters.AddRange(new DataFilter[] { new DataFilter(string.Format("[{0}]", ValueGroupField), "System.String", DataFilterCondition.Equal, _currentTimeValue) });
+                chartEventCount.Series[0].DataFilters.AddRange(new DataFilter[] { new DataFilter(string.Format("[{0}]", ValueGroupField), "System.String", DataFilterCondition.Equal, _currentGroupValue) });
             }
             else
             {
-                _currentTimeValue = string.Empty;
+                _currentGroupValue = string.Empty;
             }
 
             // Must run before the chart title is set below, because it fills _timeStart and
