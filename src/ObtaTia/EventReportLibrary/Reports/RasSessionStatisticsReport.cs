@@ -118,85 +118,85 @@ namespace ObtaTia.EventReportLibrary.Reports
                 tempDataView.RowFilter = String.Format("[{0}] = '{1}'", ValueGroupField, _currentGroupValue.Replace("'", "''"));
             }
 
-            DataTable tablename = tempDataView.ToTable();
+            DataTable groupTable = tempDataView.ToTable();
 
             // Get the period displayed on this particular chart,
             // we will use this for the chart caption (title)
-            if (tablename.Rows.Count > 0)
+            if (groupTable.Rows.Count > 0)
             {
                 // Relies on the filtered rows already being in time order: the first and last rows
                 // give the start and end shown in both chart titles.
-                _timeStart = tablename.Rows[0]["LastEventtime"].ToString();
-                _timeEnd = tablename.Rows[tablename.Rows.Count - 1]["LastEventtime"].ToString();
+                _timeStart = groupTable.Rows[0]["LastEventtime"].ToString();
+                _timeEnd = groupTable.Rows[groupTable.Rows.Count - 1]["LastEventtime"].ToString();
 
                 // A new subreport is built for every group so that each group footer charts only
                 // its own filtered rows.
-                RasSessionStatisticsSubReport rep3 = new RasSessionStatisticsSubReport(DisplayBy);
-                rep3.DataSource = tablename;
-                rep3.chart.DataSource = tablename;
+                RasSessionStatisticsSubReport subReport = new RasSessionStatisticsSubReport(DisplayBy);
+                subReport.DataSource = groupTable;
+                subReport.chart.DataSource = groupTable;
 
                 // Set the chart's title (caption) displayed at the top of the report
-                rep3.chart.Titles[0].Text = string.Format("{2} {0} {3} {1}", _timeStart, _timeEnd, Resources.SentReceivedEvolution, Resources.to);
+                subReport.chart.Titles[0].Text = string.Format("{2} {0} {3} {1}", _timeStart, _timeEnd, Resources.SentReceivedEvolution, Resources.to);
 
                 // Date time display diferences based on the report configuration (hours, days, months or sessions)
                 switch (DisplayBy)
                 {
                     case 0: // hours
-                        rep3.chart.Series[0].ArgumentScaleType = ScaleType.DateTime;
-                        rep3.chart.Series[0].PointOptions.ArgumentDateTimeOptions.Format = DateTimeFormat.ShortDate;
-                        rep3.chart.Series[1].ArgumentScaleType = ScaleType.DateTime;
-                        rep3.chart.Series[1].PointOptions.ArgumentDateTimeOptions.Format = DateTimeFormat.ShortDate;
-                        rep3.xrLabel1.Text = Resources.DateFormatHours;
+                        subReport.chart.Series[0].ArgumentScaleType = ScaleType.DateTime;
+                        subReport.chart.Series[0].PointOptions.ArgumentDateTimeOptions.Format = DateTimeFormat.ShortDate;
+                        subReport.chart.Series[1].ArgumentScaleType = ScaleType.DateTime;
+                        subReport.chart.Series[1].PointOptions.ArgumentDateTimeOptions.Format = DateTimeFormat.ShortDate;
+                        subReport.xrLabel1.Text = Resources.DateFormatHours;
                         break;
 
                     case 1: // days				
                     case 2: // months
                         // Days and months arrive as plain numbers rather than dates, so a numeric
                         // scale with general formatting is used instead of a date scale.
-                        rep3.chart.Series[0].ArgumentScaleType = ScaleType.Numerical;
-                        rep3.chart.Series[0].PointOptions.ArgumentNumericOptions.Format = NumericFormat.General;
-                        rep3.chart.Series[1].ArgumentScaleType = ScaleType.Numerical;
-                        rep3.chart.Series[1].PointOptions.ArgumentNumericOptions.Format = NumericFormat.General;
+                        subReport.chart.Series[0].ArgumentScaleType = ScaleType.Numerical;
+                        subReport.chart.Series[0].PointOptions.ArgumentNumericOptions.Format = NumericFormat.General;
+                        subReport.chart.Series[1].ArgumentScaleType = ScaleType.Numerical;
+                        subReport.chart.Series[1].PointOptions.ArgumentNumericOptions.Format = NumericFormat.General;
                         break;
 
                     case 3: // sessions
                         // Sessions are plotted as separate categories, so they are evenly spaced
                         // and not scaled by value; precision 0 drops decimals from the labels.
-                        rep3.chart.Series[0].ArgumentScaleType = ScaleType.Qualitative;
-                        rep3.chart.Series[0].PointOptions.ArgumentNumericOptions.Format = NumericFormat.Number;
-                        rep3.chart.Series[0].PointOptions.ArgumentNumericOptions.Precision = 0;
-                        rep3.chart.Series[1].ArgumentScaleType = ScaleType.Qualitative;
-                        rep3.chart.Series[1].PointOptions.ArgumentNumericOptions.Format = NumericFormat.Number;
-                        rep3.chart.Series[1].PointOptions.ArgumentNumericOptions.Precision = 0;
-                        rep3.xrLabel1.Text = Resources.DateFormatSessions;
+                        subReport.chart.Series[0].ArgumentScaleType = ScaleType.Qualitative;
+                        subReport.chart.Series[0].PointOptions.ArgumentNumericOptions.Format = NumericFormat.Number;
+                        subReport.chart.Series[0].PointOptions.ArgumentNumericOptions.Precision = 0;
+                        subReport.chart.Series[1].ArgumentScaleType = ScaleType.Qualitative;
+                        subReport.chart.Series[1].PointOptions.ArgumentNumericOptions.Format = NumericFormat.Number;
+                        subReport.chart.Series[1].PointOptions.ArgumentNumericOptions.Precision = 0;
+                        subReport.xrLabel1.Text = Resources.DateFormatSessions;
                         break;
                 }
 
                 // Copies the period label chosen in the switch to the subreport's other two
                 // labels. For days and months the switch sets no label text, so these keep
                 // whatever text they already had.
-                rep3.xrLabel16.Text = rep3.xrLabel17.Text = rep3.xrLabel1.Text;
+                subReport.xrLabel16.Text = subReport.xrLabel17.Text = subReport.xrLabel1.Text;
 
                 // Set the series' fields (the names of the fields from the data table which will be used to create 
                 // the two charts. The current implementation is not flexible enough to add new fields
                 // which will allow the creation of another chart (of another color).
-                rep3.chart.Series[0].ArgumentDataMember = "LastEventtime"; 
+                subReport.chart.Series[0].ArgumentDataMember = "LastEventtime"; 
                 // Value members are cleared before adding so that rebuilding the subreport for
                 // each group never leaves a series bound to two columns.
-                rep3.chart.Series[0].ValueDataMembers.Clear();
+                subReport.chart.Series[0].ValueDataMembers.Clear();
                 // Series 0 plots received bytes and series 1 sent bytes; the legend names set
                 // below must keep the same order.
-                rep3.chart.Series[0].ValueDataMembers.AddRange(new string[] { "EventBytesReceived" });
-                rep3.chart.Series[1].ArgumentDataMember = "LastEventtime";
-                rep3.chart.Series[1].ValueDataMembers.Clear();
-                rep3.chart.Series[1].ValueDataMembers.AddRange(new string[] { "EventBytesSent" });
+                subReport.chart.Series[0].ValueDataMembers.AddRange(new string[] { "EventBytesReceived" });
+                subReport.chart.Series[1].ArgumentDataMember = "LastEventtime";
+                subReport.chart.Series[1].ValueDataMembers.Clear();
+                subReport.chart.Series[1].ValueDataMembers.AddRange(new string[] { "EventBytesSent" });
 
                 // Create the chart legend (Data_MB, Received and Sent)
-                (rep3.chart.Diagram as XYDiagram).AxisY.Title.Text = Resources.Data_MB;
-                rep3.chart.Series[0].Name = Resources.Received;
-                rep3.chart.Series[1].Name = Resources.Sent;
+                (subReport.chart.Diagram as XYDiagram).AxisY.Title.Text = Resources.Data_MB;
+                subReport.chart.Series[0].Name = Resources.Received;
+                subReport.chart.Series[1].Name = Resources.Sent;
 
-                chartSubreport.ReportSource = rep3;
+                chartSubreport.ReportSource = subReport;
                 chartSubreport.Visible = true;
             }
             else
