@@ -46,8 +46,8 @@ namespace ObtaTia.EventReportLibrary.Reports
         private XRTableCell detailCell2;
         private XRTableCell detailCell3;
         private XRTableCell xrTableCellDuration;
-        private XRTableCell xrTableCellStatementDuration;
-        private XRTableCell xrTableCellPgsqlDuration;
+        private XRTableCell xrTableCellDuration2;
+        private XRTableCell xrTableCellDuration3;
         private XRTableCell xrTableCellDuration4;
         private XRTableCell detailCell10;
         private XRTableCell detailCell11;
@@ -123,14 +123,14 @@ namespace ObtaTia.EventReportLibrary.Reports
                                                 );
         }
 
-        private void xrTableCellStatementDuration_BeforePrint(object o, PrintEventArgs t)
+        private void xrTableCellDuration2_BeforePrint(object o, PrintEventArgs t)
         {
-            FormatDurationCell(xrTableCellStatementDuration);
+            FormatDurationCell(xrTableCellDuration2);
         }
 
-        private void xrTableCellPgsqlDuration_BeforePrint(object o, PrintEventArgs t)
+        private void xrTableCellDuration3_BeforePrint(object o, PrintEventArgs t)
         {
-            FormatDurationCell(xrTableCellPgsqlDuration);
+            FormatDurationCell(xrTableCellDuration3);
         }
 
         private void xrTableCellDuration4_BeforePrint(object o, PrintEventArgs t)
@@ -174,8 +174,8 @@ namespace ObtaTia.EventReportLibrary.Reports
             this.detailCell2 = new XRTableCell();
             this.detailCell3 = new XRTableCell();
             this.xrTableCellDuration = new XRTableCell();
-            this.xrTableCellStatementDuration = new XRTableCell();
-            this.xrTableCellPgsqlDuration = new XRTableCell();
+            this.xrTableCellDuration2 = new XRTableCell();
+            this.xrTableCellDuration3 = new XRTableCell();
             this.xrTableCellDuration4 = new XRTableCell();
             this.detailCell8 = new XRTableCell();
             this.detailCell9 = new XRTableCell();
@@ -319,8 +319,8 @@ namespace ObtaTia.EventReportLibrary.Reports
                 this.detailCell2,
                 this.detailCell3,
                 this.xrTableCellDuration,
-                this.xrTableCellStatementDuration,
-                this.xrTableCellPgsqlDuration,
+                this.xrTableCellDuration2,
+                this.xrTableCellDuration3,
                 this.xrTableCellDuration4,
                 this.detailCell8,
                 this.detailCell9,
@@ -362,23 +362,23 @@ namespace ObtaTia.EventReportLibrary.Reports
             this.xrTableCellDuration.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
             this.xrTableCellDuration.BeforePrint += new PrintEventHandler(this.xrTableCellDuration_BeforePrint);
 
-            this.xrTableCellStatementDuration.Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
-            this.xrTableCellStatementDuration.DataBindings.AddRange(new XRBinding[] {
+            this.xrTableCellDuration2.Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            this.xrTableCellDuration2.DataBindings.AddRange(new XRBinding[] {
                 new XRBinding(NativeLoader.DecryptString(32506), null, NativeLoader.DecryptString(32518), "")});
-            resources.ApplyResources(this.xrTableCellStatementDuration, NativeLoader.DecryptString(32580));
-            this.xrTableCellStatementDuration.Name = NativeLoader.DecryptString(32630);
-            this.xrTableCellStatementDuration.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
-            this.xrTableCellStatementDuration.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-            this.xrTableCellStatementDuration.BeforePrint += new PrintEventHandler(this.xrTableCellStatementDuration_BeforePrint);
+            resources.ApplyResources(this.xrTableCellDuration2, NativeLoader.DecryptString(32580));
+            this.xrTableCellDuration2.Name = NativeLoader.DecryptString(32630);
+            this.xrTableCellDuration2.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            this.xrTableCellDuration2.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+            this.xrTableCellDuration2.BeforePrint += new PrintEventHandler(this.xrTableCellDuration2_BeforePrint);
 
-            this.xrTableCellPgsqlDuration.Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
-            this.xrTableCellPgsqlDuration.DataBindings.AddRange(new XRBinding[] {
+            this.xrTableCellDuration3.Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            this.xrTableCellDuration3.DataBindings.AddRange(new XRBinding[] {
                 new XRBinding(NativeLoader.DecryptString(32680), null, NativeLoader.DecryptString(32692), "")});
-            resources.ApplyResources(this.xrTableCellPgsqlDuration, NativeLoader.DecryptString(32748));
-            this.xrTableCellPgsqlDuration.Name = NativeLoader.DecryptString(32792);
-            this.xrTableCellPgsqlDuration.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
-            this.xrTableCellPgsqlDuration.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-            this.xrTableCellPgsqlDuration.BeforePrint += new PrintEventHandler(this.xrTableCellPgsqlDuration_BeforePrint);
+            resources.ApplyResources(this.xrTableCellDuration3, NativeLoader.DecryptString(32748));
+            this.xrTableCellDuration3.Name = NativeLoader.DecryptString(32792);
+            this.xrTableCellDuration3.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            this.xrTableCellDuration3.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+            this.xrTableCellDuration3.BeforePrint += new PrintEventHandler(this.xrTableCellDuration3_BeforePrint);
 
             this.xrTableCellDuration4.Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
             this.xrTableCellDuration4.DataBindings.AddRange(new XRBinding[] {
