@@ -84,12 +84,12 @@ namespace ObtaTia.EventReportLibrary.Reports
             // source is plotted.
             if (!string.IsNullOrEmpty(ValueGroupField))
             {
-                string currentUser = this.GetCurrentColumnString(ValueGroupField);
+                string currentGroupValue = this.GetCurrentColumnString(ValueGroupField);
                 // Filters are cleared first so each group header shows only its own group's rows,
                 // not the union of all groups printed so far.
                 this.chartControl.Series[0].DataFilters.Clear();
                 this.chartControl.Series[0].DataFilters.AddRange(new[] {
-                    new DataFilter(string.Format("[{0}]", ValueGroupField) , "System.String" , DataFilterCondition.Equal , currentUser ) 
+                    new DataFilter(string.Format("[{0}]", ValueGroupField) , "System.String" , DataFilterCondition.Equal , currentGroupValue ) 
                                 });
             }
 
