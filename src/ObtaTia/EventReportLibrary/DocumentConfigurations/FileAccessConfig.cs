@@ -7,7 +7,7 @@ using Localization;
 
 namespace ObtaTia.EventReportLibrary.DocumentConfigurations
 {
-    [LocalizedDisplay("FileAccessConfig_Title", "EventReports", 4)]
+    [LocalizedDisplay("FileAccessConfig_Title", EventReportsFolders.EventReports, 4)]
     public class FileAccessConfig : EventLogReportConfiguration
     {
         #region Placeholders
@@ -133,11 +133,11 @@ AND  ET_Events.Param11 <> '-'
 
             // Until Load runs these fields are null, so Query and Description need Load to have
             // been called.
-            ckUserName = section.ReadStringBoolEx("cboxMainQueryFileUserName", (string)null);
-            ckDomainName = section.ReadStringBoolEx("cboxMainQueryFileDomain", (string)null);
-            ckComputerName = section.ReadStringBoolEx("cboxMainQueryFileComputer", (string)null);
-            ckAccessType = section.ReadStringBoolEx("cboxMainQueryFileAccessType", (string)null);
-            ckFileName = section.ReadStringBoolEx("cboxMainQueryFileName", (string)null);
+            ckUserName = section.ReadStringBoolEx("cboxMainQueryFileUserName", null);
+            ckDomainName = section.ReadStringBoolEx("cboxMainQueryFileDomain", null);
+            ckComputerName = section.ReadStringBoolEx("cboxMainQueryFileComputer", null);
+            ckAccessType = section.ReadStringBoolEx("cboxMainQueryFileAccessType", null);
+            ckFileName = section.ReadStringBoolEx("cboxMainQueryFileName", null);
         }
 
         public override object GetDocument()

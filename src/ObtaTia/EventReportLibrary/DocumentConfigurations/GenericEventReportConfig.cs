@@ -19,7 +19,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
     /// Configuration for the generic event report: filters logged events by source, category, event
     /// id, user, computer, log and event type, and picks the detailed or plain layout.
     /// </summary>
-    [Localization.LocalizedDisplay("GenericEventReport", "EventReports", Security.SecurityTask.EVENTREPORT)]
+    [Localization.LocalizedDisplay("GenericEventReport", EventReportsFolders.EventReports, Security.SecurityTask.EVENTREPORT)]
     public class GenericEventReportConfig : EventLogReportConfiguration
     {
         private readonly string _configurationPageText;
@@ -38,14 +38,14 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
         
         public override SortGroupField[] GroupFields
         {
-            get { return _groupFieds; }
+            get { return _groupFields; }
         }
 
         /// <summary>
         /// The AD container entries sort on a subquery that takes the first CN whose trimmed logon
         /// or FQDN equals the row value, so rows with no match get a null container.
         /// </summary>
-        private SortGroupField[] _groupFieds =
+        private SortGroupField[] _groupFields =
             new SortGroupField[]
             {
                 new SortGroupField(Properties.Resources.UserName, "UserName", true),
@@ -132,13 +132,13 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
             if (_detailedReport)
             {
                 GenericEventReportDetail report = new GenericEventReportDetail();
-                PrepareEventReport(report as EventReportBase);
+                PrepareEventReport(report);
                 return report;
             }
             else
             {
                 GenericEventReport report = new GenericEventReport();
-                PrepareEventReport(report as EventReportBase);
+                PrepareEventReport(report);
                 return report;
             }
         }

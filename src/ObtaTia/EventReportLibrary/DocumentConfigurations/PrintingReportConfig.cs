@@ -11,7 +11,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
     /// <summary>
     /// Shown in the event report list under the localized print-report title.
     /// </summary>
-    [LocalizedDisplay("PrintingReportConfig_Title", "EventReportsPrint", 0)]
+    [LocalizedDisplay("PrintingReportConfig_Title", EventReportsFolders.PrintReports, 0)]
     public class PrintingReportConfig : EventLogReportConfiguration
     {
         #region Private Variables
@@ -33,7 +33,7 @@ AND Source = 'Print'
 {5}
 ";
 
-        private readonly string m_sqlQueryConfigSection = Properties.Resources.Configuration;
+        private readonly string m_ConfigSectionTitle = Properties.Resources.Configuration;
         private TypeBoolString m_PrinterName;
         private TypeBoolString m_ServerName;
         private TypeBoolString m_UserName;
@@ -136,7 +136,7 @@ AND Source = 'Print'
         protected override void AddPages()
         {
             // The report page is registered before the base pages, which places it ahead of them.
-            AddPage("Report", m_sqlQueryConfigSection, typeof(PrintingReportSection));
+            AddPage("Report", m_ConfigSectionTitle, typeof(PrintingReportSection));
             base.AddPages();
         }
 
@@ -188,23 +188,23 @@ AND Source = 'Print'
             {
                 // Each AddCondition appends its own fragment, so the filter order here fixes the
                 // order of the generated conditions.
-                string textField = string.Empty;
+                string condition = string.Empty;
                 // Condition
-                textField += m_PrinterName.AddCondition(@"Param3");
-                textField += m_ServerName.AddCondition(@"Computer");
-                textField += m_UserName.AddCondition(@"Param2");
-                textField += m_TotalSize.AddCondition(@"Param6");
+                condition += m_PrinterName.AddCondition(@"Param3");
+                condition += m_ServerName.AddCondition(@"Computer");
+                condition += m_UserName.AddCondition(@"Param2");
+                condition += m_TotalSize.AddCondition(@"Param6");
                 // The page-count filter is built around a text comparison: Param7 is cast to text,
                 // and a null count is treated as '0', so events without a page count still match a
                 // filter of zero pages.
-                textField += m_PagesNumber.AddCondition(GetSqlCast(@"COALESCE(Param7, '0')", GetCastAlias()));
+                condition += m_PagesNumber.AddCondition(GetSqlCast(@"COALESCE(Param7, '0')", GetCastAlias()));
 
                 // Assigned on every read of Query, so the page-count descending order is always
                 // appended after whatever order precedes it; the leading comma assumes an earlier
                 // order term.
                 OrderClauseField = ",Param7 Desc";
 
-                return GenerateSimpleQuery(m_queryText, textField);
+                return GenerateSimpleQuery(m_queryText, condition);
             }
         }
 
@@ -224,7 +224,7 @@ AND Source = 'Print'
                 // global event descriptions are appended either way.
                 if (description != string.Empty)
                 {
-                    description = RtfHelper.GetSectionDescription(m_sqlQueryConfigSection, description);
+                    description = RtfHelper.GetSectionDescription(m_ConfigSectionTitle, description);
                 }
 
                 return AddEventGlobalDescriptions(description);

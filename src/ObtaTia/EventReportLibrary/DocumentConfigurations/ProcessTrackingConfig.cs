@@ -8,11 +8,10 @@ using ObtaTia.DocumentConfigurations.DocumentConfigurations;
 using ObtaTia.EventReportLibrary.Reports;
 using Licensing;
 using Localization;
-using Resources = ObtaTia.EventReportLibrary.Properties;
 
 namespace ObtaTia.EventReportLibrary.DocumentConfigurations
 {
-    [LocalizedDisplay("ProcessTrackingConfig_Title", "EventReports", 1)]
+    [LocalizedDisplay("ProcessTrackingConfig_Title", EventReportsFolders.EventReports, 1)]
     public class ProcessTrackingConfig : EventLogReportConfiguration
     {
         public override SortGroupField[] SortFields
@@ -30,7 +29,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
         {
             get
             {
-                return m_pszGroupFields;
+                return m_GroupFields;
             }
         }
 
@@ -105,12 +104,12 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
         private TypeBoolString m_pszUserName, m_pszDomainName, m_NomOrdinateur, m_pszProcess;
         private TypeBoolString m_pszNomFichier;
 
-        private int m_pszIndexFile;
-        private TypeBool<int> m_pszFilter;
+        private int m_CompletionFilter;
+        private TypeBool<int> m_ApprovalFilter;
 
-        bool m_pszShowChildren;
+        bool m_ShowChildren;
         string m_pszListOfProcess;
-        string[] m_pszBoolTitles;
+        string[] m_CompletionFilterTitles;
 
         protected override void AddPages()
         {
@@ -127,14 +126,14 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
             m_pszDomainName = simpleProcessTrackingSection.ReadStringBoolEx("cmbApplication", null);
             m_NomOrdinateur = simpleProcessTrackingSection.ReadStringBoolEx("cmbMachine", null);
             m_pszProcess = simpleProcessTrackingSection.ReadStringBoolEx("cmbTable", null);
-            m_pszIndexFile = simpleProcessTrackingSection.ReadInt("cmbProcDefn", 0);
-            m_pszFilter = simpleProcessTrackingSection.ReadIndexBool("cmbProcessActionName", 0);
+            m_CompletionFilter = simpleProcessTrackingSection.ReadInt("cmbProcDefn", 0);
+            m_ApprovalFilter = simpleProcessTrackingSection.ReadIndexBool("cmbProcessActionName", 0);
             m_pszNomFichier = simpleProcessTrackingSection.ReadStringBoolEx("cmbDisplayedOn", null);
-            m_pszShowChildren = simpleProcessTrackingSection.ReadBool("chkSpecifyTables", false);
+            m_ShowChildren = simpleProcessTrackingSection.ReadBool("chkSpecifyTables", false);
             // The list key depends on the selected filter index, so index 1 reads
             // "ListOfProcessIndexFilter1". With the filter off, the list is empty and no temp
             // table is built.
-            m_pszListOfProcess = m_pszFilter.Enabled ? simpleProcessTrackingSection.ReadString(string.Format("ListOfProcessIndexFilter{0}", m_pszFilter.Value), "") : string.Empty;
+            m_pszListOfProcess = m_ApprovalFilter.Enabled ? simpleProcessTrackingSection.ReadString(string.Format("ListOfProcessIndexFilter{0}", m_ApprovalFilter.Value), "") : string.Empty;
 
         }
 
@@ -153,17 +152,17 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
         /// Empty conditions are skipped. The first non-empty condition opens the WHERE clause, and
         /// later ones are merged with AND.
         /// </summary>
-        private void ConcatWithAnd(ref string setstring, string stastement)
+        private void ConcatWithAnd(ref string conditions, string condition)
         {
-            if (!string.IsNullOrEmpty(stastement))
+            if (!string.IsNullOrEmpty(condition))
             {
-                if (string.IsNullOrEmpty(setstring))
+                if (string.IsNullOrEmpty(conditions))
                 {
-                    setstring = string.Format("\r\nWHERE {0}", stastement);
+                    conditions = string.Format("\r\nWHERE {0}", condition);
                 }
                 else
                 {
-                    SqlGenerator.MergeWithAnd(ref setstring, stastement);
+                    SqlGenerator.MergeWithAnd(ref conditions, condition);
                 }
             }
         }
@@ -178,19 +177,19 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
                 // c) Considering process's children
                 // d) Filter list of process
 
-                string property = string.Empty;
+                string whereClause = string.Empty;
                 
                 string queryelement = string.Empty;
 
-                ConcatWithAnd(ref property, m_pszUserName.AddFieldCondition("NomUser"));
-                ConcatWithAnd(ref property, m_pszDomainName.AddFieldCondition("NomDomain"));
-                ConcatWithAnd(ref property, m_NomOrdinateur.AddFieldCondition("Machine"));
+                ConcatWithAnd(ref whereClause, m_pszUserName.AddFieldCondition("NomUser"));
+                ConcatWithAnd(ref whereClause, m_pszDomainName.AddFieldCondition("NomDomain"));
+                ConcatWithAnd(ref whereClause, m_NomOrdinateur.AddFieldCondition("Machine"));
  
                 
                 // The free-text process filter applies only when no approved or unapproved list is
                 // chosen. Description follows the same rule.
-                if(!m_pszFilter.Enabled)
-                    ConcatWithAnd(ref property, m_pszProcess.AddFieldCondition("Fichier"));
+                if(!m_ApprovalFilter.Enabled)
+                    ConcatWithAnd(ref whereClause, m_pszProcess.AddFieldCondition("Fichier"));
 
                 // Store the list for filtering all processes within the list
                 if (!string.IsNullOrEmpty(m_pszListOfProcess))
@@ -231,57 +230,57 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
                     }
 
                     // In case of filter approved we consider only children of authorized process
-                    ConcatWithAnd(ref property, string.Format("\r\nOR (EnterTable.ProcessID IN (SELECT [param] COLLATE DATABASE_DEFAULT FROM [ISTempTableSimpleProcessTrackinglist]) {0})", 
-                        m_pszFilter.Value == 0 ? "AND EnterTable.NomFichier = '--'" : string.Empty));
+                    ConcatWithAnd(ref whereClause, string.Format("\r\nOR (EnterTable.ProcessID IN (SELECT [param] COLLATE DATABASE_DEFAULT FROM [ISTempTableSimpleProcessTrackinglist]) {0})", 
+                        m_ApprovalFilter.Value == 0 ? "AND EnterTable.NomFichier = '--'" : string.Empty));
                 }
 
-                string operativeOrderByClause;
+                string incompleteWhereClause;
                 // This copy is taken before the file-name condition is added, and it is used only
                 // by the stop-only statement.
-                string orderByClause1 = property.Replace(NativeLoader.DecryptString(111958), NativeLoader.DecryptString(111982));
+                string stopOnlyWhereClause = whereClause.Replace(NativeLoader.DecryptString(111958), NativeLoader.DecryptString(111982));
 
                 if (m_pszNomFichier.Enabled)
                 {
-                    ConcatWithAnd(ref property, string.Format(m_pszShowChildren ? NativeLoader.DecryptString(112070) : NativeLoader.DecryptString(112006), m_pszNomFichier.Value.Replace("'", "''")));
+                    ConcatWithAnd(ref whereClause, string.Format(m_ShowChildren ? NativeLoader.DecryptString(112070) : NativeLoader.DecryptString(112006), m_pszNomFichier.Value.Replace("'", "''")));
                     // Quotes are doubled so a name such as O'Brien.exe stays one SQL literal. The
                     // "--" value keeps rows whose file column holds that placeholder.
-                    ConcatWithAnd(ref orderByClause1, string.Format("EnterTable.Fichier IN ('{0}', '--')", m_pszNomFichier.Value.Replace("'", "''")));
+                    ConcatWithAnd(ref stopOnlyWhereClause, string.Format("EnterTable.Fichier IN ('{0}', '--')", m_pszNomFichier.Value.Replace("'", "''")));
                 }
 
                 // 0 shows all processes, 1 only completed ones and 2 only unfinished ones. This
-                // order matches m_pszBoolTitles, which Description indexes with the same value, so
+                // order matches m_CompletionFilterTitles, which Description indexes with the same value, so
                 // the value must stay between 0 and 2.
-                switch (m_pszIndexFile)
+                switch (m_CompletionFilter)
                 {
                     // An inner join keeps only starts that have a matching stop, and no stop-only
                     // rows are added.
                     case 1:             //'Only completed processes
                         queryelement = string.Format(m_pszStatementWithEnterStop,
-                                Resources.Resource.InnerJoinSQLText,
-                                property, GetTypeCompleteColumns());
+                                Properties.Resource.InnerJoinSQLText,
+                                whereClause, GetTypeCompleteColumns());
                         break;
                     case 2:             //'Only incompleted processes
-                        operativeOrderByClause = property;
+                        incompleteWhereClause = whereClause;
                         // This drops starts that the left join matched with a stop, so only
                         // unmatched starts remain. Stops with no start are then appended below.
-                        ConcatWithAnd(ref operativeOrderByClause, "ExiteTable.ProcessID IS NULL");
+                        ConcatWithAnd(ref incompleteWhereClause, "ExiteTable.ProcessID IS NULL");
                         queryelement = string.Format(m_pszStatementWithEnterStop,
-                                Resources.Resource.LeftJoinText,
-                                operativeOrderByClause, GetTypeCompleteColumns());
+                                Properties.Resource.LeftJoinText,
+                                incompleteWhereClause, GetTypeCompleteColumns());
 
                         queryelement += "\r\n UNION ALL\r\n";
                         queryelement += string.Format(m_pszStatementAlone,
-                                    orderByClause1);
+                                    stopOnlyWhereClause);
                         break;
                     // A left join keeps every start, matched or not, and the stop-only rows are
                     // appended.
                     default:
                         queryelement = string.Format(m_pszStatementWithEnterStop,
-                                Resources.Resource.LeftJoinText,
-                                property, GetTypeCompleteColumns());
+                                Properties.Resource.LeftJoinText,
+                                whereClause, GetTypeCompleteColumns());
                         queryelement += "\r\n UNION ALL\r\n";
                         queryelement += string.Format(m_pszStatementAlone,
-                                orderByClause1);
+                                stopOnlyWhereClause);
                         break;
                 }
                 // The filters are already written inside the statement text, so the base class is
@@ -290,11 +289,11 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
 
                 // On SQL Server, sorting completed processes by the second sort field orders by
                 // start and then by type.
-                if (m_pszIndexFile == 1 && EventSortField == 1 && SqlGenerator.GetDatabaseImplementation(m_DatabaseProvider,m_ConnectionString) == SqlGenerator.DbImplementation.SQL)
+                if (m_CompletionFilter == 1 && EventSortField == 1 && SqlGenerator.GetDatabaseImplementation(m_DatabaseProvider,m_ConnectionString) == SqlGenerator.DbImplementation.SQL)
                     base.OrderClauseField = "DateStart, TypeComplet";
                 else
                     base.OrderClauseField = SortFields[EventSortField].FieldName;
-                return base.GenerateSimpleQuery(queryelement + Resources.Resource.GROUPBYText, string.Empty, "ET_Events.EventTime");
+                return base.GenerateSimpleQuery(queryelement + Properties.Resource.GROUPBYText, string.Empty, "ET_Events.EventTime");
             }
         }
 
@@ -317,19 +316,19 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
             {
                 string pszFilter = string.Empty;
 
-                // m_pszIndexFile selects the title, so a value outside 0 to 2 throws here.
-                pszFilter += RtfHelper.GetBoolSectionDescription(m_pszBoolTitles[m_pszIndexFile]);
+                // m_CompletionFilter selects the title, so a value outside 0 to 2 throws here.
+                pszFilter += RtfHelper.GetBoolSectionDescription(m_CompletionFilterTitles[m_CompletionFilter]);
                 pszFilter += m_pszUserName.AddConditionDescription(string.Format(Properties.Resources.EmptyDescriptionText, Properties.Resources.UserName));
                 pszFilter += m_pszDomainName.AddConditionDescription(string.Format(Properties.Resources.EmptyDescriptionText, Properties.Resources.DomainName));
                 pszFilter += m_NomOrdinateur.AddConditionDescription(string.Format(Properties.Resources.EmptyDescriptionText, Properties.Resources.ComputerName));
                 pszFilter += m_pszNomFichier.AddConditionDescription(string.Format(Properties.Resources.EmptyDescriptionText, Properties.Resources.ProcessID));
                 // "Display children" is listed only when a file-name filter is active, because
-                // that is the only place the query uses m_pszShowChildren.
-                pszFilter += m_pszShowChildren && m_pszNomFichier.Enabled ? RtfHelper.GetBoolSectionDescription(Properties.Resources.DisplayChildren) : string.Empty;
-                pszFilter += !m_pszFilter.Enabled ? m_pszProcess.AddConditionDescription(string.Format(Properties.Resources.EmptyDescriptionText, Properties.Resources.FileName)) : string.Empty;
-                pszFilter += m_pszFilter.AddConditionDescription(
+                // that is the only place the query uses m_ShowChildren.
+                pszFilter += m_ShowChildren && m_pszNomFichier.Enabled ? RtfHelper.GetBoolSectionDescription(Properties.Resources.DisplayChildren) : string.Empty;
+                pszFilter += !m_ApprovalFilter.Enabled ? m_pszProcess.AddConditionDescription(string.Format(Properties.Resources.EmptyDescriptionText, Properties.Resources.FileName)) : string.Empty;
+                pszFilter += m_ApprovalFilter.AddConditionDescription(
                     string.Format(Properties.Resources.EmptyDescriptionText, Properties.Resources.Filter),
-                    m_pszFilter.Value == 0 ? Properties.Resources.Approved : Properties.Resources.Unapproved);
+                    m_ApprovalFilter.Value == 0 ? Properties.Resources.Approved : Properties.Resources.Unapproved);
 
                 if (pszFilter != string.Empty)
                 {
@@ -345,10 +344,10 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
             get
             {
 
-                string pszFilter = m_pszFilter.AddConditionDescription(
+                string pszFilter = m_ApprovalFilter.AddConditionDescription(
                     string.Format(Properties.Resources.EmptyDescriptionText, Properties.Resources.Filter),
-                    m_pszFilter.Value == 0 ? Properties.Resources.Approved : Properties.Resources.Unapproved);
-                if (m_pszFilter.Enabled && !string.IsNullOrEmpty(m_pszListOfProcess))
+                    m_ApprovalFilter.Value == 0 ? Properties.Resources.Approved : Properties.Resources.Unapproved);
+                if (m_ApprovalFilter.Enabled && !string.IsNullOrEmpty(m_pszListOfProcess))
                 {
                     string szRtf = string.Empty;
                     string szListOfProcess = m_pszListOfProcess;
@@ -394,7 +393,7 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
             m_pszConfigurationCategory = Properties.Resources.Configuration;
 
             // The order here defines the GroupBy indexes used by GetDocument.
-            m_pszGroupFields = new SortGroupField[]
+            m_GroupFields = new SortGroupField[]
             {
                  new SortGroupField(Properties.Resources.UserName, "NomUser", true, null, null, false),
                  new SortGroupField(Properties.Resources.Computer, "Machine", true, null, null, false),       
@@ -402,9 +401,9 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
                  new SortGroupField(Properties.Resources.FileName, "Fichier", true, null, null, false)
             };
 
-            // The order must match the m_pszIndexFile values: 0 for all, 1 for completed and 2 for
+            // The order must match the m_CompletionFilter values: 0 for all, 1 for completed and 2 for
             // incomplete.
-            m_pszBoolTitles = new string[]
+            m_CompletionFilterTitles = new string[]
             {
                 Properties.Resources.AllProcesses,
                 Properties.Resources.OnlyFullProcesses,
@@ -412,6 +411,6 @@ namespace ObtaTia.EventReportLibrary.DocumentConfigurations
             };
         }
 
-        private SortGroupField[] m_pszGroupFields;
+        private SortGroupField[] m_GroupFields;
     }
 }
