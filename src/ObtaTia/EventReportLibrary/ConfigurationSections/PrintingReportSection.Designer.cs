@@ -47,13 +47,13 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             ((System.ComponentModel.ISupportInitialize)(this.tempName)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.LandingPosition)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.reportModule.Properties)).BeginInit();
-            ((System.Windows.Forms.Control)this).SuspendLayout();
+            this.SuspendLayout();
             // 
             // splitContainer1
             // 
             this.splitContainer1.AccessibleDescription = null;
             this.splitContainer1.AccessibleName = null;
-            resources.ApplyResources((object)this.splitContainer1, "splitContainer1");
+            resources.ApplyResources(this.splitContainer1, "splitContainer1");
             this.splitContainer1.BackgroundImage = null;
             this.splitContainer1.Font = null;
             this.splitContainer1.Name = "splitContainer1";
@@ -62,34 +62,34 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             // 
             this.splitContainer1.Panel1.AccessibleDescription = null;
             this.splitContainer1.Panel1.AccessibleName = null;
-            resources.ApplyResources((object)this.splitContainer1.Panel1, "splitContainer1.Panel1");
+            resources.ApplyResources(this.splitContainer1.Panel1, "splitContainer1.Panel1");
             this.splitContainer1.Panel1.BackgroundImage = null;
-            this.splitContainer1.Panel1.Controls.Add((System.Windows.Forms.Control)this.pageSize);
-            this.splitContainer1.Panel1.Controls.Add((System.Windows.Forms.Control)this.tempName);
-            this.splitContainer1.Panel1.Controls.Add((System.Windows.Forms.Control)this.LandingPosition);
+            this.splitContainer1.Panel1.Controls.Add(this.pageSize);
+            this.splitContainer1.Panel1.Controls.Add(this.tempName);
+            this.splitContainer1.Panel1.Controls.Add(this.LandingPosition);
             this.splitContainer1.Panel1.Font = null;
             // 
             // splitContainer1.Panel2
             // 
             this.splitContainer1.Panel2.AccessibleDescription = null;
             this.splitContainer1.Panel2.AccessibleName = null;
-            resources.ApplyResources((object)this.splitContainer1.Panel2, "splitContainer1.Panel2");
+            resources.ApplyResources(this.splitContainer1.Panel2, "splitContainer1.Panel2");
             this.splitContainer1.Panel2.BackgroundImage = null;
-            this.splitContainer1.Panel2.Controls.Add((System.Windows.Forms.Control)this.rptWidthOp);
-            this.splitContainer1.Panel2.Controls.Add((System.Windows.Forms.Control)this.rptHeightOp);
+            this.splitContainer1.Panel2.Controls.Add(this.rptWidthOp);
+            this.splitContainer1.Panel2.Controls.Add(this.rptHeightOp);
             this.splitContainer1.Panel2.Font = null;
             // 
             // pageSize
             // 
-            ((System.Windows.Forms.Control)this.pageSize).AccessibleDescription = null;
-            ((System.Windows.Forms.Control)this.pageSize).AccessibleName = null;
-            resources.ApplyResources((object)this.pageSize, "pageSize");
-            ((System.Windows.Forms.Control)this.pageSize).BackgroundImage = null;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckBoxConfigBase)this.pageSize).CheckBox = true;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckBoxConfigBase)this.pageSize).Checked = false;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckBoxValueBase)this.pageSize).ComboBox = true;
+            this.pageSize.AccessibleDescription = null;
+            this.pageSize.AccessibleName = null;
+            resources.ApplyResources(this.pageSize, "pageSize");
+            this.pageSize.BackgroundImage = null;
+            this.pageSize.CheckBox = true;
+            this.pageSize.Checked = false;
+            this.pageSize.ComboBox = true;
             this.pageSize.ComboBoxItemsSorted = false;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckBoxValueBase)this.pageSize).ComboBoxPosition = 106;
+            this.pageSize.ComboBoxPosition = 106;
             this.pageSize.ComboBoxSubstringChar = "*";
             this.pageSize.ComboBoxSubstringItems = true;
             this.pageSize.ComboBoxSubstringLeftRemove = false;
@@ -97,30 +97,30 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             databaseConnectionSettings1.DatabaseProvider = null;
             this.pageSize.DatabaseConfiguration = databaseConnectionSettings1;
             this.pageSize.DisplayMember = "PageSize";
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationControl)this.pageSize).Grayed = false;
+            this.pageSize.Grayed = false;
             this.pageSize.IdValue = null;
-            ((System.Windows.Forms.Control)this.pageSize).MaximumSize = new System.Drawing.Size(500, 200);
-            ((System.Windows.Forms.Control)this.pageSize).Name = "pageSize";
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationItem)this.pageSize).ParentDisplayName = null;
+            this.pageSize.MaximumSize = new System.Drawing.Size(500, 200);
+            this.pageSize.Name = "pageSize";
+            this.pageSize.ParentDisplayName = null;
             this.pageSize.Query = null;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationControl)this.pageSize).ReceiveNotifications = true;
+            this.pageSize.ReceiveNotifications = true;
             this.pageSize.SelectedIndex = -1;
             this.pageSize.SelectedText = "";
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationControl)this.pageSize).SendNotifications = true;
+            this.pageSize.SendNotifications = true;
             this.pageSize.TextEditDisabled = false;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckBoxValueBase)this.pageSize).UseInternalValue = false;
+            this.pageSize.UseInternalValue = false;
             // 
             // tempName
             // 
-            ((System.Windows.Forms.Control)this.tempName).AccessibleDescription = null;
-            ((System.Windows.Forms.Control)this.tempName).AccessibleName = null;
-            resources.ApplyResources((object)this.tempName, "tempName");
-            ((System.Windows.Forms.Control)this.tempName).BackgroundImage = null;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckBoxConfigBase)this.tempName).CheckBox = true;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckBoxConfigBase)this.tempName).Checked = false;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckBoxValueBase)this.tempName).ComboBox = true;
+            this.tempName.AccessibleDescription = null;
+            this.tempName.AccessibleName = null;
+            resources.ApplyResources(this.tempName, "tempName");
+            this.tempName.BackgroundImage = null;
+            this.tempName.CheckBox = true;
+            this.tempName.Checked = false;
+            this.tempName.ComboBox = true;
             this.tempName.ComboBoxItemsSorted = false;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckBoxValueBase)this.tempName).ComboBoxPosition = 106;
+            this.tempName.ComboBoxPosition = 106;
             this.tempName.ComboBoxSubstringChar = "*";
             this.tempName.ComboBoxSubstringItems = false;
             this.tempName.ComboBoxSubstringLeftRemove = true;
@@ -128,30 +128,30 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             databaseConnectionSettings2.DatabaseProvider = null;
             this.tempName.DatabaseConfiguration = databaseConnectionSettings2;
             this.tempName.DisplayMember = "PrintingTemplate";
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationControl)this.tempName).Grayed = false;
+            this.tempName.Grayed = false;
             this.tempName.IdValue = null;
-            ((System.Windows.Forms.Control)this.tempName).MaximumSize = new System.Drawing.Size(500, 200);
-            ((System.Windows.Forms.Control)this.tempName).Name = "tempName";
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationItem)this.tempName).ParentDisplayName = null;
+            this.tempName.MaximumSize = new System.Drawing.Size(500, 200);
+            this.tempName.Name = "tempName";
+            this.tempName.ParentDisplayName = null;
             this.tempName.Query = null;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationControl)this.tempName).ReceiveNotifications = true;
+            this.tempName.ReceiveNotifications = true;
             this.tempName.SelectedIndex = -1;
             this.tempName.SelectedText = "";
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationControl)this.tempName).SendNotifications = true;
+            this.tempName.SendNotifications = true;
             this.tempName.TextEditDisabled = false;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckBoxValueBase)this.tempName).UseInternalValue = false;
+            this.tempName.UseInternalValue = false;
             // 
             // LandingPosition
             // 
-            ((System.Windows.Forms.Control)this.LandingPosition).AccessibleDescription = null;
-            ((System.Windows.Forms.Control)this.LandingPosition).AccessibleName = null;
-            resources.ApplyResources((object)this.LandingPosition, "LandingPosition");
-            ((System.Windows.Forms.Control)this.LandingPosition).BackgroundImage = null;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckBoxConfigBase)this.LandingPosition).CheckBox = true;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckBoxConfigBase)this.LandingPosition).Checked = false;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckBoxValueBase)this.LandingPosition).ComboBox = true;
+            this.LandingPosition.AccessibleDescription = null;
+            this.LandingPosition.AccessibleName = null;
+            resources.ApplyResources(this.LandingPosition, "LandingPosition");
+            this.LandingPosition.BackgroundImage = null;
+            this.LandingPosition.CheckBox = true;
+            this.LandingPosition.Checked = false;
+            this.LandingPosition.ComboBox = true;
             this.LandingPosition.ComboBoxItemsSorted = false;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckBoxValueBase)this.LandingPosition).ComboBoxPosition = 106;
+            this.LandingPosition.ComboBoxPosition = 106;
             this.LandingPosition.ComboBoxSubstringChar = "*";
             this.LandingPosition.ComboBoxSubstringItems = false;
             this.LandingPosition.ComboBoxSubstringLeftRemove = true;
@@ -159,98 +159,98 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             databaseConnectionSettings3.DatabaseProvider = null;
             this.LandingPosition.DatabaseConfiguration = databaseConnectionSettings3;
             this.LandingPosition.DisplayMember = "LandingPosition";
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationControl)this.LandingPosition).Grayed = false;
+            this.LandingPosition.Grayed = false;
             this.LandingPosition.IdValue = null;
-            ((System.Windows.Forms.Control)this.LandingPosition).MaximumSize = new System.Drawing.Size(500, 200);
-            ((System.Windows.Forms.Control)this.LandingPosition).Name = "LandingPosition";
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationItem)this.LandingPosition).ParentDisplayName = null;
+            this.LandingPosition.MaximumSize = new System.Drawing.Size(500, 200);
+            this.LandingPosition.Name = "LandingPosition";
+            this.LandingPosition.ParentDisplayName = null;
             this.LandingPosition.Query = null;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationControl)this.LandingPosition).ReceiveNotifications = true;
+            this.LandingPosition.ReceiveNotifications = true;
             this.LandingPosition.SelectedIndex = -1;
             this.LandingPosition.SelectedText = "";
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationControl)this.LandingPosition).SendNotifications = true;
+            this.LandingPosition.SendNotifications = true;
             this.LandingPosition.TextEditDisabled = false;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckBoxValueBase)this.LandingPosition).UseInternalValue = false;
+            this.LandingPosition.UseInternalValue = false;
             // 
             // rptWidthOp
             // 
-            ((System.Windows.Forms.Control)this.rptWidthOp).AccessibleDescription = null;
-            ((System.Windows.Forms.Control)this.rptWidthOp).AccessibleName = null;
-            resources.ApplyResources((object)this.rptWidthOp, "rptWidthOp");
-            ((System.Windows.Forms.Control)this.rptWidthOp).BackgroundImage = null;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckBoxConfigBase)this.rptWidthOp).CheckBox = true;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckBoxConfigBase)this.rptWidthOp).Checked = false;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckBoxValueBase)this.rptWidthOp).ComboBox = false;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckBoxValueBase)this.rptWidthOp).ComboBoxPosition = 125;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase)this.rptWidthOp).DefaultUnit = -1;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationControl)this.rptWidthOp).Grayed = false;
-            ((System.Windows.Forms.Control)this.rptWidthOp).MaximumSize = new System.Drawing.Size(500, 200);
-            ((System.Windows.Forms.Control)this.rptWidthOp).Name = "rptWidthOp";
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase)this.rptWidthOp).Operator = 3;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationItem)this.rptWidthOp).ParentDisplayName = null;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationControl)this.rptWidthOp).ReceiveNotifications = false;
+            this.rptWidthOp.AccessibleDescription = null;
+            this.rptWidthOp.AccessibleName = null;
+            resources.ApplyResources(this.rptWidthOp, "rptWidthOp");
+            this.rptWidthOp.BackgroundImage = null;
+            this.rptWidthOp.CheckBox = true;
+            this.rptWidthOp.Checked = false;
+            this.rptWidthOp.ComboBox = false;
+            this.rptWidthOp.ComboBoxPosition = 125;
+            this.rptWidthOp.DefaultUnit = -1;
+            this.rptWidthOp.Grayed = false;
+            this.rptWidthOp.MaximumSize = new System.Drawing.Size(500, 200);
+            this.rptWidthOp.Name = "rptWidthOp";
+            this.rptWidthOp.Operator = 3;
+            this.rptWidthOp.ParentDisplayName = null;
+            this.rptWidthOp.ReceiveNotifications = false;
             this.rptWidthOp.SelectedIndex = -1;
             this.rptWidthOp.SelectedText = "pageSize.Width";
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationControl)this.rptWidthOp).SendNotifications = false;
+            this.rptWidthOp.SendNotifications = false;
             this.rptWidthOp.TextEditDisabled = false;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase)this.rptWidthOp).Unit = "width";
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase)this.rptWidthOp).UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.Right;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckBoxValueBase)this.rptWidthOp).UseInternalValue = false;
+            this.rptWidthOp.Unit = "width";
+            this.rptWidthOp.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.Right;
+            this.rptWidthOp.UseInternalValue = false;
             this.rptWidthOp.ValueType = System.TypeCode.Int32;
             // 
             // rptHeightOp
             // 
-            ((System.Windows.Forms.Control)this.rptHeightOp).AccessibleDescription = null;
-            ((System.Windows.Forms.Control)this.rptHeightOp).AccessibleName = null;
-            resources.ApplyResources((object)this.rptHeightOp, "rptHeightOp");
-            ((System.Windows.Forms.Control)this.rptHeightOp).BackgroundImage = null;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckBoxConfigBase)this.rptHeightOp).CheckBox = true;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckBoxConfigBase)this.rptHeightOp).Checked = false;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckBoxValueBase)this.rptHeightOp).ComboBox = false;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckBoxValueBase)this.rptHeightOp).ComboBoxPosition = 125;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase)this.rptHeightOp).DefaultUnit = -1;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationControl)this.rptHeightOp).Grayed = false;
-            ((System.Windows.Forms.Control)this.rptHeightOp).MaximumSize = new System.Drawing.Size(500, 200);
-            ((System.Windows.Forms.Control)this.rptHeightOp).Name = "rptHeightOp";
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase)this.rptHeightOp).Operator = 3;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationItem)this.rptHeightOp).ParentDisplayName = null;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationControl)this.rptHeightOp).ReceiveNotifications = false;
+            this.rptHeightOp.AccessibleDescription = null;
+            this.rptHeightOp.AccessibleName = null;
+            resources.ApplyResources(this.rptHeightOp, "rptHeightOp");
+            this.rptHeightOp.BackgroundImage = null;
+            this.rptHeightOp.CheckBox = true;
+            this.rptHeightOp.Checked = false;
+            this.rptHeightOp.ComboBox = false;
+            this.rptHeightOp.ComboBoxPosition = 125;
+            this.rptHeightOp.DefaultUnit = -1;
+            this.rptHeightOp.Grayed = false;
+            this.rptHeightOp.MaximumSize = new System.Drawing.Size(500, 200);
+            this.rptHeightOp.Name = "rptHeightOp";
+            this.rptHeightOp.Operator = 3;
+            this.rptHeightOp.ParentDisplayName = null;
+            this.rptHeightOp.ReceiveNotifications = false;
             this.rptHeightOp.SelectedIndex = -1;
             this.rptHeightOp.SelectedText = "pageSize.Height";
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationControl)this.rptHeightOp).SendNotifications = false;
+            this.rptHeightOp.SendNotifications = false;
             this.rptHeightOp.TextEditDisabled = false;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase)this.rptHeightOp).Unit = "height";
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase)this.rptHeightOp).UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.Left;
-            ((ObtaTia.DocumentLibrary.ConfigurationControls.CheckBoxValueBase)this.rptHeightOp).UseInternalValue = false;
+            this.rptHeightOp.Unit = "height";
+            this.rptHeightOp.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.Left;
+            this.rptHeightOp.UseInternalValue = false;
             this.rptHeightOp.ValueType = System.TypeCode.Int32;
             // 
             // reportModule
             // 
-            resources.ApplyResources((object)this.reportModule, "reportModule");
-            ((System.Windows.Forms.Control)this.reportModule).BackgroundImage = null;
-            ((DevExpress.XtraEditors.BaseEdit)this.reportModule).EditValue = null;
-            ((System.Windows.Forms.Control)this.reportModule).Name = "reportModule";
-            ((DevExpress.XtraEditors.Repository.RepositoryItem)this.reportModule.Properties).AccessibleDescription = null;
-            ((DevExpress.XtraEditors.Repository.RepositoryItem)this.reportModule.Properties).AccessibleName = null;
-            ((DevExpress.XtraEditors.Repository.RepositoryItem)this.reportModule.Properties).AutoHeight = (bool)resources.GetObject("reportModule.Properties.AutoHeight");
-            ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)this.reportModule.Properties).Mask.AutoComplete = (DevExpress.XtraEditors.Mask.AutoCompleteType)resources.GetObject("reportModule.Properties.Mask.AutoComplete");
-            ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)this.reportModule.Properties).Mask.BeepOnError = (bool)resources.GetObject("reportModule.Properties.Mask.BeepOnError");
-            ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)this.reportModule.Properties).Mask.EditMask = resources.GetString("reportModule.Properties.Mask.EditMask");
-            ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)this.reportModule.Properties).Mask.IgnoreMaskBlank = (bool)resources.GetObject("reportModule.Properties.Mask.IgnoreMaskBlank");
-            ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)this.reportModule.Properties).Mask.MaskType = (DevExpress.XtraEditors.Mask.MaskType)resources.GetObject("reportModule.Properties.Mask.MaskType");
-            ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)this.reportModule.Properties).Mask.PlaceHolder = (char)resources.GetObject("reportModule.Properties.Mask.PlaceHolder");
-            ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)this.reportModule.Properties).Mask.SaveLiteral = (bool)resources.GetObject("reportModule.Properties.Mask.SaveLiteral");
-            ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)this.reportModule.Properties).Mask.ShowPlaceHolders = (bool)resources.GetObject("reportModule.Properties.Mask.ShowPlaceHolders");
-            ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)this.reportModule.Properties).Mask.UseMaskAsDisplayFormat = (bool)resources.GetObject("reportModule.Properties.Mask.UseMaskAsDisplayFormat");
+            resources.ApplyResources(this.reportModule, "reportModule");
+            this.reportModule.BackgroundImage = null;
+            this.reportModule.EditValue = null;
+            this.reportModule.Name = "reportModule";
+            this.reportModule.Properties.AccessibleDescription = null;
+            this.reportModule.Properties.AccessibleName = null;
+            this.reportModule.Properties.AutoHeight = (bool)resources.GetObject("reportModule.Properties.AutoHeight");
+            this.reportModule.Properties.Mask.AutoComplete = (DevExpress.XtraEditors.Mask.AutoCompleteType)resources.GetObject("reportModule.Properties.Mask.AutoComplete");
+            this.reportModule.Properties.Mask.BeepOnError = (bool)resources.GetObject("reportModule.Properties.Mask.BeepOnError");
+            this.reportModule.Properties.Mask.EditMask = resources.GetString("reportModule.Properties.Mask.EditMask");
+            this.reportModule.Properties.Mask.IgnoreMaskBlank = (bool)resources.GetObject("reportModule.Properties.Mask.IgnoreMaskBlank");
+            this.reportModule.Properties.Mask.MaskType = (DevExpress.XtraEditors.Mask.MaskType)resources.GetObject("reportModule.Properties.Mask.MaskType");
+            this.reportModule.Properties.Mask.PlaceHolder = (char)resources.GetObject("reportModule.Properties.Mask.PlaceHolder");
+            this.reportModule.Properties.Mask.SaveLiteral = (bool)resources.GetObject("reportModule.Properties.Mask.SaveLiteral");
+            this.reportModule.Properties.Mask.ShowPlaceHolders = (bool)resources.GetObject("reportModule.Properties.Mask.ShowPlaceHolders");
+            this.reportModule.Properties.Mask.UseMaskAsDisplayFormat = (bool)resources.GetObject("reportModule.Properties.Mask.UseMaskAsDisplayFormat");
             // 
             // PrintingReportSection
             // 
-            ((System.Windows.Forms.Control)this).AccessibleDescription = null;
-            ((System.Windows.Forms.Control)this).AccessibleName = null;
-            resources.ApplyResources((object)this, "$this");
-            ((System.Windows.Forms.Control)this).BackgroundImage = null;
-            ((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)this.splitContainer1);
-            ((System.Windows.Forms.Control)this).Name = "PrintingReportSection";
+            this.AccessibleDescription = null;
+            this.AccessibleName = null;
+            resources.ApplyResources(this, "$this");
+            this.BackgroundImage = null;
+            this.Controls.Add(this.splitContainer1);
+            this.Name = "PrintingReportSection";
             base.ReceiveNotifications = true;
             base.SendNotifications = true;
             this.splitContainer1.Panel1.ResumeLayout(false);
@@ -260,7 +260,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             ((System.ComponentModel.ISupportInitialize)(this.tempName)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.LandingPosition)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.reportModule.Properties)).EndInit();
-            ((System.Windows.Forms.Control)this).ResumeLayout(false);
+            this.ResumeLayout(false);
         }
 
         #endregion
