@@ -279,9 +279,9 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
                 using (HourGlass h = new HourGlass())
                 {
 
-                    QueryDataTable dt = new QueryDataTable(myDatabaseSettings, string.Format(CREATE_CLERICAL_COMPUTERS_IDS,
-                        Environment.NewLine, string.Format(CLERICAL_COMPUTERS_INSERT_CASE,
-                         f.SelectedComputer), CLERICAL_COMPUTERS_INSERT_END));
+                    QueryDataTable dt = new QueryDataTable(myDatabaseSettings, string.Format(COMPUTER_PROCESSES_QUERY,
+                        Environment.NewLine, string.Format(COMPUTER_PROCESSES_CONDITION,
+                         f.SelectedComputer), COMPUTER_PROCESSES_ORDER));
 
                     if (dt.Rows.Count > 0)
                     {
@@ -459,8 +459,8 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
         private void CreateProcessTrackingTables(DatabaseConnectionSettings databaseSettings)
         {
             // Load the process type lists
-            QueryDataTable dt = new QueryDataTable(databaseSettings, string.Format(CLERICAL_PROCESS_DEFINITIONS_ID,
-                Environment.NewLine, CLERICAL_PROCESS_DEFINITION_FILTER, CLERICAL_PROCESS_DEFINITION_ORDER));
+            QueryDataTable dt = new QueryDataTable(databaseSettings, string.Format(PROCESS_DEFINITIONS_QUERY,
+                Environment.NewLine, PROCESS_DEFINITIONS_FILTER, PROCESS_DEFINITIONS_ORDER));
 
             if (dt.Rows.Count > 0)
             {
@@ -475,7 +475,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             }
 
             // Now load the computers
-            QueryDataTable computerTable = new QueryDataTable(databaseSettings, string.Format(CLERICAL_COMPUTERS_ID,
+            QueryDataTable computerTable = new QueryDataTable(databaseSettings, string.Format(COMPUTERS_QUERY,
                 NativeLoader.DecryptString(22316), NativeLoader.DecryptString(22336), NativeLoader.DecryptString(22448)));
 
             DataRowCollection rows = computerTable.Rows;
