@@ -34,6 +34,6 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
         /// <summary>
         /// The start of a workstation id written in hexadecimal.
         /// </summary>
-        private const string STRANGE_SQL_VALUE = "0x";
+        private const string HEX_WORKSTATION_ID_PREFIX = "0x";
     }
 }

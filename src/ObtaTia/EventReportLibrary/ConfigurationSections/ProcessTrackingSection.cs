@@ -558,7 +558,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
                 string machineName = row[0] as string;
                 if (machineName != null)
                 {
-                    if (machineName.StartsWith(STRANGE_SQL_VALUE))
+                    if (machineName.StartsWith(HEX_WORKSTATION_ID_PREFIX))
                     {
                         // Hex-style names are parsed in base 16 and offset by 4294967296. This
                         // places them after every decimal name below that value. Names with equal
