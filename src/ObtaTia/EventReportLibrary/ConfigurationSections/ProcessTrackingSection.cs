@@ -113,20 +113,20 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 
         }
 
-        private void ConfigRelationship(CheckComboConfig o, string t)
+        private void ConfigRelationship(CheckComboConfig item, string field)
         {
-            ConfigRelationship(o, t, string.Empty);
+            ConfigRelationship(item, field, string.Empty);
         }
 
-        private void ConfigRelationship(CheckComboConfig o, string t, string u)
+        private void ConfigRelationship(CheckComboConfig item, string field, string alias)
         {
             string local = string.Empty;
 
-            // An alias is added only when u is given, so the result column matches the control's
+            // An alias is added only when one is given, so the result column matches the control's
             // DisplayMember, as with cmbDisplayedOn.
-            string selectField = string.IsNullOrEmpty(u) ? t : String.Format("{0} As {1}", t, u);
+            string selectField = string.IsNullOrEmpty(alias) ? field : String.Format("{0} As {1}", field, alias);
 
-            if (o != cmbTable)
+            if (item != cmbTable)
             {
                 LocalConditions.Add(new ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationSection.ConditionListItem(NativeLoader.DecryptString(21134)));
             }
@@ -134,15 +134,15 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             {
                 LocalConditions.Add(new ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationSection.ConditionListItem(NativeLoader.DecryptString(21218)));
             }
-            local = GetLocalCondition(o);
+            local = GetLocalCondition(item);
             // The condition is added only so GetLocalCondition includes it in this control's
             // query. Removing it straight afterwards leaves LocalConditions as it was before.
             LocalConditions.RemoveAt(LocalConditions.Count - 1);
 
-            // For example, with t = "ET_Events.IS_Username" and no alias, the query is "SELECT
+            // For example, with field = "ET_Events.IS_Username" and no alias, the query is "SELECT
             // DISTINCT ET_Events.IS_Username FROM ET_Events <conditions> ORDER BY
             // ET_Events.IS_Username ASC".
-            o.Query = string.Format(queryOrderHelper, selectField, local, t);
+            item.Query = string.Format(queryOrderHelper, selectField, local, field);
         }
 
 
