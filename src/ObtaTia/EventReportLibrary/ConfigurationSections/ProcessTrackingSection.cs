@@ -81,9 +81,9 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.bw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bw_RunWorkerCompleted);
             this.Disposed += new EventHandler(ProcessTrackingSection_Disposed);
 
-            // cmbDisplayedOn rows are reordered numerically by dtTable_FormatWorkstationIds after
+            // cmbDisplayedOn rows are reordered numerically by SortWorkstationIds after
             // they are loaded.
-            cmbDisplayedOn.PostProcessData = new CheckComboConfig.PostProcessingRoutine(dtTable_FormatWorkstationIds);
+            cmbDisplayedOn.PostProcessData = new CheckComboConfig.PostProcessingRoutine(SortWorkstationIds);
         }
 
         /// <summary>
@@ -549,7 +549,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.Disposed -= new EventHandler(ProcessTrackingSection_Disposed);
         }
 
-        private static void dtTable_FormatWorkstationIds(System.Data.DataTable dtTable)
+        private static void SortWorkstationIds(System.Data.DataTable dtTable)
         {
             SortedList<long, string> sortedNames = new SortedList<long, string>();
             // Reorder the box
