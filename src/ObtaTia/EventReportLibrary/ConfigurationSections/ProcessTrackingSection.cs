@@ -450,13 +450,13 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
         {
             // This is a long running task, so it runs on the worker thread, on the settings it
             // was started with.
-            CreateProcessTrackingTables((DatabaseConnectionSettings)e.Argument);
+            LoadProcessesAndComputers((DatabaseConnectionSettings)e.Argument);
         }
 
         /// <summary>
         /// Loads the list of process definitions and the list of computer names from the database.
         /// </summary>
-        private void CreateProcessTrackingTables(DatabaseConnectionSettings databaseSettings)
+        private void LoadProcessesAndComputers(DatabaseConnectionSettings databaseSettings)
         {
             // Load the process type lists
             QueryDataTable dt = new QueryDataTable(databaseSettings, string.Format(PROCESS_DEFINITIONS_QUERY,
