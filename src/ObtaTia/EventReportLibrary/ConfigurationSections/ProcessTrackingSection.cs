@@ -304,11 +304,10 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
                                 }
                                 else
                                 {
-                                    ApprovedItem defn2 = myApprovedEventLists[selectedControl][defn.DisplayName];
                                     // When several rows share a display name, their internal names
                                     // are merged with " OR " into the existing item instead of
                                     // adding a second list entry.
-                                    defn2.InternalName = defn2.InternalName + " OR " + defn.InternalName;
+                                    existing.InternalName = existing.InternalName + " OR " + defn.InternalName;
                                 }
 
                             }
