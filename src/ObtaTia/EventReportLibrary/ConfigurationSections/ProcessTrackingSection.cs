@@ -295,11 +295,11 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
                                 // "A-B-Calc" shows as "Calc". A value with no "-" is shown whole,
                                 // and the full value is kept as the internal name.
                                 ApprovedItem defn = new ApprovedItem(
-                                    row[0].ToString().Remove(0, row[0].ToString().LastIndexOf("-") + 1).ToString(), row[0].ToString());
+                                    row[0].ToString().Remove(0, row[0].ToString().LastIndexOf("-") + 1), row[0].ToString());
                                 ApprovedItem existing;
                                 if (!myApprovedEventLists[selectedControl].TryGetValue(defn.DisplayName, out existing))
                                 {
-                                    processesToAdd.Add((defn));
+                                    processesToAdd.Add(defn);
                                     myApprovedEventLists[selectedControl][defn.DisplayName] = defn;
                                 }
                                 else
@@ -577,7 +577,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             foreach (string name in sortedNames.Values)
             {
                 DataRow row = dtTable.NewRow();
-                row[0] = name.ToString();
+                row[0] = name;
                 dtTable.Rows.Add(row);
             }
         }
