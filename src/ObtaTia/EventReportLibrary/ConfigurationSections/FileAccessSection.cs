@@ -21,7 +21,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
     /// <summary>
     /// The fifteen-parameter branch with a '-' in Param11.
     /// </summary>
-    private const string cboxQueryMainPre = @"
+    private const string cboxQueryMain15Params = @"
 UNION ALL
 SELECT DISTINCT ET_Events.EventTime as AccessTime, ET_Events.Computer as Computer,  
        ET_Events.Param3 as NomFichier, ET_Events.Param14 as AccessType,ET_Events.Param15 as Privilege, 
@@ -37,7 +37,7 @@ AND ET_Events.Param11 = '-'
     /// <summary>
     /// Starts the union without a leading UNION keyword, so BuildMainQuery must append it first.
     /// </summary>
-    private const string cboxQueryMainPre4 = @"
+    private const string cboxQueryMain17Or18Params = @"
 SELECT DISTINCT  ET_Events.EventTime as AccessTime, ET_Events.Computer as Computer,  
        ET_Events.Param3 as NomFichier, ET_Events.Param15 as AccessType, ET_Events.Param16 as Privilege,
        ET_Events.Type as TypeAccess, ET_Events.Param9 as UserName, ET_Events.Param10 AS Domaine 
@@ -53,7 +53,7 @@ AND ET_Events.Param12 = '-'
     /// Reads user and domain from Param12 and Param13 when Param12 is not '-', unlike the
     /// 17/18-parameter branch above.
     /// </summary>
-    private const string cboxQueryMainPre5 = @"
+    private const string cboxQueryMain17Or18ParamsClientUser = @"
 UNION
 SELECT DISTINCT ET_Events.EventTime as AccessTime, ET_Events.Computer as Computer,  
        ET_Events.Param3 as NomFichier, ET_Events.Param15 as AccessType, ET_Events.Param16 as Privilege, 
@@ -70,7 +70,7 @@ AND  ET_Events.Param12 <> '-'
     /// Fifteen-parameter counterpart of the branch above, reading user and domain from Param11 and
     /// Param12.
     /// </summary>
-    private const string cboxQueryMainPre6 = @"
+    private const string cboxQueryMain15ParamsClientUser = @"
 UNION
 SELECT DISTINCT ET_Events.EventTime as AccessTime, ET_Events.Computer as Computer,  
        ET_Events.Param3 as NomFichier, ET_Events.Param14 as AccessType, ET_Events.Param15 as Privilege,  
@@ -108,8 +108,8 @@ AND  ET_Events.Param11 <> '-'
       string qryConditions = string.Empty;
       string qryElements = GetLocalCondition( excludedBox ).Replace("{1}","{0}");
       // The branch without a UNION keyword opens the union; the others follow it.
-      string mainQry = string.Format( cboxQueryMainPre4, qryElements ) + string.Format( cboxQueryMainPre, qryElements )
-        + string.Format( cboxQueryMainPre5, qryElements ) + string.Format( cboxQueryMainPre6, qryElements );
+      string mainQry = string.Format( cboxQueryMain17Or18Params, qryElements ) + string.Format( cboxQueryMain15Params, qryElements )
+        + string.Format( cboxQueryMain17Or18ParamsClientUser, qryElements ) + string.Format( cboxQueryMain15ParamsClientUser, qryElements );
       // The other boxes narrow the list through the union's columns, which name the user and
       // domain of every branch alike.
       qryConditions += AddConditions( cboxMainQueryFileName, excludedBox, " AND NomQuery.NomFichier = '{0}'" );
