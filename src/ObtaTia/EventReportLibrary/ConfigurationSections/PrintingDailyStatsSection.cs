@@ -12,12 +12,12 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 	{
 		// The fields of the printing events that the lists read, as PrintingDailyStatsConfig
 		// filters them: the server, the printer and the user.
-		private const string SiteProperty = "Param20";
-		private const string EventTypeProperty = "Param19";
-		private const string UserProperty = "Param3";
+		private const string ServerField = "Param20";
+		private const string PrinterField = "Param19";
+		private const string UserField = "Param3";
 		// The conditions that every list carries: printing events, with a time.
-		private const string DateProperty = "EventID = 10 AND Source = 'Print'";
-		private const string TimeProperty = "EventTime IS NOT NULL";
+		private const string PrintEventCondition = "EventID = 10 AND Source = 'Print'";
+		private const string EventTimeCondition = "EventTime IS NOT NULL";
 
 		private IContainer components = null;
 		private SplitContainer splitContainer1;
@@ -329,16 +329,16 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 
 			// Date and time conditions are added unconditionally, ahead of site, type and user, so
 			// every query carries them whatever the user checks.
-			LocalConditions.Add( new DocumentLibrary.ConfigurationControls.ConfigurationSection.ConditionListItem( DateProperty ) );
-			LocalConditions.Add( new DocumentLibrary.ConfigurationControls.ConfigurationSection.ConditionListItem( TimeProperty ) );
-			AddLocalCondition( cmbSite, SiteProperty ) ;
-			AddLocalCondition( cmbType, EventTypeProperty ) ;
-			AddLocalCondition( cmbUser, UserProperty ) ;
+			LocalConditions.Add( new DocumentLibrary.ConfigurationControls.ConfigurationSection.ConditionListItem( PrintEventCondition ) );
+			LocalConditions.Add( new DocumentLibrary.ConfigurationControls.ConfigurationSection.ConditionListItem( EventTimeCondition ) );
+			AddLocalCondition( cmbSite, ServerField ) ;
+			AddLocalCondition( cmbType, PrinterField ) ;
+			AddLocalCondition( cmbUser, UserField ) ;
 
 			// Queries are generated only after all local conditions are in place.
-			GenerateQuery( cmbSite, SiteProperty ) ;
-			GenerateQuery( cmbType, EventTypeProperty ) ;
-			GenerateQuery( cmbUser, UserProperty ) ;			
+			GenerateQuery( cmbSite, ServerField ) ;
+			GenerateQuery( cmbType, PrinterField ) ;
+			GenerateQuery( cmbUser, UserField ) ;			
 		}
 	}
 }
