@@ -327,7 +327,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 		{
 			AddGlobalConditions();
 
-			// Date and time conditions are added unconditionally, ahead of site, type and user, so
+			// The two fixed conditions are added unconditionally, ahead of server, printer and user, so
 			// every query carries them whatever the user checks.
 			LocalConditions.Add( new DocumentLibrary.ConfigurationControls.ConfigurationSection.ConditionListItem( PrintEventCondition ) );
 			LocalConditions.Add( new DocumentLibrary.ConfigurationControls.ConfigurationSection.ConditionListItem( EventTimeCondition ) );
