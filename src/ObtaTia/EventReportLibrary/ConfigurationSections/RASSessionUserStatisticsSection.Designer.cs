@@ -300,7 +300,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.HideNulledCheckComboConfigBase1.SendNotifications = false;
             this.HideNulledCheckComboConfigBase1.TextEditDisabled = true;
             this.HideNulledCheckComboConfigBase1.UseInternalValue = false;
-            this.HideNulledCheckComboConfigBase1.OnChanged += new System.EventHandler(this.ChangeConversionEncysorMode);
+            this.HideNulledCheckComboConfigBase1.OnChanged += new System.EventHandler(this.EnableIntervalLength);
             // 
             // CalledStationIDCheckComboConfigBase1
             // 

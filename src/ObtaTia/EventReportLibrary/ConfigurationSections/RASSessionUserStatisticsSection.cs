@@ -43,7 +43,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.ConvertMinuteInHour(SessionDurationCheckOperatorListConfigBase1, labelControl1);
         }
 
-        private void ChangeConversionEncysorMode(object sender, EventArgs e)
+        private void EnableIntervalLength(object sender, EventArgs e)
         {
             // The session duration filter is usable only while the hide checkbox is checked;
             // unchecking it disables the duration control.
@@ -57,7 +57,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
         {
             // Runs both handlers once on load so the duration filter's enabled state and the hours
             // label match the starting values before any change event fires.
-            ChangeConversionEncysorMode(sender, e);
+            EnableIntervalLength(sender, e);
             ConvertTime(sender, e);
         }
     }
