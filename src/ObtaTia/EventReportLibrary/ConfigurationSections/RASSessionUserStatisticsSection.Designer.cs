@@ -38,7 +38,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.UserIDCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
             this.SessionStartCheckOperatorListConfigBase1 = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
             this.MinimumConnectionCheckOperatorListConfigBase1 = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
-            this.CallerStationIDCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
+            this.ServerCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.SessionDurationCheckOperatorListConfigBase1 = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
             this.IncludeNulled = new ObtaTia.ConfigurationItems.CheckComboConfig();
@@ -48,7 +48,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.SplitPanel.Panel2.SuspendLayout();
             this.SplitPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.UserIDCheckComboConfigBase1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.CallerStationIDCheckComboConfigBase1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ServerCheckComboConfigBase1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.IncludeNulled)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.HideNulledCheckComboConfigBase1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.CalledStationIDCheckComboConfigBase1)).BeginInit();
@@ -72,7 +72,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.SplitPanel.Panel1.Controls.Add(this.UserIDCheckComboConfigBase1);
             this.SplitPanel.Panel1.Controls.Add(this.SessionStartCheckOperatorListConfigBase1);
             this.SplitPanel.Panel1.Controls.Add(this.MinimumConnectionCheckOperatorListConfigBase1);
-            this.SplitPanel.Panel1.Controls.Add(this.CallerStationIDCheckComboConfigBase1);
+            this.SplitPanel.Panel1.Controls.Add(this.ServerCheckComboConfigBase1);
             this.SplitPanel.Panel1.Font = null;
             // 
             // SplitPanel.Panel2
@@ -171,36 +171,36 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.MinimumConnectionCheckOperatorListConfigBase1.UseInternalValue = false;
             this.MinimumConnectionCheckOperatorListConfigBase1.ValueType = System.TypeCode.Int32;
             // 
-            // CallerStationIDCheckComboConfigBase1
+            // ServerCheckComboConfigBase1
             // 
-            this.CallerStationIDCheckComboConfigBase1.AccessibleDescription = null;
-            this.CallerStationIDCheckComboConfigBase1.AccessibleName = null;
-            resources.ApplyResources(this.CallerStationIDCheckComboConfigBase1, "CallerStationIDCheckComboConfigBase1");
-            this.CallerStationIDCheckComboConfigBase1.BackgroundImage = null;
-            this.CallerStationIDCheckComboConfigBase1.CheckBox = true;
-            this.CallerStationIDCheckComboConfigBase1.Checked = false;
-            this.CallerStationIDCheckComboConfigBase1.ComboBox = true;
-            this.CallerStationIDCheckComboConfigBase1.ComboBoxItemsSorted = false;
-            this.CallerStationIDCheckComboConfigBase1.ComboBoxPosition = 125;
-            this.CallerStationIDCheckComboConfigBase1.ComboBoxSubstringChar = "/";
-            this.CallerStationIDCheckComboConfigBase1.ComboBoxSubstringItems = false;
-            this.CallerStationIDCheckComboConfigBase1.ComboBoxSubstringLeftRemove = true;
+            this.ServerCheckComboConfigBase1.AccessibleDescription = null;
+            this.ServerCheckComboConfigBase1.AccessibleName = null;
+            resources.ApplyResources(this.ServerCheckComboConfigBase1, "CallerStationIDCheckComboConfigBase1");
+            this.ServerCheckComboConfigBase1.BackgroundImage = null;
+            this.ServerCheckComboConfigBase1.CheckBox = true;
+            this.ServerCheckComboConfigBase1.Checked = false;
+            this.ServerCheckComboConfigBase1.ComboBox = true;
+            this.ServerCheckComboConfigBase1.ComboBoxItemsSorted = false;
+            this.ServerCheckComboConfigBase1.ComboBoxPosition = 125;
+            this.ServerCheckComboConfigBase1.ComboBoxSubstringChar = "/";
+            this.ServerCheckComboConfigBase1.ComboBoxSubstringItems = false;
+            this.ServerCheckComboConfigBase1.ComboBoxSubstringLeftRemove = true;
             databaseConnectionSettings2.ConnectionString = null;
             databaseConnectionSettings2.DatabaseProvider = null;
-            this.CallerStationIDCheckComboConfigBase1.DatabaseConfiguration = databaseConnectionSettings2;
-            this.CallerStationIDCheckComboConfigBase1.DisplayMember = "Name";
-            this.CallerStationIDCheckComboConfigBase1.Grayed = false;
-            this.CallerStationIDCheckComboConfigBase1.IdValue = null;
-            this.CallerStationIDCheckComboConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
-            this.CallerStationIDCheckComboConfigBase1.Name = "CallerStationIDCheckComboConfigBase1";
-            this.CallerStationIDCheckComboConfigBase1.ParentDisplayName = null;
-            this.CallerStationIDCheckComboConfigBase1.Query = null;
-            this.CallerStationIDCheckComboConfigBase1.ReceiveNotifications = true;
-            this.CallerStationIDCheckComboConfigBase1.SelectedIndex = -1;
-            this.CallerStationIDCheckComboConfigBase1.SelectedText = "";
-            this.CallerStationIDCheckComboConfigBase1.SendNotifications = true;
-            this.CallerStationIDCheckComboConfigBase1.TextEditDisabled = false;
-            this.CallerStationIDCheckComboConfigBase1.UseInternalValue = false;
+            this.ServerCheckComboConfigBase1.DatabaseConfiguration = databaseConnectionSettings2;
+            this.ServerCheckComboConfigBase1.DisplayMember = "Name";
+            this.ServerCheckComboConfigBase1.Grayed = false;
+            this.ServerCheckComboConfigBase1.IdValue = null;
+            this.ServerCheckComboConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
+            this.ServerCheckComboConfigBase1.Name = "CallerStationIDCheckComboConfigBase1";
+            this.ServerCheckComboConfigBase1.ParentDisplayName = null;
+            this.ServerCheckComboConfigBase1.Query = null;
+            this.ServerCheckComboConfigBase1.ReceiveNotifications = true;
+            this.ServerCheckComboConfigBase1.SelectedIndex = -1;
+            this.ServerCheckComboConfigBase1.SelectedText = "";
+            this.ServerCheckComboConfigBase1.SendNotifications = true;
+            this.ServerCheckComboConfigBase1.TextEditDisabled = false;
+            this.ServerCheckComboConfigBase1.UseInternalValue = false;
             // 
             // labelControl1
             // 
@@ -354,7 +354,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.SplitPanel.Panel2.PerformLayout();
             this.SplitPanel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.UserIDCheckComboConfigBase1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.CallerStationIDCheckComboConfigBase1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ServerCheckComboConfigBase1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.IncludeNulled)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.HideNulledCheckComboConfigBase1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.CalledStationIDCheckComboConfigBase1)).EndInit();
@@ -366,7 +366,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
         private ObtaTia.ConfigurationItems.CheckComboConfig UserIDCheckComboConfigBase1;
         private ObtaTia.ConfigurationItems.CheckOperatorListConfig SessionStartCheckOperatorListConfigBase1;
         private ObtaTia.ConfigurationItems.CheckOperatorListConfig MinimumConnectionCheckOperatorListConfigBase1;
-        private ObtaTia.ConfigurationItems.CheckComboConfig CallerStationIDCheckComboConfigBase1;
+        private ObtaTia.ConfigurationItems.CheckComboConfig ServerCheckComboConfigBase1;
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private ObtaTia.ConfigurationItems.CheckOperatorListConfig SessionDurationCheckOperatorListConfigBase1;
         private ObtaTia.ConfigurationItems.CheckComboConfig IncludeNulled;

@@ -27,11 +27,11 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 
             AddLocalCondition(UserIDCheckComboConfigBase1, "ISCOMDATA.DBO.RASHistory.UserID");
             AddLocalCondition(IncludeNulled, "ISCOMDATA.DBO.RASHistory.CallerStationID");
-            AddLocalCondition(CallerStationIDCheckComboConfigBase1, "ISCOMDATA.DBO.RASHistory.CalledStationID");
+            AddLocalCondition(ServerCheckComboConfigBase1, "ISCOMDATA.DBO.RASHistory.CalledStationID");
 
             GenerateQuery(UserIDCheckComboConfigBase1, "ISCOMDATA.DBO.RASHistory.UserID");
             GenerateQuery(IncludeNulled, "ISCOMDATA.DBO.RASHistory.CallerStationID");
-            GenerateQuery(CallerStationIDCheckComboConfigBase1, "ISCOMDATA.DBO.RASHistory.CalledStationID");
+            GenerateQuery(ServerCheckComboConfigBase1, "ISCOMDATA.DBO.RASHistory.CalledStationID");
         }
 
         /// <summary>
