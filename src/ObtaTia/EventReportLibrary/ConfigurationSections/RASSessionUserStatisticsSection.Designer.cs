@@ -41,7 +41,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.ServerCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.SessionDurationCheckOperatorListConfigBase1 = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
-            this.IncludeNulled = new ObtaTia.ConfigurationItems.CheckComboConfig();
+            this.PortCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
             this.HideNulledCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
             this.CalledStationIDCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
             this.SplitPanel.Panel1.SuspendLayout();
@@ -49,7 +49,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.SplitPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.UserIDCheckComboConfigBase1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ServerCheckComboConfigBase1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.IncludeNulled)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PortCheckComboConfigBase1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.HideNulledCheckComboConfigBase1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.CalledStationIDCheckComboConfigBase1)).BeginInit();
             this.SuspendLayout();
@@ -83,7 +83,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.SplitPanel.Panel2.BackgroundImage = null;
             this.SplitPanel.Panel2.Controls.Add(this.labelControl1);
             this.SplitPanel.Panel2.Controls.Add(this.SessionDurationCheckOperatorListConfigBase1);
-            this.SplitPanel.Panel2.Controls.Add(this.IncludeNulled);
+            this.SplitPanel.Panel2.Controls.Add(this.PortCheckComboConfigBase1);
             this.SplitPanel.Panel2.Controls.Add(this.HideNulledCheckComboConfigBase1);
             this.SplitPanel.Panel2.Controls.Add(this.CalledStationIDCheckComboConfigBase1);
             this.SplitPanel.Panel2.Font = null;
@@ -236,36 +236,36 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.SessionDurationCheckOperatorListConfigBase1.ValueType = System.TypeCode.Int32;
             this.SessionDurationCheckOperatorListConfigBase1.OnChanged += new System.EventHandler(this.ConvertTime);
             // 
-            // IncludeNulled
+            // PortCheckComboConfigBase1
             // 
-            this.IncludeNulled.AccessibleDescription = null;
-            this.IncludeNulled.AccessibleName = null;
-            resources.ApplyResources(this.IncludeNulled, "IncludeNulled");
-            this.IncludeNulled.BackgroundImage = null;
-            this.IncludeNulled.CheckBox = true;
-            this.IncludeNulled.Checked = false;
-            this.IncludeNulled.ComboBox = true;
-            this.IncludeNulled.ComboBoxItemsSorted = false;
-            this.IncludeNulled.ComboBoxPosition = 115;
-            this.IncludeNulled.ComboBoxSubstringChar = "/";
-            this.IncludeNulled.ComboBoxSubstringItems = false;
-            this.IncludeNulled.ComboBoxSubstringLeftRemove = true;
+            this.PortCheckComboConfigBase1.AccessibleDescription = null;
+            this.PortCheckComboConfigBase1.AccessibleName = null;
+            resources.ApplyResources(this.PortCheckComboConfigBase1, "IncludeNulled");
+            this.PortCheckComboConfigBase1.BackgroundImage = null;
+            this.PortCheckComboConfigBase1.CheckBox = true;
+            this.PortCheckComboConfigBase1.Checked = false;
+            this.PortCheckComboConfigBase1.ComboBox = true;
+            this.PortCheckComboConfigBase1.ComboBoxItemsSorted = false;
+            this.PortCheckComboConfigBase1.ComboBoxPosition = 115;
+            this.PortCheckComboConfigBase1.ComboBoxSubstringChar = "/";
+            this.PortCheckComboConfigBase1.ComboBoxSubstringItems = false;
+            this.PortCheckComboConfigBase1.ComboBoxSubstringLeftRemove = true;
             databaseConnectionSettings3.ConnectionString = null;
             databaseConnectionSettings3.DatabaseProvider = null;
-            this.IncludeNulled.DatabaseConfiguration = databaseConnectionSettings3;
-            this.IncludeNulled.DisplayMember = "Name";
-            this.IncludeNulled.Grayed = false;
-            this.IncludeNulled.IdValue = null;
-            this.IncludeNulled.MaximumSize = new System.Drawing.Size(500, 200);
-            this.IncludeNulled.Name = "IncludeNulled";
-            this.IncludeNulled.ParentDisplayName = null;
-            this.IncludeNulled.Query = null;
-            this.IncludeNulled.ReceiveNotifications = true;
-            this.IncludeNulled.SelectedIndex = -1;
-            this.IncludeNulled.SelectedText = "";
-            this.IncludeNulled.SendNotifications = true;
-            this.IncludeNulled.TextEditDisabled = false;
-            this.IncludeNulled.UseInternalValue = false;
+            this.PortCheckComboConfigBase1.DatabaseConfiguration = databaseConnectionSettings3;
+            this.PortCheckComboConfigBase1.DisplayMember = "Name";
+            this.PortCheckComboConfigBase1.Grayed = false;
+            this.PortCheckComboConfigBase1.IdValue = null;
+            this.PortCheckComboConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
+            this.PortCheckComboConfigBase1.Name = "IncludeNulled";
+            this.PortCheckComboConfigBase1.ParentDisplayName = null;
+            this.PortCheckComboConfigBase1.Query = null;
+            this.PortCheckComboConfigBase1.ReceiveNotifications = true;
+            this.PortCheckComboConfigBase1.SelectedIndex = -1;
+            this.PortCheckComboConfigBase1.SelectedText = "";
+            this.PortCheckComboConfigBase1.SendNotifications = true;
+            this.PortCheckComboConfigBase1.TextEditDisabled = false;
+            this.PortCheckComboConfigBase1.UseInternalValue = false;
             // 
             // HideNulledCheckComboConfigBase1
             // 
@@ -355,7 +355,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.SplitPanel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.UserIDCheckComboConfigBase1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ServerCheckComboConfigBase1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.IncludeNulled)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PortCheckComboConfigBase1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.HideNulledCheckComboConfigBase1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.CalledStationIDCheckComboConfigBase1)).EndInit();
             this.ResumeLayout(false);
@@ -369,7 +369,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
         private ObtaTia.ConfigurationItems.CheckComboConfig ServerCheckComboConfigBase1;
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private ObtaTia.ConfigurationItems.CheckOperatorListConfig SessionDurationCheckOperatorListConfigBase1;
-        private ObtaTia.ConfigurationItems.CheckComboConfig IncludeNulled;
+        private ObtaTia.ConfigurationItems.CheckComboConfig PortCheckComboConfigBase1;
         private ObtaTia.ConfigurationItems.CheckComboConfig HideNulledCheckComboConfigBase1;
         private ObtaTia.ConfigurationItems.CheckComboConfig CalledStationIDCheckComboConfigBase1;
 

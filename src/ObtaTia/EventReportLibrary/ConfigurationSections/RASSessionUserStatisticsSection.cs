@@ -26,11 +26,11 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             LocalConditions.Add(new ConditionListItem("(ISCOMDATA.DBO.RASHistory.UserID IS NOT NULL OR ISCOMDATA.DBO.RASHistory.CallerStationID IS NOT NULL OR	ISCOMDATA.DBO.RASHistory.ConnectTime IS NOT NULL OR ISCOMDATA.DBO.RASHistory.SessionDuration IS NOT NULL or ISCOMDATA.DBO.RASHistory.CalledStationID IS NOT NULL)"));
 
             AddLocalCondition(UserIDCheckComboConfigBase1, "ISCOMDATA.DBO.RASHistory.UserID");
-            AddLocalCondition(IncludeNulled, "ISCOMDATA.DBO.RASHistory.CallerStationID");
+            AddLocalCondition(PortCheckComboConfigBase1, "ISCOMDATA.DBO.RASHistory.CallerStationID");
             AddLocalCondition(ServerCheckComboConfigBase1, "ISCOMDATA.DBO.RASHistory.CalledStationID");
 
             GenerateQuery(UserIDCheckComboConfigBase1, "ISCOMDATA.DBO.RASHistory.UserID");
-            GenerateQuery(IncludeNulled, "ISCOMDATA.DBO.RASHistory.CallerStationID");
+            GenerateQuery(PortCheckComboConfigBase1, "ISCOMDATA.DBO.RASHistory.CallerStationID");
             GenerateQuery(ServerCheckComboConfigBase1, "ISCOMDATA.DBO.RASHistory.CalledStationID");
         }
 
