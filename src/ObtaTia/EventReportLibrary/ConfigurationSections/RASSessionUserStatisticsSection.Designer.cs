@@ -42,7 +42,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.SessionDurationCheckOperatorListConfigBase1 = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
             this.PortCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
-            this.HideNulledCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
+            this.IntervalCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
             this.CalledStationIDCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
             this.SplitPanel.Panel1.SuspendLayout();
             this.SplitPanel.Panel2.SuspendLayout();
@@ -50,7 +50,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             ((System.ComponentModel.ISupportInitialize)(this.UserIDCheckComboConfigBase1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ServerCheckComboConfigBase1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PortCheckComboConfigBase1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.HideNulledCheckComboConfigBase1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.IntervalCheckComboConfigBase1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.CalledStationIDCheckComboConfigBase1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -84,7 +84,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.SplitPanel.Panel2.Controls.Add(this.labelControl1);
             this.SplitPanel.Panel2.Controls.Add(this.SessionDurationCheckOperatorListConfigBase1);
             this.SplitPanel.Panel2.Controls.Add(this.PortCheckComboConfigBase1);
-            this.SplitPanel.Panel2.Controls.Add(this.HideNulledCheckComboConfigBase1);
+            this.SplitPanel.Panel2.Controls.Add(this.IntervalCheckComboConfigBase1);
             this.SplitPanel.Panel2.Controls.Add(this.CalledStationIDCheckComboConfigBase1);
             this.SplitPanel.Panel2.Font = null;
             // 
@@ -267,40 +267,40 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.PortCheckComboConfigBase1.TextEditDisabled = false;
             this.PortCheckComboConfigBase1.UseInternalValue = false;
             // 
-            // HideNulledCheckComboConfigBase1
+            // IntervalCheckComboConfigBase1
             // 
-            this.HideNulledCheckComboConfigBase1.AccessibleDescription = null;
-            this.HideNulledCheckComboConfigBase1.AccessibleName = null;
-            resources.ApplyResources(this.HideNulledCheckComboConfigBase1, "HideNulledCheckComboConfigBase1");
-            this.HideNulledCheckComboConfigBase1.BackgroundImage = null;
-            this.HideNulledCheckComboConfigBase1.CheckBox = true;
-            this.HideNulledCheckComboConfigBase1.Checked = false;
-            this.HideNulledCheckComboConfigBase1.ComboBox = true;
-            this.HideNulledCheckComboConfigBase1.ComboBoxItems.AddRange(new object[] {
+            this.IntervalCheckComboConfigBase1.AccessibleDescription = null;
+            this.IntervalCheckComboConfigBase1.AccessibleName = null;
+            resources.ApplyResources(this.IntervalCheckComboConfigBase1, "HideNulledCheckComboConfigBase1");
+            this.IntervalCheckComboConfigBase1.BackgroundImage = null;
+            this.IntervalCheckComboConfigBase1.CheckBox = true;
+            this.IntervalCheckComboConfigBase1.Checked = false;
+            this.IntervalCheckComboConfigBase1.ComboBox = true;
+            this.IntervalCheckComboConfigBase1.ComboBoxItems.AddRange(new object[] {
             resources.GetString("HideNulledCheckComboConfigBase1.ComboBoxItems"),
             resources.GetString("HideNulledCheckComboConfigBase1.ComboBoxItems1")});
-            this.HideNulledCheckComboConfigBase1.ComboBoxItemsSorted = false;
-            this.HideNulledCheckComboConfigBase1.ComboBoxPosition = 115;
-            this.HideNulledCheckComboConfigBase1.ComboBoxSubstringChar = "/";
-            this.HideNulledCheckComboConfigBase1.ComboBoxSubstringItems = false;
-            this.HideNulledCheckComboConfigBase1.ComboBoxSubstringLeftRemove = true;
+            this.IntervalCheckComboConfigBase1.ComboBoxItemsSorted = false;
+            this.IntervalCheckComboConfigBase1.ComboBoxPosition = 115;
+            this.IntervalCheckComboConfigBase1.ComboBoxSubstringChar = "/";
+            this.IntervalCheckComboConfigBase1.ComboBoxSubstringItems = false;
+            this.IntervalCheckComboConfigBase1.ComboBoxSubstringLeftRemove = true;
             databaseConnectionSettings4.ConnectionString = null;
             databaseConnectionSettings4.DatabaseProvider = null;
-            this.HideNulledCheckComboConfigBase1.DatabaseConfiguration = databaseConnectionSettings4;
-            this.HideNulledCheckComboConfigBase1.DisplayMember = null;
-            this.HideNulledCheckComboConfigBase1.Grayed = false;
-            this.HideNulledCheckComboConfigBase1.IdValue = null;
-            this.HideNulledCheckComboConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
-            this.HideNulledCheckComboConfigBase1.Name = "HideNulledCheckComboConfigBase1";
-            this.HideNulledCheckComboConfigBase1.ParentDisplayName = null;
-            this.HideNulledCheckComboConfigBase1.Query = null;
-            this.HideNulledCheckComboConfigBase1.ReceiveNotifications = false;
-            this.HideNulledCheckComboConfigBase1.SelectedIndex = 0;
-            this.HideNulledCheckComboConfigBase1.SelectedText = "Working day";
-            this.HideNulledCheckComboConfigBase1.SendNotifications = false;
-            this.HideNulledCheckComboConfigBase1.TextEditDisabled = true;
-            this.HideNulledCheckComboConfigBase1.UseInternalValue = false;
-            this.HideNulledCheckComboConfigBase1.OnChanged += new System.EventHandler(this.EnableIntervalLength);
+            this.IntervalCheckComboConfigBase1.DatabaseConfiguration = databaseConnectionSettings4;
+            this.IntervalCheckComboConfigBase1.DisplayMember = null;
+            this.IntervalCheckComboConfigBase1.Grayed = false;
+            this.IntervalCheckComboConfigBase1.IdValue = null;
+            this.IntervalCheckComboConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
+            this.IntervalCheckComboConfigBase1.Name = "HideNulledCheckComboConfigBase1";
+            this.IntervalCheckComboConfigBase1.ParentDisplayName = null;
+            this.IntervalCheckComboConfigBase1.Query = null;
+            this.IntervalCheckComboConfigBase1.ReceiveNotifications = false;
+            this.IntervalCheckComboConfigBase1.SelectedIndex = 0;
+            this.IntervalCheckComboConfigBase1.SelectedText = "Working day";
+            this.IntervalCheckComboConfigBase1.SendNotifications = false;
+            this.IntervalCheckComboConfigBase1.TextEditDisabled = true;
+            this.IntervalCheckComboConfigBase1.UseInternalValue = false;
+            this.IntervalCheckComboConfigBase1.OnChanged += new System.EventHandler(this.EnableIntervalLength);
             // 
             // CalledStationIDCheckComboConfigBase1
             // 
@@ -356,7 +356,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             ((System.ComponentModel.ISupportInitialize)(this.UserIDCheckComboConfigBase1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ServerCheckComboConfigBase1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.PortCheckComboConfigBase1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.HideNulledCheckComboConfigBase1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.IntervalCheckComboConfigBase1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.CalledStationIDCheckComboConfigBase1)).EndInit();
             this.ResumeLayout(false);
         }
@@ -370,7 +370,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private ObtaTia.ConfigurationItems.CheckOperatorListConfig SessionDurationCheckOperatorListConfigBase1;
         private ObtaTia.ConfigurationItems.CheckComboConfig PortCheckComboConfigBase1;
-        private ObtaTia.ConfigurationItems.CheckComboConfig HideNulledCheckComboConfigBase1;
+        private ObtaTia.ConfigurationItems.CheckComboConfig IntervalCheckComboConfigBase1;
         private ObtaTia.ConfigurationItems.CheckComboConfig CalledStationIDCheckComboConfigBase1;
 
     }

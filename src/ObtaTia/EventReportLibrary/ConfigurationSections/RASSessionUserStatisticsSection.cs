@@ -47,7 +47,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
         {
             // The session duration filter is usable only while the hide checkbox is checked;
             // unchecking it disables the duration control.
-            if (HideNulledCheckComboConfigBase1.Checked)
+            if (IntervalCheckComboConfigBase1.Checked)
                 SessionDurationCheckOperatorListConfigBase1.Enabled = true;
             else
                 SessionDurationCheckOperatorListConfigBase1.Enabled = false;
