@@ -43,7 +43,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.SessionDurationCheckOperatorListConfigBase1 = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
             this.PortCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
             this.IntervalCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
-            this.CalledStationIDCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
+            this.GraphCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
             this.SplitPanel.Panel1.SuspendLayout();
             this.SplitPanel.Panel2.SuspendLayout();
             this.SplitPanel.SuspendLayout();
@@ -51,7 +51,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             ((System.ComponentModel.ISupportInitialize)(this.ServerCheckComboConfigBase1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PortCheckComboConfigBase1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.IntervalCheckComboConfigBase1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.CalledStationIDCheckComboConfigBase1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.GraphCheckComboConfigBase1)).BeginInit();
             this.SuspendLayout();
             // 
             // SplitPanel
@@ -85,7 +85,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.SplitPanel.Panel2.Controls.Add(this.SessionDurationCheckOperatorListConfigBase1);
             this.SplitPanel.Panel2.Controls.Add(this.PortCheckComboConfigBase1);
             this.SplitPanel.Panel2.Controls.Add(this.IntervalCheckComboConfigBase1);
-            this.SplitPanel.Panel2.Controls.Add(this.CalledStationIDCheckComboConfigBase1);
+            this.SplitPanel.Panel2.Controls.Add(this.GraphCheckComboConfigBase1);
             this.SplitPanel.Panel2.Font = null;
             // 
             // UserIDCheckComboConfigBase1
@@ -302,42 +302,42 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.IntervalCheckComboConfigBase1.UseInternalValue = false;
             this.IntervalCheckComboConfigBase1.OnChanged += new System.EventHandler(this.EnableIntervalLength);
             // 
-            // CalledStationIDCheckComboConfigBase1
+            // GraphCheckComboConfigBase1
             // 
-            this.CalledStationIDCheckComboConfigBase1.AccessibleDescription = null;
-            this.CalledStationIDCheckComboConfigBase1.AccessibleName = null;
-            resources.ApplyResources(this.CalledStationIDCheckComboConfigBase1, "CalledStationIDCheckComboConfigBase1");
-            this.CalledStationIDCheckComboConfigBase1.BackgroundImage = null;
-            this.CalledStationIDCheckComboConfigBase1.CheckBox = false;
-            this.CalledStationIDCheckComboConfigBase1.Checked = true;
-            this.CalledStationIDCheckComboConfigBase1.ComboBox = true;
-            this.CalledStationIDCheckComboConfigBase1.ComboBoxItems.AddRange(new object[] {
+            this.GraphCheckComboConfigBase1.AccessibleDescription = null;
+            this.GraphCheckComboConfigBase1.AccessibleName = null;
+            resources.ApplyResources(this.GraphCheckComboConfigBase1, "CalledStationIDCheckComboConfigBase1");
+            this.GraphCheckComboConfigBase1.BackgroundImage = null;
+            this.GraphCheckComboConfigBase1.CheckBox = false;
+            this.GraphCheckComboConfigBase1.Checked = true;
+            this.GraphCheckComboConfigBase1.ComboBox = true;
+            this.GraphCheckComboConfigBase1.ComboBoxItems.AddRange(new object[] {
             resources.GetString("CalledStationIDCheckComboConfigBase1.ComboBoxItems"),
             resources.GetString("CalledStationIDCheckComboConfigBase1.ComboBoxItems1"),
             resources.GetString("CalledStationIDCheckComboConfigBase1.ComboBoxItems2"),
             resources.GetString("CalledStationIDCheckComboConfigBase1.ComboBoxItems3"),
             resources.GetString("CalledStationIDCheckComboConfigBase1.ComboBoxItems4")});
-            this.CalledStationIDCheckComboConfigBase1.ComboBoxItemsSorted = false;
-            this.CalledStationIDCheckComboConfigBase1.ComboBoxPosition = 115;
-            this.CalledStationIDCheckComboConfigBase1.ComboBoxSubstringChar = "/";
-            this.CalledStationIDCheckComboConfigBase1.ComboBoxSubstringItems = false;
-            this.CalledStationIDCheckComboConfigBase1.ComboBoxSubstringLeftRemove = true;
+            this.GraphCheckComboConfigBase1.ComboBoxItemsSorted = false;
+            this.GraphCheckComboConfigBase1.ComboBoxPosition = 115;
+            this.GraphCheckComboConfigBase1.ComboBoxSubstringChar = "/";
+            this.GraphCheckComboConfigBase1.ComboBoxSubstringItems = false;
+            this.GraphCheckComboConfigBase1.ComboBoxSubstringLeftRemove = true;
             databaseConnectionSettings5.ConnectionString = null;
             databaseConnectionSettings5.DatabaseProvider = null;
-            this.CalledStationIDCheckComboConfigBase1.DatabaseConfiguration = databaseConnectionSettings5;
-            this.CalledStationIDCheckComboConfigBase1.DisplayMember = null;
-            this.CalledStationIDCheckComboConfigBase1.Grayed = false;
-            this.CalledStationIDCheckComboConfigBase1.IdValue = null;
-            this.CalledStationIDCheckComboConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
-            this.CalledStationIDCheckComboConfigBase1.Name = "CalledStationIDCheckComboConfigBase1";
-            this.CalledStationIDCheckComboConfigBase1.ParentDisplayName = null;
-            this.CalledStationIDCheckComboConfigBase1.Query = null;
-            this.CalledStationIDCheckComboConfigBase1.ReceiveNotifications = false;
-            this.CalledStationIDCheckComboConfigBase1.SelectedIndex = 0;
-            this.CalledStationIDCheckComboConfigBase1.SelectedText = "Session count";
-            this.CalledStationIDCheckComboConfigBase1.SendNotifications = false;
-            this.CalledStationIDCheckComboConfigBase1.TextEditDisabled = true;
-            this.CalledStationIDCheckComboConfigBase1.UseInternalValue = false;
+            this.GraphCheckComboConfigBase1.DatabaseConfiguration = databaseConnectionSettings5;
+            this.GraphCheckComboConfigBase1.DisplayMember = null;
+            this.GraphCheckComboConfigBase1.Grayed = false;
+            this.GraphCheckComboConfigBase1.IdValue = null;
+            this.GraphCheckComboConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
+            this.GraphCheckComboConfigBase1.Name = "CalledStationIDCheckComboConfigBase1";
+            this.GraphCheckComboConfigBase1.ParentDisplayName = null;
+            this.GraphCheckComboConfigBase1.Query = null;
+            this.GraphCheckComboConfigBase1.ReceiveNotifications = false;
+            this.GraphCheckComboConfigBase1.SelectedIndex = 0;
+            this.GraphCheckComboConfigBase1.SelectedText = "Session count";
+            this.GraphCheckComboConfigBase1.SendNotifications = false;
+            this.GraphCheckComboConfigBase1.TextEditDisabled = true;
+            this.GraphCheckComboConfigBase1.UseInternalValue = false;
             // 
             // RASSessionUserStatisticsSection
             // 
@@ -357,7 +357,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             ((System.ComponentModel.ISupportInitialize)(this.ServerCheckComboConfigBase1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.PortCheckComboConfigBase1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.IntervalCheckComboConfigBase1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.CalledStationIDCheckComboConfigBase1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.GraphCheckComboConfigBase1)).EndInit();
             this.ResumeLayout(false);
         }
         #endregion
@@ -371,7 +371,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
         private ObtaTia.ConfigurationItems.CheckOperatorListConfig SessionDurationCheckOperatorListConfigBase1;
         private ObtaTia.ConfigurationItems.CheckComboConfig PortCheckComboConfigBase1;
         private ObtaTia.ConfigurationItems.CheckComboConfig IntervalCheckComboConfigBase1;
-        private ObtaTia.ConfigurationItems.CheckComboConfig CalledStationIDCheckComboConfigBase1;
+        private ObtaTia.ConfigurationItems.CheckComboConfig GraphCheckComboConfigBase1;
 
     }
 }
