@@ -36,7 +36,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             ObtaTia.DocumentLibrary.DatabaseConnectionSettings databaseConnectionSettings5 = new ObtaTia.DocumentLibrary.DatabaseConnectionSettings();
             this.SplitPanel = new System.Windows.Forms.SplitContainer();
             this.UserIDCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
-            this.SessionStartCheckOperatorListConfigBase1 = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
+            this.BytesSentCheckOperatorListConfigBase1 = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
             this.MinimumConnectionCheckOperatorListConfigBase1 = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
             this.ServerCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
@@ -70,7 +70,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             resources.ApplyResources(this.SplitPanel.Panel1, "SplitPanel.Panel1");
             this.SplitPanel.Panel1.BackgroundImage = null;
             this.SplitPanel.Panel1.Controls.Add(this.UserIDCheckComboConfigBase1);
-            this.SplitPanel.Panel1.Controls.Add(this.SessionStartCheckOperatorListConfigBase1);
+            this.SplitPanel.Panel1.Controls.Add(this.BytesSentCheckOperatorListConfigBase1);
             this.SplitPanel.Panel1.Controls.Add(this.MinimumConnectionCheckOperatorListConfigBase1);
             this.SplitPanel.Panel1.Controls.Add(this.ServerCheckComboConfigBase1);
             this.SplitPanel.Panel1.Font = null;
@@ -119,31 +119,31 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.UserIDCheckComboConfigBase1.TextEditDisabled = false;
             this.UserIDCheckComboConfigBase1.UseInternalValue = false;
             // 
-            // SessionStartCheckOperatorListConfigBase1
+            // BytesSentCheckOperatorListConfigBase1
             // 
-            this.SessionStartCheckOperatorListConfigBase1.AccessibleDescription = null;
-            this.SessionStartCheckOperatorListConfigBase1.AccessibleName = null;
-            resources.ApplyResources(this.SessionStartCheckOperatorListConfigBase1, "SessionStartCheckOperatorListConfigBase1");
-            this.SessionStartCheckOperatorListConfigBase1.BackgroundImage = null;
-            this.SessionStartCheckOperatorListConfigBase1.CheckBox = true;
-            this.SessionStartCheckOperatorListConfigBase1.Checked = false;
-            this.SessionStartCheckOperatorListConfigBase1.ComboBox = false;
-            this.SessionStartCheckOperatorListConfigBase1.ComboBoxPosition = 125;
-            this.SessionStartCheckOperatorListConfigBase1.DefaultUnit = -1;
-            this.SessionStartCheckOperatorListConfigBase1.Grayed = false;
-            this.SessionStartCheckOperatorListConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
-            this.SessionStartCheckOperatorListConfigBase1.Name = "SessionStartCheckOperatorListConfigBase1";
-            this.SessionStartCheckOperatorListConfigBase1.Operator = 4;
-            this.SessionStartCheckOperatorListConfigBase1.ParentDisplayName = null;
-            this.SessionStartCheckOperatorListConfigBase1.ReceiveNotifications = false;
-            this.SessionStartCheckOperatorListConfigBase1.SelectedIndex = -1;
-            this.SessionStartCheckOperatorListConfigBase1.SelectedText = "";
-            this.SessionStartCheckOperatorListConfigBase1.SendNotifications = false;
-            this.SessionStartCheckOperatorListConfigBase1.TextEditDisabled = false;
-            this.SessionStartCheckOperatorListConfigBase1.Unit = "2";
-            this.SessionStartCheckOperatorListConfigBase1.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.ShowIfUsed;
-            this.SessionStartCheckOperatorListConfigBase1.UseInternalValue = false;
-            this.SessionStartCheckOperatorListConfigBase1.ValueType = System.TypeCode.Int32;
+            this.BytesSentCheckOperatorListConfigBase1.AccessibleDescription = null;
+            this.BytesSentCheckOperatorListConfigBase1.AccessibleName = null;
+            resources.ApplyResources(this.BytesSentCheckOperatorListConfigBase1, "SessionStartCheckOperatorListConfigBase1");
+            this.BytesSentCheckOperatorListConfigBase1.BackgroundImage = null;
+            this.BytesSentCheckOperatorListConfigBase1.CheckBox = true;
+            this.BytesSentCheckOperatorListConfigBase1.Checked = false;
+            this.BytesSentCheckOperatorListConfigBase1.ComboBox = false;
+            this.BytesSentCheckOperatorListConfigBase1.ComboBoxPosition = 125;
+            this.BytesSentCheckOperatorListConfigBase1.DefaultUnit = -1;
+            this.BytesSentCheckOperatorListConfigBase1.Grayed = false;
+            this.BytesSentCheckOperatorListConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
+            this.BytesSentCheckOperatorListConfigBase1.Name = "SessionStartCheckOperatorListConfigBase1";
+            this.BytesSentCheckOperatorListConfigBase1.Operator = 4;
+            this.BytesSentCheckOperatorListConfigBase1.ParentDisplayName = null;
+            this.BytesSentCheckOperatorListConfigBase1.ReceiveNotifications = false;
+            this.BytesSentCheckOperatorListConfigBase1.SelectedIndex = -1;
+            this.BytesSentCheckOperatorListConfigBase1.SelectedText = "";
+            this.BytesSentCheckOperatorListConfigBase1.SendNotifications = false;
+            this.BytesSentCheckOperatorListConfigBase1.TextEditDisabled = false;
+            this.BytesSentCheckOperatorListConfigBase1.Unit = "2";
+            this.BytesSentCheckOperatorListConfigBase1.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.ShowIfUsed;
+            this.BytesSentCheckOperatorListConfigBase1.UseInternalValue = false;
+            this.BytesSentCheckOperatorListConfigBase1.ValueType = System.TypeCode.Int32;
             // 
             // MinimumConnectionCheckOperatorListConfigBase1
             // 
@@ -364,7 +364,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 
         private System.Windows.Forms.SplitContainer SplitPanel;
         private ObtaTia.ConfigurationItems.CheckComboConfig UserIDCheckComboConfigBase1;
-        private ObtaTia.ConfigurationItems.CheckOperatorListConfig SessionStartCheckOperatorListConfigBase1;
+        private ObtaTia.ConfigurationItems.CheckOperatorListConfig BytesSentCheckOperatorListConfigBase1;
         private ObtaTia.ConfigurationItems.CheckOperatorListConfig MinimumConnectionCheckOperatorListConfigBase1;
         private ObtaTia.ConfigurationItems.CheckComboConfig ServerCheckComboConfigBase1;
         private DevExpress.XtraEditors.LabelControl labelControl1;
