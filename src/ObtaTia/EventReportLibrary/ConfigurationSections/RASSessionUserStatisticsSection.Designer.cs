@@ -37,7 +37,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.SplitPanel = new System.Windows.Forms.SplitContainer();
             this.UserIDCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
             this.BytesSentCheckOperatorListConfigBase1 = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
-            this.MinimumConnectionCheckOperatorListConfigBase1 = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
+            this.BytesReceivedCheckOperatorListConfigBase1 = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
             this.ServerCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.SessionDurationCheckOperatorListConfigBase1 = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
@@ -71,7 +71,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.SplitPanel.Panel1.BackgroundImage = null;
             this.SplitPanel.Panel1.Controls.Add(this.UserIDCheckComboConfigBase1);
             this.SplitPanel.Panel1.Controls.Add(this.BytesSentCheckOperatorListConfigBase1);
-            this.SplitPanel.Panel1.Controls.Add(this.MinimumConnectionCheckOperatorListConfigBase1);
+            this.SplitPanel.Panel1.Controls.Add(this.BytesReceivedCheckOperatorListConfigBase1);
             this.SplitPanel.Panel1.Controls.Add(this.ServerCheckComboConfigBase1);
             this.SplitPanel.Panel1.Font = null;
             // 
@@ -145,31 +145,31 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.BytesSentCheckOperatorListConfigBase1.UseInternalValue = false;
             this.BytesSentCheckOperatorListConfigBase1.ValueType = System.TypeCode.Int32;
             // 
-            // MinimumConnectionCheckOperatorListConfigBase1
+            // BytesReceivedCheckOperatorListConfigBase1
             // 
-            this.MinimumConnectionCheckOperatorListConfigBase1.AccessibleDescription = null;
-            this.MinimumConnectionCheckOperatorListConfigBase1.AccessibleName = null;
-            resources.ApplyResources(this.MinimumConnectionCheckOperatorListConfigBase1, "MinimumConnectionCheckOperatorListConfigBase1");
-            this.MinimumConnectionCheckOperatorListConfigBase1.BackgroundImage = null;
-            this.MinimumConnectionCheckOperatorListConfigBase1.CheckBox = true;
-            this.MinimumConnectionCheckOperatorListConfigBase1.Checked = false;
-            this.MinimumConnectionCheckOperatorListConfigBase1.ComboBox = false;
-            this.MinimumConnectionCheckOperatorListConfigBase1.ComboBoxPosition = 125;
-            this.MinimumConnectionCheckOperatorListConfigBase1.DefaultUnit = -1;
-            this.MinimumConnectionCheckOperatorListConfigBase1.Grayed = false;
-            this.MinimumConnectionCheckOperatorListConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
-            this.MinimumConnectionCheckOperatorListConfigBase1.Name = "MinimumConnectionCheckOperatorListConfigBase1";
-            this.MinimumConnectionCheckOperatorListConfigBase1.Operator = 4;
-            this.MinimumConnectionCheckOperatorListConfigBase1.ParentDisplayName = null;
-            this.MinimumConnectionCheckOperatorListConfigBase1.ReceiveNotifications = false;
-            this.MinimumConnectionCheckOperatorListConfigBase1.SelectedIndex = -1;
-            this.MinimumConnectionCheckOperatorListConfigBase1.SelectedText = "";
-            this.MinimumConnectionCheckOperatorListConfigBase1.SendNotifications = false;
-            this.MinimumConnectionCheckOperatorListConfigBase1.TextEditDisabled = false;
-            this.MinimumConnectionCheckOperatorListConfigBase1.Unit = "5";
-            this.MinimumConnectionCheckOperatorListConfigBase1.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.ShowIfUsed;
-            this.MinimumConnectionCheckOperatorListConfigBase1.UseInternalValue = false;
-            this.MinimumConnectionCheckOperatorListConfigBase1.ValueType = System.TypeCode.Int32;
+            this.BytesReceivedCheckOperatorListConfigBase1.AccessibleDescription = null;
+            this.BytesReceivedCheckOperatorListConfigBase1.AccessibleName = null;
+            resources.ApplyResources(this.BytesReceivedCheckOperatorListConfigBase1, "MinimumConnectionCheckOperatorListConfigBase1");
+            this.BytesReceivedCheckOperatorListConfigBase1.BackgroundImage = null;
+            this.BytesReceivedCheckOperatorListConfigBase1.CheckBox = true;
+            this.BytesReceivedCheckOperatorListConfigBase1.Checked = false;
+            this.BytesReceivedCheckOperatorListConfigBase1.ComboBox = false;
+            this.BytesReceivedCheckOperatorListConfigBase1.ComboBoxPosition = 125;
+            this.BytesReceivedCheckOperatorListConfigBase1.DefaultUnit = -1;
+            this.BytesReceivedCheckOperatorListConfigBase1.Grayed = false;
+            this.BytesReceivedCheckOperatorListConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
+            this.BytesReceivedCheckOperatorListConfigBase1.Name = "MinimumConnectionCheckOperatorListConfigBase1";
+            this.BytesReceivedCheckOperatorListConfigBase1.Operator = 4;
+            this.BytesReceivedCheckOperatorListConfigBase1.ParentDisplayName = null;
+            this.BytesReceivedCheckOperatorListConfigBase1.ReceiveNotifications = false;
+            this.BytesReceivedCheckOperatorListConfigBase1.SelectedIndex = -1;
+            this.BytesReceivedCheckOperatorListConfigBase1.SelectedText = "";
+            this.BytesReceivedCheckOperatorListConfigBase1.SendNotifications = false;
+            this.BytesReceivedCheckOperatorListConfigBase1.TextEditDisabled = false;
+            this.BytesReceivedCheckOperatorListConfigBase1.Unit = "5";
+            this.BytesReceivedCheckOperatorListConfigBase1.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.ShowIfUsed;
+            this.BytesReceivedCheckOperatorListConfigBase1.UseInternalValue = false;
+            this.BytesReceivedCheckOperatorListConfigBase1.ValueType = System.TypeCode.Int32;
             // 
             // ServerCheckComboConfigBase1
             // 
@@ -365,7 +365,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
         private System.Windows.Forms.SplitContainer SplitPanel;
         private ObtaTia.ConfigurationItems.CheckComboConfig UserIDCheckComboConfigBase1;
         private ObtaTia.ConfigurationItems.CheckOperatorListConfig BytesSentCheckOperatorListConfigBase1;
-        private ObtaTia.ConfigurationItems.CheckOperatorListConfig MinimumConnectionCheckOperatorListConfigBase1;
+        private ObtaTia.ConfigurationItems.CheckOperatorListConfig BytesReceivedCheckOperatorListConfigBase1;
         private ObtaTia.ConfigurationItems.CheckComboConfig ServerCheckComboConfigBase1;
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private ObtaTia.ConfigurationItems.CheckOperatorListConfig SessionDurationCheckOperatorListConfigBase1;
