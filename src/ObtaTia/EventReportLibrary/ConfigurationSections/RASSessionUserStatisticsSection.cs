@@ -45,7 +45,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 
         private void EnableIntervalLength(object sender, EventArgs e)
         {
-            // The session duration filter is usable only while the hide checkbox is checked;
+            // The session duration filter is usable only while the averaging interval is checked;
             // unchecking it disables the duration control.
             if (IntervalCheckComboConfigBase1.Checked)
                 SessionDurationCheckOperatorListConfigBase1.Enabled = true;
