@@ -360,7 +360,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             GenerateQuery(eventDocumentVersionCombo, "Event Document Version");
         }
 
-        private void SessionHistory_Load(object o, EventArgs t)
+        private void SessionHistory_Load(object sender, EventArgs e)
         {
             // Keeps the editor's enabled state in step with the checkbox once settings are
             // applied, since OnChanged fires only on later changes.
