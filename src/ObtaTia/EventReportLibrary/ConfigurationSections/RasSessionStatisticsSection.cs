@@ -122,8 +122,8 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RasSessionStatisticsSection));
 
 			DatabaseConnectionSettings historyconnection = new ObtaTia.DocumentLibrary.DatabaseConnectionSettings();
-			DatabaseConnectionSettings servernameconncetion = new ObtaTia.DocumentLibrary.DatabaseConnectionSettings();
-			DatabaseConnectionSettings storeconncetion = new ObtaTia.DocumentLibrary.DatabaseConnectionSettings();
+			DatabaseConnectionSettings servernameconnection = new ObtaTia.DocumentLibrary.DatabaseConnectionSettings();
+			DatabaseConnectionSettings storeconnection = new ObtaTia.DocumentLibrary.DatabaseConnectionSettings();
 			DatabaseConnectionSettings reportingperconnection = new ObtaTia.DocumentLibrary.DatabaseConnectionSettings();
 
 			this.cbHours = new ObtaTia.ConfigurationItems.CheckComboConfig();
@@ -248,9 +248,9 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 			this.cbStore.ComboBoxSubstringChar = "|";
 			this.cbStore.ComboBoxSubstringItems = false;
 			this.cbStore.ComboBoxSubstringLeftRemove = true;
-			storeconncetion.ConnectionString = null;
-			storeconncetion.DatabaseProvider = null;
-			this.cbStore.DatabaseConfiguration = storeconncetion;
+			storeconnection.ConnectionString = null;
+			storeconnection.DatabaseProvider = null;
+			this.cbStore.DatabaseConfiguration = storeconnection;
 			this.cbStore.DisplayMember = "name";
 			this.cbStore.Grayed = false;
 			this.cbStore.IdValue = null;
@@ -312,9 +312,9 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 			this.cbServerName.ComboBoxSubstringChar = "|";
 			this.cbServerName.ComboBoxSubstringItems = false;
 			this.cbServerName.ComboBoxSubstringLeftRemove = true;
-			servernameconncetion.ConnectionString = null;
-			servernameconncetion.DatabaseProvider = null;
-			this.cbServerName.DatabaseConfiguration = servernameconncetion;
+			servernameconnection.ConnectionString = null;
+			servernameconnection.DatabaseProvider = null;
+			this.cbServerName.DatabaseConfiguration = servernameconnection;
 			this.cbServerName.DisplayMember = "name";
 			this.cbServerName.Grayed = false;
 			this.cbServerName.IdValue = null;
