@@ -30,8 +30,8 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections {
     /// Builds the query that will be run at execute time. Must be called before Execution.
     /// </summary>
     protected override void UpdateQueries() {
-      //Get the main condition
-      AddGlobalConditions();
+      //Start the local conditions anew
+      ResetLocalConditions();
 
       string eventTypesSql = string.Empty;
       // Ticking none of the three boxes and ticking all three both mean every kind, so either case

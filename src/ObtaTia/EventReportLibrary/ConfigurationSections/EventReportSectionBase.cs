@@ -32,7 +32,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
         /// <summary>
         /// Starts the local conditions anew.
         /// </summary>
-        protected void AddGlobalConditions()
+        protected void ResetLocalConditions()
         {
             LocalConditions.Clear();
             m_ConditionItems.Clear();

@@ -96,7 +96,7 @@ AND  ET_Events.Param11 <> '-'
     protected override void UpdateQueries()
     {
       // Must run before the queries are built, because GetLocalCondition reads what it prepares.
-      this.AddGlobalConditions();
+      this.ResetLocalConditions();
       this.cboxMainQueryFileName.Query = BuildMainQuery( cboxMainQueryFileName, Translate.FileAccessSectionTexts.C_SPLASH_FILENAME );
       this.cboxMainQueryFileAccessType.Query = BuildMainQuery( cboxMainQueryFileAccessType, Translate.FileAccessSectionTexts.C_SPLASH_ACCESS_TYPE );
       this.cboxMainQueryFileUserName.Query = BuildMainQuery( cboxMainQueryFileUserName, Translate.FileAccessSectionTexts.C_SPLASH_USER_NAME );

@@ -69,7 +69,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 
 		protected override void UpdateQueries()
 		{
-			AddGlobalConditions();
+			ResetLocalConditions();
 			string logsCondition = string.Empty;
 			bool allLogChecked = true;
 			for (int logIndex = 0; logIndex < Logs.Items.Count; logIndex++)

@@ -325,7 +325,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 
 		protected override void UpdateQueries()
 		{
-			AddGlobalConditions();
+			ResetLocalConditions();
 
 			// The two fixed conditions are added unconditionally, ahead of server, printer and user, so
 			// every query carries them whatever the user checks.

@@ -22,7 +22,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 
 		protected override void UpdateQueries()
 		{
-            AddGlobalConditions();
+            ResetLocalConditions();
 
             // Height and Width conditions are added on every call, whatever the state of the width
             // and height controls.

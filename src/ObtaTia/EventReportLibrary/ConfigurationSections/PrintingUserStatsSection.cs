@@ -296,12 +296,12 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
         }
 
         /// <summary>
-        /// Rebuilds this section's report conditions and pick-list queries; the global conditions
-        /// are added first so the local ones below follow them.
+        /// Rebuilds this section's report conditions and pick-list queries; the local conditions
+        /// start anew first so the ones below replace those of the last call.
         /// </summary>
         protected override void UpdateQueries()
         {
-            AddGlobalConditions();
+            ResetLocalConditions();
 
             LocalConditions.Add(new ConditionListItem("Printing.User"));    
             LocalConditions.Add(new ConditionListItem("Printing.Printer"));

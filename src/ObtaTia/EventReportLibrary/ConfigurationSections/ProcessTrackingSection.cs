@@ -92,7 +92,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
         protected override void UpdateQueries()
         {
             // Set local conditions
-            AddGlobalConditions();
+            ResetLocalConditions();
             AddLocalCondition(cmbUser, string.Empty, "ET_Events.IS_Username");
             AddLocalCondition(cmbApplication, string.Empty, "ET_Events.IS_ApplicationName");
             AddLocalCondition(cmbMachine, string.Empty, "ET_Events.IS_QMachineName");

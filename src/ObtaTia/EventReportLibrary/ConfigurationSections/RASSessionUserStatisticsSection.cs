@@ -17,8 +17,8 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 
         protected override void UpdateQueries()
         {
-            // Global conditions go in first, and the local ones follow.
-            AddGlobalConditions();
+            // The local conditions start anew, and the ones below follow.
+            ResetLocalConditions();
 
             // Drops rows whose YEAR is 0 and rows whose MONTH is 0, but keeps rows with a null
             // MONTH.

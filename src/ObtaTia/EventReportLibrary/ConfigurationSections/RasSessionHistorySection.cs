@@ -334,12 +334,12 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
         }
 
         /// <summary>
-        /// Global conditions are added first, then the local ones, and finally a query is generated
-        /// for each combo filter using its column name.
+        /// The local conditions start anew, then the page's own are added, and finally a query is
+        /// generated for each combo filter using its column name.
         /// </summary>
         protected override void UpdateQueries()
         {
-            AddGlobalConditions();
+            ResetLocalConditions();
             // These two conditions are added by name only, without a control, unlike the three
             // combo filters below.
             LocalConditions.Add(new ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationSection.ConditionListItem("SessionUniqueId"));

@@ -71,8 +71,8 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override void UpdateQueries()
 		{
-			// Global conditions are added before the local ones.
-			AddGlobalConditions();
+			// The local conditions start anew before the ones below are added.
+			ResetLocalConditions();
 			LocalConditions.Add(new DocumentLibrary.ConfigurationControls.ConfigurationSection.ConditionListItem(NativeLoader.Get(498)));
 			LocalConditions.Add(new DocumentLibrary.ConfigurationControls.ConfigurationSection.ConditionListItem(NativeLoader.Get(552)));
 

@@ -40,7 +40,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
         {
             // Local conditions must be in place before the filters are rebuilt, because
             // GenerateQuery reads them through GetLocalCondition.
-            AddGlobalConditions();
+            ResetLocalConditions();
             AddLocalCondition(ctlServiceStopFilter, Resources.UI.RES_FLD_COMMON_SERVICENAME);
             AddLocalCondition(ctlServiceStartFilter, Resources.UI.RES_FLD_COMMON_SERVICENAME);
             UpdateServiceEventFilters();

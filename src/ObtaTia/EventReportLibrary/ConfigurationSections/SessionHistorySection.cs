@@ -340,7 +340,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 
         protected override void UpdateQueries()
         {
-            AddGlobalConditions();
+            ResetLocalConditions();
             // These three condition items are added before the combos' own conditions and queries
             // are built, so they appear first in the local list.
             LocalConditions.Add(new ConfigurationSection.ConditionListItem("Organization Group"));
