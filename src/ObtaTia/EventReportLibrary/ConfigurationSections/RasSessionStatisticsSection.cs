@@ -89,7 +89,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void ConfigurationSectionSessionStatistics_Load(object sender, EventArgs e)
+		private void RasSessionStatisticsSection_Load(object sender, EventArgs e)
 		{
 			// Runs the duration handler once on load so label3 shows the right unit before the
 			// user edits the list; OnChanged alone would leave it unset until the first change.
@@ -402,7 +402,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 			this.Name = "RasSessionStatisticsSection";
 			this.ReceiveNotifications = true;
 			this.SendNotifications = true;
-			this.Load += new System.EventHandler(this.ConfigurationSectionSessionStatistics_Load);
+			this.Load += new System.EventHandler(this.RasSessionStatisticsSection_Load);
 			( (System.ComponentModel.ISupportInitialize)( this.cbHours ) ).EndInit();
 			this.splitContainer1.Panel1.ResumeLayout(false);
 			this.splitContainer1.Panel2.ResumeLayout(false);
