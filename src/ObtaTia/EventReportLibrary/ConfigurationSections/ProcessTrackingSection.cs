@@ -81,9 +81,9 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.bw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bw_RunWorkerCompleted);
             this.Disposed += new EventHandler(ProcessTrackingSection_Disposed);
 
-            // cmbDisplayedOn rows are reordered numerically by dtTable_FormatWorkstationIds after
+            // cmbDisplayedOn rows are reordered numerically by SortWorkstationIds after
             // they are loaded.
-            cmbDisplayedOn.PostProcessData = new CheckComboConfig.PostProcessingRoutine(dtTable_FormatWorkstationIds);
+            cmbDisplayedOn.PostProcessData = new CheckComboConfig.PostProcessingRoutine(SortWorkstationIds);
         }
 
         /// <summary>
@@ -92,7 +92,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
         protected override void UpdateQueries()
         {
             // Set local conditions
-            AddGlobalConditions();
+            ResetLocalConditions();
             AddLocalCondition(cmbUser, string.Empty, "ET_Events.IS_Username");
             AddLocalCondition(cmbApplication, string.Empty, "ET_Events.IS_ApplicationName");
             AddLocalCondition(cmbMachine, string.Empty, "ET_Events.IS_QMachineName");
@@ -113,20 +113,20 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 
         }
 
-        private void ConfigRelationship(CheckComboConfig o, string t)
+        private void ConfigRelationship(CheckComboConfig item, string field)
         {
-            ConfigRelationship(o, t, string.Empty);
+            ConfigRelationship(item, field, string.Empty);
         }
 
-        private void ConfigRelationship(CheckComboConfig o, string t, string u)
+        private void ConfigRelationship(CheckComboConfig item, string field, string alias)
         {
             string local = string.Empty;
 
-            // An alias is added only when u is given, so the result column matches the control's
+            // An alias is added only when one is given, so the result column matches the control's
             // DisplayMember, as with cmbDisplayedOn.
-            string selectField = string.IsNullOrEmpty(u) ? t : String.Format("{0} As {1}", t, u);
+            string selectField = string.IsNullOrEmpty(alias) ? field : String.Format("{0} As {1}", field, alias);
 
-            if (o != cmbTable)
+            if (item != cmbTable)
             {
                 LocalConditions.Add(new ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationSection.ConditionListItem(NativeLoader.DecryptString(21134)));
             }
@@ -134,15 +134,15 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             {
                 LocalConditions.Add(new ObtaTia.DocumentLibrary.ConfigurationControls.ConfigurationSection.ConditionListItem(NativeLoader.DecryptString(21218)));
             }
-            local = GetLocalCondition(o);
+            local = GetLocalCondition(item);
             // The condition is added only so GetLocalCondition includes it in this control's
             // query. Removing it straight afterwards leaves LocalConditions as it was before.
             LocalConditions.RemoveAt(LocalConditions.Count - 1);
 
-            // For example, with t = "ET_Events.IS_Username" and no alias, the query is "SELECT
+            // For example, with field = "ET_Events.IS_Username" and no alias, the query is "SELECT
             // DISTINCT ET_Events.IS_Username FROM ET_Events <conditions> ORDER BY
             // ET_Events.IS_Username ASC".
-            o.Query = string.Format(queryOrderHelper, selectField, local, t);
+            item.Query = string.Format(queryOrderHelper, selectField, local, field);
         }
 
 
@@ -279,9 +279,9 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
                 using (HourGlass h = new HourGlass())
                 {
 
-                    QueryDataTable dt = new QueryDataTable(myDatabaseSettings, string.Format(CREATE_CLERICAL_COMPUTERS_IDS,
-                        Environment.NewLine, string.Format(CLERICAL_COMPUTERS_INSERT_CASE,
-                         f.SelectedComputer), CLERICAL_COMPUTERS_INSERT_END));
+                    QueryDataTable dt = new QueryDataTable(myDatabaseSettings, string.Format(COMPUTER_PROCESSES_QUERY,
+                        Environment.NewLine, string.Format(COMPUTER_PROCESSES_CONDITION,
+                         f.SelectedComputer), COMPUTER_PROCESSES_ORDER));
 
                     if (dt.Rows.Count > 0)
                     {
@@ -295,20 +295,19 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
                                 // "A-B-Calc" shows as "Calc". A value with no "-" is shown whole,
                                 // and the full value is kept as the internal name.
                                 ApprovedItem defn = new ApprovedItem(
-                                    row[0].ToString().Remove(0, row[0].ToString().LastIndexOf("-") + 1).ToString(), row[0].ToString());
+                                    row[0].ToString().Remove(0, row[0].ToString().LastIndexOf("-") + 1), row[0].ToString());
                                 ApprovedItem existing;
                                 if (!myApprovedEventLists[selectedControl].TryGetValue(defn.DisplayName, out existing))
                                 {
-                                    processesToAdd.Add((defn));
+                                    processesToAdd.Add(defn);
                                     myApprovedEventLists[selectedControl][defn.DisplayName] = defn;
                                 }
                                 else
                                 {
-                                    ApprovedItem defn2 = myApprovedEventLists[selectedControl][defn.DisplayName];
                                     // When several rows share a display name, their internal names
                                     // are merged with " OR " into the existing item instead of
                                     // adding a second list entry.
-                                    defn2.InternalName = defn2.InternalName + " OR " + defn.InternalName;
+                                    existing.InternalName = existing.InternalName + " OR " + defn.InternalName;
                                 }
 
                             }
@@ -450,17 +449,17 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
         {
             // This is a long running task, so it runs on the worker thread, on the settings it
             // was started with.
-            CreateProcessTrackingTables((DatabaseConnectionSettings)e.Argument);
+            LoadProcessesAndComputers((DatabaseConnectionSettings)e.Argument);
         }
 
         /// <summary>
         /// Loads the list of process definitions and the list of computer names from the database.
         /// </summary>
-        private void CreateProcessTrackingTables(DatabaseConnectionSettings databaseSettings)
+        private void LoadProcessesAndComputers(DatabaseConnectionSettings databaseSettings)
         {
             // Load the process type lists
-            QueryDataTable dt = new QueryDataTable(databaseSettings, string.Format(CLERICAL_PROCESS_DEFINITIONS_ID,
-                Environment.NewLine, CLERICAL_PROCESS_DEFINITION_FILTER, CLERICAL_PROCESS_DEFINITION_ORDER));
+            QueryDataTable dt = new QueryDataTable(databaseSettings, string.Format(PROCESS_DEFINITIONS_QUERY,
+                Environment.NewLine, PROCESS_DEFINITIONS_FILTER, PROCESS_DEFINITIONS_ORDER));
 
             if (dt.Rows.Count > 0)
             {
@@ -475,7 +474,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             }
 
             // Now load the computers
-            QueryDataTable computerTable = new QueryDataTable(databaseSettings, string.Format(CLERICAL_COMPUTERS_ID,
+            QueryDataTable computerTable = new QueryDataTable(databaseSettings, string.Format(COMPUTERS_QUERY,
                 NativeLoader.DecryptString(22316), NativeLoader.DecryptString(22336), NativeLoader.DecryptString(22448)));
 
             DataRowCollection rows = computerTable.Rows;
@@ -549,7 +548,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.Disposed -= new EventHandler(ProcessTrackingSection_Disposed);
         }
 
-        private static void dtTable_FormatWorkstationIds(System.Data.DataTable dtTable)
+        private static void SortWorkstationIds(System.Data.DataTable dtTable)
         {
             SortedList<long, string> sortedNames = new SortedList<long, string>();
             // Reorder the box
@@ -558,7 +557,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
                 string machineName = row[0] as string;
                 if (machineName != null)
                 {
-                    if (machineName.StartsWith(STRANGE_SQL_VALUE))
+                    if (machineName.StartsWith(HEX_WORKSTATION_ID_PREFIX))
                     {
                         // Hex-style names are parsed in base 16 and offset by 4294967296. This
                         // places them after every decimal name below that value. Names with equal
@@ -578,7 +577,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             foreach (string name in sortedNames.Values)
             {
                 DataRow row = dtTable.NewRow();
-                row[0] = name.ToString();
+                row[0] = name;
                 dtTable.Rows.Add(row);
             }
         }

@@ -36,22 +36,22 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             ObtaTia.DocumentLibrary.DatabaseConnectionSettings databaseConnectionSettings5 = new ObtaTia.DocumentLibrary.DatabaseConnectionSettings();
             this.SplitPanel = new System.Windows.Forms.SplitContainer();
             this.UserIDCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
-            this.SessionStartCheckOperatorListConfigBase1 = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
-            this.MinimumConnectionCheckOperatorListConfigBase1 = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
-            this.CallerStationIDCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
+            this.BytesSentCheckOperatorListConfigBase1 = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
+            this.BytesReceivedCheckOperatorListConfigBase1 = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
+            this.ServerCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.SessionDurationCheckOperatorListConfigBase1 = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
-            this.IncludeNulled = new ObtaTia.ConfigurationItems.CheckComboConfig();
-            this.HideNulledCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
-            this.CalledStationIDCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
+            this.PortCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
+            this.IntervalCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
+            this.GraphCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
             this.SplitPanel.Panel1.SuspendLayout();
             this.SplitPanel.Panel2.SuspendLayout();
             this.SplitPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.UserIDCheckComboConfigBase1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.CallerStationIDCheckComboConfigBase1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.IncludeNulled)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.HideNulledCheckComboConfigBase1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.CalledStationIDCheckComboConfigBase1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ServerCheckComboConfigBase1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PortCheckComboConfigBase1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.IntervalCheckComboConfigBase1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.GraphCheckComboConfigBase1)).BeginInit();
             this.SuspendLayout();
             // 
             // SplitPanel
@@ -70,9 +70,9 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             resources.ApplyResources(this.SplitPanel.Panel1, "SplitPanel.Panel1");
             this.SplitPanel.Panel1.BackgroundImage = null;
             this.SplitPanel.Panel1.Controls.Add(this.UserIDCheckComboConfigBase1);
-            this.SplitPanel.Panel1.Controls.Add(this.SessionStartCheckOperatorListConfigBase1);
-            this.SplitPanel.Panel1.Controls.Add(this.MinimumConnectionCheckOperatorListConfigBase1);
-            this.SplitPanel.Panel1.Controls.Add(this.CallerStationIDCheckComboConfigBase1);
+            this.SplitPanel.Panel1.Controls.Add(this.BytesSentCheckOperatorListConfigBase1);
+            this.SplitPanel.Panel1.Controls.Add(this.BytesReceivedCheckOperatorListConfigBase1);
+            this.SplitPanel.Panel1.Controls.Add(this.ServerCheckComboConfigBase1);
             this.SplitPanel.Panel1.Font = null;
             // 
             // SplitPanel.Panel2
@@ -83,9 +83,9 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.SplitPanel.Panel2.BackgroundImage = null;
             this.SplitPanel.Panel2.Controls.Add(this.labelControl1);
             this.SplitPanel.Panel2.Controls.Add(this.SessionDurationCheckOperatorListConfigBase1);
-            this.SplitPanel.Panel2.Controls.Add(this.IncludeNulled);
-            this.SplitPanel.Panel2.Controls.Add(this.HideNulledCheckComboConfigBase1);
-            this.SplitPanel.Panel2.Controls.Add(this.CalledStationIDCheckComboConfigBase1);
+            this.SplitPanel.Panel2.Controls.Add(this.PortCheckComboConfigBase1);
+            this.SplitPanel.Panel2.Controls.Add(this.IntervalCheckComboConfigBase1);
+            this.SplitPanel.Panel2.Controls.Add(this.GraphCheckComboConfigBase1);
             this.SplitPanel.Panel2.Font = null;
             // 
             // UserIDCheckComboConfigBase1
@@ -119,88 +119,88 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.UserIDCheckComboConfigBase1.TextEditDisabled = false;
             this.UserIDCheckComboConfigBase1.UseInternalValue = false;
             // 
-            // SessionStartCheckOperatorListConfigBase1
+            // BytesSentCheckOperatorListConfigBase1
             // 
-            this.SessionStartCheckOperatorListConfigBase1.AccessibleDescription = null;
-            this.SessionStartCheckOperatorListConfigBase1.AccessibleName = null;
-            resources.ApplyResources(this.SessionStartCheckOperatorListConfigBase1, "SessionStartCheckOperatorListConfigBase1");
-            this.SessionStartCheckOperatorListConfigBase1.BackgroundImage = null;
-            this.SessionStartCheckOperatorListConfigBase1.CheckBox = true;
-            this.SessionStartCheckOperatorListConfigBase1.Checked = false;
-            this.SessionStartCheckOperatorListConfigBase1.ComboBox = false;
-            this.SessionStartCheckOperatorListConfigBase1.ComboBoxPosition = 125;
-            this.SessionStartCheckOperatorListConfigBase1.DefaultUnit = -1;
-            this.SessionStartCheckOperatorListConfigBase1.Grayed = false;
-            this.SessionStartCheckOperatorListConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
-            this.SessionStartCheckOperatorListConfigBase1.Name = "SessionStartCheckOperatorListConfigBase1";
-            this.SessionStartCheckOperatorListConfigBase1.Operator = 4;
-            this.SessionStartCheckOperatorListConfigBase1.ParentDisplayName = null;
-            this.SessionStartCheckOperatorListConfigBase1.ReceiveNotifications = false;
-            this.SessionStartCheckOperatorListConfigBase1.SelectedIndex = -1;
-            this.SessionStartCheckOperatorListConfigBase1.SelectedText = "";
-            this.SessionStartCheckOperatorListConfigBase1.SendNotifications = false;
-            this.SessionStartCheckOperatorListConfigBase1.TextEditDisabled = false;
-            this.SessionStartCheckOperatorListConfigBase1.Unit = "2";
-            this.SessionStartCheckOperatorListConfigBase1.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.ShowIfUsed;
-            this.SessionStartCheckOperatorListConfigBase1.UseInternalValue = false;
-            this.SessionStartCheckOperatorListConfigBase1.ValueType = System.TypeCode.Int32;
+            this.BytesSentCheckOperatorListConfigBase1.AccessibleDescription = null;
+            this.BytesSentCheckOperatorListConfigBase1.AccessibleName = null;
+            resources.ApplyResources(this.BytesSentCheckOperatorListConfigBase1, "SessionStartCheckOperatorListConfigBase1");
+            this.BytesSentCheckOperatorListConfigBase1.BackgroundImage = null;
+            this.BytesSentCheckOperatorListConfigBase1.CheckBox = true;
+            this.BytesSentCheckOperatorListConfigBase1.Checked = false;
+            this.BytesSentCheckOperatorListConfigBase1.ComboBox = false;
+            this.BytesSentCheckOperatorListConfigBase1.ComboBoxPosition = 125;
+            this.BytesSentCheckOperatorListConfigBase1.DefaultUnit = -1;
+            this.BytesSentCheckOperatorListConfigBase1.Grayed = false;
+            this.BytesSentCheckOperatorListConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
+            this.BytesSentCheckOperatorListConfigBase1.Name = "SessionStartCheckOperatorListConfigBase1";
+            this.BytesSentCheckOperatorListConfigBase1.Operator = 4;
+            this.BytesSentCheckOperatorListConfigBase1.ParentDisplayName = null;
+            this.BytesSentCheckOperatorListConfigBase1.ReceiveNotifications = false;
+            this.BytesSentCheckOperatorListConfigBase1.SelectedIndex = -1;
+            this.BytesSentCheckOperatorListConfigBase1.SelectedText = "";
+            this.BytesSentCheckOperatorListConfigBase1.SendNotifications = false;
+            this.BytesSentCheckOperatorListConfigBase1.TextEditDisabled = false;
+            this.BytesSentCheckOperatorListConfigBase1.Unit = "2";
+            this.BytesSentCheckOperatorListConfigBase1.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.ShowIfUsed;
+            this.BytesSentCheckOperatorListConfigBase1.UseInternalValue = false;
+            this.BytesSentCheckOperatorListConfigBase1.ValueType = System.TypeCode.Int32;
             // 
-            // MinimumConnectionCheckOperatorListConfigBase1
+            // BytesReceivedCheckOperatorListConfigBase1
             // 
-            this.MinimumConnectionCheckOperatorListConfigBase1.AccessibleDescription = null;
-            this.MinimumConnectionCheckOperatorListConfigBase1.AccessibleName = null;
-            resources.ApplyResources(this.MinimumConnectionCheckOperatorListConfigBase1, "MinimumConnectionCheckOperatorListConfigBase1");
-            this.MinimumConnectionCheckOperatorListConfigBase1.BackgroundImage = null;
-            this.MinimumConnectionCheckOperatorListConfigBase1.CheckBox = true;
-            this.MinimumConnectionCheckOperatorListConfigBase1.Checked = false;
-            this.MinimumConnectionCheckOperatorListConfigBase1.ComboBox = false;
-            this.MinimumConnectionCheckOperatorListConfigBase1.ComboBoxPosition = 125;
-            this.MinimumConnectionCheckOperatorListConfigBase1.DefaultUnit = -1;
-            this.MinimumConnectionCheckOperatorListConfigBase1.Grayed = false;
-            this.MinimumConnectionCheckOperatorListConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
-            this.MinimumConnectionCheckOperatorListConfigBase1.Name = "MinimumConnectionCheckOperatorListConfigBase1";
-            this.MinimumConnectionCheckOperatorListConfigBase1.Operator = 4;
-            this.MinimumConnectionCheckOperatorListConfigBase1.ParentDisplayName = null;
-            this.MinimumConnectionCheckOperatorListConfigBase1.ReceiveNotifications = false;
-            this.MinimumConnectionCheckOperatorListConfigBase1.SelectedIndex = -1;
-            this.MinimumConnectionCheckOperatorListConfigBase1.SelectedText = "";
-            this.MinimumConnectionCheckOperatorListConfigBase1.SendNotifications = false;
-            this.MinimumConnectionCheckOperatorListConfigBase1.TextEditDisabled = false;
-            this.MinimumConnectionCheckOperatorListConfigBase1.Unit = "5";
-            this.MinimumConnectionCheckOperatorListConfigBase1.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.ShowIfUsed;
-            this.MinimumConnectionCheckOperatorListConfigBase1.UseInternalValue = false;
-            this.MinimumConnectionCheckOperatorListConfigBase1.ValueType = System.TypeCode.Int32;
+            this.BytesReceivedCheckOperatorListConfigBase1.AccessibleDescription = null;
+            this.BytesReceivedCheckOperatorListConfigBase1.AccessibleName = null;
+            resources.ApplyResources(this.BytesReceivedCheckOperatorListConfigBase1, "MinimumConnectionCheckOperatorListConfigBase1");
+            this.BytesReceivedCheckOperatorListConfigBase1.BackgroundImage = null;
+            this.BytesReceivedCheckOperatorListConfigBase1.CheckBox = true;
+            this.BytesReceivedCheckOperatorListConfigBase1.Checked = false;
+            this.BytesReceivedCheckOperatorListConfigBase1.ComboBox = false;
+            this.BytesReceivedCheckOperatorListConfigBase1.ComboBoxPosition = 125;
+            this.BytesReceivedCheckOperatorListConfigBase1.DefaultUnit = -1;
+            this.BytesReceivedCheckOperatorListConfigBase1.Grayed = false;
+            this.BytesReceivedCheckOperatorListConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
+            this.BytesReceivedCheckOperatorListConfigBase1.Name = "MinimumConnectionCheckOperatorListConfigBase1";
+            this.BytesReceivedCheckOperatorListConfigBase1.Operator = 4;
+            this.BytesReceivedCheckOperatorListConfigBase1.ParentDisplayName = null;
+            this.BytesReceivedCheckOperatorListConfigBase1.ReceiveNotifications = false;
+            this.BytesReceivedCheckOperatorListConfigBase1.SelectedIndex = -1;
+            this.BytesReceivedCheckOperatorListConfigBase1.SelectedText = "";
+            this.BytesReceivedCheckOperatorListConfigBase1.SendNotifications = false;
+            this.BytesReceivedCheckOperatorListConfigBase1.TextEditDisabled = false;
+            this.BytesReceivedCheckOperatorListConfigBase1.Unit = "5";
+            this.BytesReceivedCheckOperatorListConfigBase1.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.ShowIfUsed;
+            this.BytesReceivedCheckOperatorListConfigBase1.UseInternalValue = false;
+            this.BytesReceivedCheckOperatorListConfigBase1.ValueType = System.TypeCode.Int32;
             // 
-            // CallerStationIDCheckComboConfigBase1
+            // ServerCheckComboConfigBase1
             // 
-            this.CallerStationIDCheckComboConfigBase1.AccessibleDescription = null;
-            this.CallerStationIDCheckComboConfigBase1.AccessibleName = null;
-            resources.ApplyResources(this.CallerStationIDCheckComboConfigBase1, "CallerStationIDCheckComboConfigBase1");
-            this.CallerStationIDCheckComboConfigBase1.BackgroundImage = null;
-            this.CallerStationIDCheckComboConfigBase1.CheckBox = true;
-            this.CallerStationIDCheckComboConfigBase1.Checked = false;
-            this.CallerStationIDCheckComboConfigBase1.ComboBox = true;
-            this.CallerStationIDCheckComboConfigBase1.ComboBoxItemsSorted = false;
-            this.CallerStationIDCheckComboConfigBase1.ComboBoxPosition = 125;
-            this.CallerStationIDCheckComboConfigBase1.ComboBoxSubstringChar = "/";
-            this.CallerStationIDCheckComboConfigBase1.ComboBoxSubstringItems = false;
-            this.CallerStationIDCheckComboConfigBase1.ComboBoxSubstringLeftRemove = true;
+            this.ServerCheckComboConfigBase1.AccessibleDescription = null;
+            this.ServerCheckComboConfigBase1.AccessibleName = null;
+            resources.ApplyResources(this.ServerCheckComboConfigBase1, "CallerStationIDCheckComboConfigBase1");
+            this.ServerCheckComboConfigBase1.BackgroundImage = null;
+            this.ServerCheckComboConfigBase1.CheckBox = true;
+            this.ServerCheckComboConfigBase1.Checked = false;
+            this.ServerCheckComboConfigBase1.ComboBox = true;
+            this.ServerCheckComboConfigBase1.ComboBoxItemsSorted = false;
+            this.ServerCheckComboConfigBase1.ComboBoxPosition = 125;
+            this.ServerCheckComboConfigBase1.ComboBoxSubstringChar = "/";
+            this.ServerCheckComboConfigBase1.ComboBoxSubstringItems = false;
+            this.ServerCheckComboConfigBase1.ComboBoxSubstringLeftRemove = true;
             databaseConnectionSettings2.ConnectionString = null;
             databaseConnectionSettings2.DatabaseProvider = null;
-            this.CallerStationIDCheckComboConfigBase1.DatabaseConfiguration = databaseConnectionSettings2;
-            this.CallerStationIDCheckComboConfigBase1.DisplayMember = "Name";
-            this.CallerStationIDCheckComboConfigBase1.Grayed = false;
-            this.CallerStationIDCheckComboConfigBase1.IdValue = null;
-            this.CallerStationIDCheckComboConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
-            this.CallerStationIDCheckComboConfigBase1.Name = "CallerStationIDCheckComboConfigBase1";
-            this.CallerStationIDCheckComboConfigBase1.ParentDisplayName = null;
-            this.CallerStationIDCheckComboConfigBase1.Query = null;
-            this.CallerStationIDCheckComboConfigBase1.ReceiveNotifications = true;
-            this.CallerStationIDCheckComboConfigBase1.SelectedIndex = -1;
-            this.CallerStationIDCheckComboConfigBase1.SelectedText = "";
-            this.CallerStationIDCheckComboConfigBase1.SendNotifications = true;
-            this.CallerStationIDCheckComboConfigBase1.TextEditDisabled = false;
-            this.CallerStationIDCheckComboConfigBase1.UseInternalValue = false;
+            this.ServerCheckComboConfigBase1.DatabaseConfiguration = databaseConnectionSettings2;
+            this.ServerCheckComboConfigBase1.DisplayMember = "Name";
+            this.ServerCheckComboConfigBase1.Grayed = false;
+            this.ServerCheckComboConfigBase1.IdValue = null;
+            this.ServerCheckComboConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
+            this.ServerCheckComboConfigBase1.Name = "CallerStationIDCheckComboConfigBase1";
+            this.ServerCheckComboConfigBase1.ParentDisplayName = null;
+            this.ServerCheckComboConfigBase1.Query = null;
+            this.ServerCheckComboConfigBase1.ReceiveNotifications = true;
+            this.ServerCheckComboConfigBase1.SelectedIndex = -1;
+            this.ServerCheckComboConfigBase1.SelectedText = "";
+            this.ServerCheckComboConfigBase1.SendNotifications = true;
+            this.ServerCheckComboConfigBase1.TextEditDisabled = false;
+            this.ServerCheckComboConfigBase1.UseInternalValue = false;
             // 
             // labelControl1
             // 
@@ -236,108 +236,108 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.SessionDurationCheckOperatorListConfigBase1.ValueType = System.TypeCode.Int32;
             this.SessionDurationCheckOperatorListConfigBase1.OnChanged += new System.EventHandler(this.ConvertTime);
             // 
-            // IncludeNulled
+            // PortCheckComboConfigBase1
             // 
-            this.IncludeNulled.AccessibleDescription = null;
-            this.IncludeNulled.AccessibleName = null;
-            resources.ApplyResources(this.IncludeNulled, "IncludeNulled");
-            this.IncludeNulled.BackgroundImage = null;
-            this.IncludeNulled.CheckBox = true;
-            this.IncludeNulled.Checked = false;
-            this.IncludeNulled.ComboBox = true;
-            this.IncludeNulled.ComboBoxItemsSorted = false;
-            this.IncludeNulled.ComboBoxPosition = 115;
-            this.IncludeNulled.ComboBoxSubstringChar = "/";
-            this.IncludeNulled.ComboBoxSubstringItems = false;
-            this.IncludeNulled.ComboBoxSubstringLeftRemove = true;
+            this.PortCheckComboConfigBase1.AccessibleDescription = null;
+            this.PortCheckComboConfigBase1.AccessibleName = null;
+            resources.ApplyResources(this.PortCheckComboConfigBase1, "IncludeNulled");
+            this.PortCheckComboConfigBase1.BackgroundImage = null;
+            this.PortCheckComboConfigBase1.CheckBox = true;
+            this.PortCheckComboConfigBase1.Checked = false;
+            this.PortCheckComboConfigBase1.ComboBox = true;
+            this.PortCheckComboConfigBase1.ComboBoxItemsSorted = false;
+            this.PortCheckComboConfigBase1.ComboBoxPosition = 115;
+            this.PortCheckComboConfigBase1.ComboBoxSubstringChar = "/";
+            this.PortCheckComboConfigBase1.ComboBoxSubstringItems = false;
+            this.PortCheckComboConfigBase1.ComboBoxSubstringLeftRemove = true;
             databaseConnectionSettings3.ConnectionString = null;
             databaseConnectionSettings3.DatabaseProvider = null;
-            this.IncludeNulled.DatabaseConfiguration = databaseConnectionSettings3;
-            this.IncludeNulled.DisplayMember = "Name";
-            this.IncludeNulled.Grayed = false;
-            this.IncludeNulled.IdValue = null;
-            this.IncludeNulled.MaximumSize = new System.Drawing.Size(500, 200);
-            this.IncludeNulled.Name = "IncludeNulled";
-            this.IncludeNulled.ParentDisplayName = null;
-            this.IncludeNulled.Query = null;
-            this.IncludeNulled.ReceiveNotifications = true;
-            this.IncludeNulled.SelectedIndex = -1;
-            this.IncludeNulled.SelectedText = "";
-            this.IncludeNulled.SendNotifications = true;
-            this.IncludeNulled.TextEditDisabled = false;
-            this.IncludeNulled.UseInternalValue = false;
+            this.PortCheckComboConfigBase1.DatabaseConfiguration = databaseConnectionSettings3;
+            this.PortCheckComboConfigBase1.DisplayMember = "Name";
+            this.PortCheckComboConfigBase1.Grayed = false;
+            this.PortCheckComboConfigBase1.IdValue = null;
+            this.PortCheckComboConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
+            this.PortCheckComboConfigBase1.Name = "IncludeNulled";
+            this.PortCheckComboConfigBase1.ParentDisplayName = null;
+            this.PortCheckComboConfigBase1.Query = null;
+            this.PortCheckComboConfigBase1.ReceiveNotifications = true;
+            this.PortCheckComboConfigBase1.SelectedIndex = -1;
+            this.PortCheckComboConfigBase1.SelectedText = "";
+            this.PortCheckComboConfigBase1.SendNotifications = true;
+            this.PortCheckComboConfigBase1.TextEditDisabled = false;
+            this.PortCheckComboConfigBase1.UseInternalValue = false;
             // 
-            // HideNulledCheckComboConfigBase1
+            // IntervalCheckComboConfigBase1
             // 
-            this.HideNulledCheckComboConfigBase1.AccessibleDescription = null;
-            this.HideNulledCheckComboConfigBase1.AccessibleName = null;
-            resources.ApplyResources(this.HideNulledCheckComboConfigBase1, "HideNulledCheckComboConfigBase1");
-            this.HideNulledCheckComboConfigBase1.BackgroundImage = null;
-            this.HideNulledCheckComboConfigBase1.CheckBox = true;
-            this.HideNulledCheckComboConfigBase1.Checked = false;
-            this.HideNulledCheckComboConfigBase1.ComboBox = true;
-            this.HideNulledCheckComboConfigBase1.ComboBoxItems.AddRange(new object[] {
+            this.IntervalCheckComboConfigBase1.AccessibleDescription = null;
+            this.IntervalCheckComboConfigBase1.AccessibleName = null;
+            resources.ApplyResources(this.IntervalCheckComboConfigBase1, "HideNulledCheckComboConfigBase1");
+            this.IntervalCheckComboConfigBase1.BackgroundImage = null;
+            this.IntervalCheckComboConfigBase1.CheckBox = true;
+            this.IntervalCheckComboConfigBase1.Checked = false;
+            this.IntervalCheckComboConfigBase1.ComboBox = true;
+            this.IntervalCheckComboConfigBase1.ComboBoxItems.AddRange(new object[] {
             resources.GetString("HideNulledCheckComboConfigBase1.ComboBoxItems"),
             resources.GetString("HideNulledCheckComboConfigBase1.ComboBoxItems1")});
-            this.HideNulledCheckComboConfigBase1.ComboBoxItemsSorted = false;
-            this.HideNulledCheckComboConfigBase1.ComboBoxPosition = 115;
-            this.HideNulledCheckComboConfigBase1.ComboBoxSubstringChar = "/";
-            this.HideNulledCheckComboConfigBase1.ComboBoxSubstringItems = false;
-            this.HideNulledCheckComboConfigBase1.ComboBoxSubstringLeftRemove = true;
+            this.IntervalCheckComboConfigBase1.ComboBoxItemsSorted = false;
+            this.IntervalCheckComboConfigBase1.ComboBoxPosition = 115;
+            this.IntervalCheckComboConfigBase1.ComboBoxSubstringChar = "/";
+            this.IntervalCheckComboConfigBase1.ComboBoxSubstringItems = false;
+            this.IntervalCheckComboConfigBase1.ComboBoxSubstringLeftRemove = true;
             databaseConnectionSettings4.ConnectionString = null;
             databaseConnectionSettings4.DatabaseProvider = null;
-            this.HideNulledCheckComboConfigBase1.DatabaseConfiguration = databaseConnectionSettings4;
-            this.HideNulledCheckComboConfigBase1.DisplayMember = null;
-            this.HideNulledCheckComboConfigBase1.Grayed = false;
-            this.HideNulledCheckComboConfigBase1.IdValue = null;
-            this.HideNulledCheckComboConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
-            this.HideNulledCheckComboConfigBase1.Name = "HideNulledCheckComboConfigBase1";
-            this.HideNulledCheckComboConfigBase1.ParentDisplayName = null;
-            this.HideNulledCheckComboConfigBase1.Query = null;
-            this.HideNulledCheckComboConfigBase1.ReceiveNotifications = false;
-            this.HideNulledCheckComboConfigBase1.SelectedIndex = 0;
-            this.HideNulledCheckComboConfigBase1.SelectedText = "Working day";
-            this.HideNulledCheckComboConfigBase1.SendNotifications = false;
-            this.HideNulledCheckComboConfigBase1.TextEditDisabled = true;
-            this.HideNulledCheckComboConfigBase1.UseInternalValue = false;
-            this.HideNulledCheckComboConfigBase1.OnChanged += new System.EventHandler(this.ChangeConversionEncysorMode);
+            this.IntervalCheckComboConfigBase1.DatabaseConfiguration = databaseConnectionSettings4;
+            this.IntervalCheckComboConfigBase1.DisplayMember = null;
+            this.IntervalCheckComboConfigBase1.Grayed = false;
+            this.IntervalCheckComboConfigBase1.IdValue = null;
+            this.IntervalCheckComboConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
+            this.IntervalCheckComboConfigBase1.Name = "HideNulledCheckComboConfigBase1";
+            this.IntervalCheckComboConfigBase1.ParentDisplayName = null;
+            this.IntervalCheckComboConfigBase1.Query = null;
+            this.IntervalCheckComboConfigBase1.ReceiveNotifications = false;
+            this.IntervalCheckComboConfigBase1.SelectedIndex = 0;
+            this.IntervalCheckComboConfigBase1.SelectedText = "Working day";
+            this.IntervalCheckComboConfigBase1.SendNotifications = false;
+            this.IntervalCheckComboConfigBase1.TextEditDisabled = true;
+            this.IntervalCheckComboConfigBase1.UseInternalValue = false;
+            this.IntervalCheckComboConfigBase1.OnChanged += new System.EventHandler(this.EnableIntervalLength);
             // 
-            // CalledStationIDCheckComboConfigBase1
+            // GraphCheckComboConfigBase1
             // 
-            this.CalledStationIDCheckComboConfigBase1.AccessibleDescription = null;
-            this.CalledStationIDCheckComboConfigBase1.AccessibleName = null;
-            resources.ApplyResources(this.CalledStationIDCheckComboConfigBase1, "CalledStationIDCheckComboConfigBase1");
-            this.CalledStationIDCheckComboConfigBase1.BackgroundImage = null;
-            this.CalledStationIDCheckComboConfigBase1.CheckBox = false;
-            this.CalledStationIDCheckComboConfigBase1.Checked = true;
-            this.CalledStationIDCheckComboConfigBase1.ComboBox = true;
-            this.CalledStationIDCheckComboConfigBase1.ComboBoxItems.AddRange(new object[] {
+            this.GraphCheckComboConfigBase1.AccessibleDescription = null;
+            this.GraphCheckComboConfigBase1.AccessibleName = null;
+            resources.ApplyResources(this.GraphCheckComboConfigBase1, "CalledStationIDCheckComboConfigBase1");
+            this.GraphCheckComboConfigBase1.BackgroundImage = null;
+            this.GraphCheckComboConfigBase1.CheckBox = false;
+            this.GraphCheckComboConfigBase1.Checked = true;
+            this.GraphCheckComboConfigBase1.ComboBox = true;
+            this.GraphCheckComboConfigBase1.ComboBoxItems.AddRange(new object[] {
             resources.GetString("CalledStationIDCheckComboConfigBase1.ComboBoxItems"),
             resources.GetString("CalledStationIDCheckComboConfigBase1.ComboBoxItems1"),
             resources.GetString("CalledStationIDCheckComboConfigBase1.ComboBoxItems2"),
             resources.GetString("CalledStationIDCheckComboConfigBase1.ComboBoxItems3"),
             resources.GetString("CalledStationIDCheckComboConfigBase1.ComboBoxItems4")});
-            this.CalledStationIDCheckComboConfigBase1.ComboBoxItemsSorted = false;
-            this.CalledStationIDCheckComboConfigBase1.ComboBoxPosition = 115;
-            this.CalledStationIDCheckComboConfigBase1.ComboBoxSubstringChar = "/";
-            this.CalledStationIDCheckComboConfigBase1.ComboBoxSubstringItems = false;
-            this.CalledStationIDCheckComboConfigBase1.ComboBoxSubstringLeftRemove = true;
+            this.GraphCheckComboConfigBase1.ComboBoxItemsSorted = false;
+            this.GraphCheckComboConfigBase1.ComboBoxPosition = 115;
+            this.GraphCheckComboConfigBase1.ComboBoxSubstringChar = "/";
+            this.GraphCheckComboConfigBase1.ComboBoxSubstringItems = false;
+            this.GraphCheckComboConfigBase1.ComboBoxSubstringLeftRemove = true;
             databaseConnectionSettings5.ConnectionString = null;
             databaseConnectionSettings5.DatabaseProvider = null;
-            this.CalledStationIDCheckComboConfigBase1.DatabaseConfiguration = databaseConnectionSettings5;
-            this.CalledStationIDCheckComboConfigBase1.DisplayMember = null;
-            this.CalledStationIDCheckComboConfigBase1.Grayed = false;
-            this.CalledStationIDCheckComboConfigBase1.IdValue = null;
-            this.CalledStationIDCheckComboConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
-            this.CalledStationIDCheckComboConfigBase1.Name = "CalledStationIDCheckComboConfigBase1";
-            this.CalledStationIDCheckComboConfigBase1.ParentDisplayName = null;
-            this.CalledStationIDCheckComboConfigBase1.Query = null;
-            this.CalledStationIDCheckComboConfigBase1.ReceiveNotifications = false;
-            this.CalledStationIDCheckComboConfigBase1.SelectedIndex = 0;
-            this.CalledStationIDCheckComboConfigBase1.SelectedText = "Session count";
-            this.CalledStationIDCheckComboConfigBase1.SendNotifications = false;
-            this.CalledStationIDCheckComboConfigBase1.TextEditDisabled = true;
-            this.CalledStationIDCheckComboConfigBase1.UseInternalValue = false;
+            this.GraphCheckComboConfigBase1.DatabaseConfiguration = databaseConnectionSettings5;
+            this.GraphCheckComboConfigBase1.DisplayMember = null;
+            this.GraphCheckComboConfigBase1.Grayed = false;
+            this.GraphCheckComboConfigBase1.IdValue = null;
+            this.GraphCheckComboConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
+            this.GraphCheckComboConfigBase1.Name = "CalledStationIDCheckComboConfigBase1";
+            this.GraphCheckComboConfigBase1.ParentDisplayName = null;
+            this.GraphCheckComboConfigBase1.Query = null;
+            this.GraphCheckComboConfigBase1.ReceiveNotifications = false;
+            this.GraphCheckComboConfigBase1.SelectedIndex = 0;
+            this.GraphCheckComboConfigBase1.SelectedText = "Session count";
+            this.GraphCheckComboConfigBase1.SendNotifications = false;
+            this.GraphCheckComboConfigBase1.TextEditDisabled = true;
+            this.GraphCheckComboConfigBase1.UseInternalValue = false;
             // 
             // RASSessionUserStatisticsSection
             // 
@@ -354,24 +354,24 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.SplitPanel.Panel2.PerformLayout();
             this.SplitPanel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.UserIDCheckComboConfigBase1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.CallerStationIDCheckComboConfigBase1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.IncludeNulled)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.HideNulledCheckComboConfigBase1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.CalledStationIDCheckComboConfigBase1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ServerCheckComboConfigBase1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PortCheckComboConfigBase1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.IntervalCheckComboConfigBase1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.GraphCheckComboConfigBase1)).EndInit();
             this.ResumeLayout(false);
         }
         #endregion
 
         private System.Windows.Forms.SplitContainer SplitPanel;
         private ObtaTia.ConfigurationItems.CheckComboConfig UserIDCheckComboConfigBase1;
-        private ObtaTia.ConfigurationItems.CheckOperatorListConfig SessionStartCheckOperatorListConfigBase1;
-        private ObtaTia.ConfigurationItems.CheckOperatorListConfig MinimumConnectionCheckOperatorListConfigBase1;
-        private ObtaTia.ConfigurationItems.CheckComboConfig CallerStationIDCheckComboConfigBase1;
+        private ObtaTia.ConfigurationItems.CheckOperatorListConfig BytesSentCheckOperatorListConfigBase1;
+        private ObtaTia.ConfigurationItems.CheckOperatorListConfig BytesReceivedCheckOperatorListConfigBase1;
+        private ObtaTia.ConfigurationItems.CheckComboConfig ServerCheckComboConfigBase1;
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private ObtaTia.ConfigurationItems.CheckOperatorListConfig SessionDurationCheckOperatorListConfigBase1;
-        private ObtaTia.ConfigurationItems.CheckComboConfig IncludeNulled;
-        private ObtaTia.ConfigurationItems.CheckComboConfig HideNulledCheckComboConfigBase1;
-        private ObtaTia.ConfigurationItems.CheckComboConfig CalledStationIDCheckComboConfigBase1;
+        private ObtaTia.ConfigurationItems.CheckComboConfig PortCheckComboConfigBase1;
+        private ObtaTia.ConfigurationItems.CheckComboConfig IntervalCheckComboConfigBase1;
+        private ObtaTia.ConfigurationItems.CheckComboConfig GraphCheckComboConfigBase1;
 
     }
 }

@@ -17,8 +17,8 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 
         protected override void UpdateQueries()
         {
-            // Global conditions go in first, and the local ones follow.
-            AddGlobalConditions();
+            // The local conditions start anew, and the ones below follow.
+            ResetLocalConditions();
 
             // Drops rows whose YEAR is 0 and rows whose MONTH is 0, but keeps rows with a null
             // MONTH.
@@ -26,12 +26,12 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             LocalConditions.Add(new ConditionListItem("(ISCOMDATA.DBO.RASHistory.UserID IS NOT NULL OR ISCOMDATA.DBO.RASHistory.CallerStationID IS NOT NULL OR	ISCOMDATA.DBO.RASHistory.ConnectTime IS NOT NULL OR ISCOMDATA.DBO.RASHistory.SessionDuration IS NOT NULL or ISCOMDATA.DBO.RASHistory.CalledStationID IS NOT NULL)"));
 
             AddLocalCondition(UserIDCheckComboConfigBase1, "ISCOMDATA.DBO.RASHistory.UserID");
-            AddLocalCondition(IncludeNulled, "ISCOMDATA.DBO.RASHistory.CallerStationID");
-            AddLocalCondition(CallerStationIDCheckComboConfigBase1, "ISCOMDATA.DBO.RASHistory.CalledStationID");
+            AddLocalCondition(PortCheckComboConfigBase1, "ISCOMDATA.DBO.RASHistory.CallerStationID");
+            AddLocalCondition(ServerCheckComboConfigBase1, "ISCOMDATA.DBO.RASHistory.CalledStationID");
 
             GenerateQuery(UserIDCheckComboConfigBase1, "ISCOMDATA.DBO.RASHistory.UserID");
-            GenerateQuery(IncludeNulled, "ISCOMDATA.DBO.RASHistory.CallerStationID");
-            GenerateQuery(CallerStationIDCheckComboConfigBase1, "ISCOMDATA.DBO.RASHistory.CalledStationID");
+            GenerateQuery(PortCheckComboConfigBase1, "ISCOMDATA.DBO.RASHistory.CallerStationID");
+            GenerateQuery(ServerCheckComboConfigBase1, "ISCOMDATA.DBO.RASHistory.CalledStationID");
         }
 
         /// <summary>
@@ -43,11 +43,11 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.ConvertMinuteInHour(SessionDurationCheckOperatorListConfigBase1, labelControl1);
         }
 
-        private void ChangeConversionEncysorMode(object sender, EventArgs e)
+        private void EnableIntervalLength(object sender, EventArgs e)
         {
-            // The session duration filter is usable only while the hide checkbox is checked;
+            // The session duration filter is usable only while the averaging interval is checked;
             // unchecking it disables the duration control.
-            if (HideNulledCheckComboConfigBase1.Checked)
+            if (IntervalCheckComboConfigBase1.Checked)
                 SessionDurationCheckOperatorListConfigBase1.Enabled = true;
             else
                 SessionDurationCheckOperatorListConfigBase1.Enabled = false;
@@ -57,7 +57,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
         {
             // Runs both handlers once on load so the duration filter's enabled state and the hours
             // label match the starting values before any change event fires.
-            ChangeConversionEncysorMode(sender, e);
+            EnableIntervalLength(sender, e);
             ConvertTime(sender, e);
         }
     }

@@ -71,8 +71,8 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override void UpdateQueries()
 		{
-			// Global conditions are added before the local ones.
-			AddGlobalConditions();
+			// The local conditions start anew before the ones below are added.
+			ResetLocalConditions();
 			LocalConditions.Add(new DocumentLibrary.ConfigurationControls.ConfigurationSection.ConditionListItem(NativeLoader.Get(498)));
 			LocalConditions.Add(new DocumentLibrary.ConfigurationControls.ConfigurationSection.ConditionListItem(NativeLoader.Get(552)));
 
@@ -89,7 +89,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void ConfigurationSectionSessionStatistics_Load(object sender, EventArgs e)
+		private void RasSessionStatisticsSection_Load(object sender, EventArgs e)
 		{
 			// Runs the duration handler once on load so label3 shows the right unit before the
 			// user edits the list; OnChanged alone would leave it unset until the first change.
@@ -122,8 +122,8 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RasSessionStatisticsSection));
 
 			DatabaseConnectionSettings historyconnection = new ObtaTia.DocumentLibrary.DatabaseConnectionSettings();
-			DatabaseConnectionSettings servernameconncetion = new ObtaTia.DocumentLibrary.DatabaseConnectionSettings();
-			DatabaseConnectionSettings storeconncetion = new ObtaTia.DocumentLibrary.DatabaseConnectionSettings();
+			DatabaseConnectionSettings servernameconnection = new ObtaTia.DocumentLibrary.DatabaseConnectionSettings();
+			DatabaseConnectionSettings storeconnection = new ObtaTia.DocumentLibrary.DatabaseConnectionSettings();
 			DatabaseConnectionSettings reportingperconnection = new ObtaTia.DocumentLibrary.DatabaseConnectionSettings();
 
 			this.cbHours = new ObtaTia.ConfigurationItems.CheckComboConfig();
@@ -248,9 +248,9 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 			this.cbStore.ComboBoxSubstringChar = "|";
 			this.cbStore.ComboBoxSubstringItems = false;
 			this.cbStore.ComboBoxSubstringLeftRemove = true;
-			storeconncetion.ConnectionString = null;
-			storeconncetion.DatabaseProvider = null;
-			this.cbStore.DatabaseConfiguration = storeconncetion;
+			storeconnection.ConnectionString = null;
+			storeconnection.DatabaseProvider = null;
+			this.cbStore.DatabaseConfiguration = storeconnection;
 			this.cbStore.DisplayMember = "name";
 			this.cbStore.Grayed = false;
 			this.cbStore.IdValue = null;
@@ -312,9 +312,9 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 			this.cbServerName.ComboBoxSubstringChar = "|";
 			this.cbServerName.ComboBoxSubstringItems = false;
 			this.cbServerName.ComboBoxSubstringLeftRemove = true;
-			servernameconncetion.ConnectionString = null;
-			servernameconncetion.DatabaseProvider = null;
-			this.cbServerName.DatabaseConfiguration = servernameconncetion;
+			servernameconnection.ConnectionString = null;
+			servernameconnection.DatabaseProvider = null;
+			this.cbServerName.DatabaseConfiguration = servernameconnection;
 			this.cbServerName.DisplayMember = "name";
 			this.cbServerName.Grayed = false;
 			this.cbServerName.IdValue = null;
@@ -402,7 +402,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 			this.Name = "RasSessionStatisticsSection";
 			this.ReceiveNotifications = true;
 			this.SendNotifications = true;
-			this.Load += new System.EventHandler(this.ConfigurationSectionSessionStatistics_Load);
+			this.Load += new System.EventHandler(this.RasSessionStatisticsSection_Load);
 			( (System.ComponentModel.ISupportInitialize)( this.cbHours ) ).EndInit();
 			this.splitContainer1.Panel1.ResumeLayout(false);
 			this.splitContainer1.Panel2.ResumeLayout(false);

@@ -340,7 +340,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 
         protected override void UpdateQueries()
         {
-            AddGlobalConditions();
+            ResetLocalConditions();
             // These three condition items are added before the combos' own conditions and queries
             // are built, so they appear first in the local list.
             LocalConditions.Add(new ConfigurationSection.ConditionListItem("Organization Group"));
@@ -360,7 +360,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             GenerateQuery(eventDocumentVersionCombo, "Event Document Version");
         }
 
-        private void SessionHistory_Load(object o, EventArgs t)
+        private void SessionHistory_Load(object sender, EventArgs e)
         {
             // Keeps the editor's enabled state in step with the checkbox once settings are
             // applied, since OnChanged fires only on later changes.
