@@ -34,18 +34,18 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             ObtaTia.DocumentLibrary.DatabaseConnectionSettings databaseConnectionSettings2 = new ObtaTia.DocumentLibrary.DatabaseConnectionSettings();
             ObtaTia.DocumentLibrary.DatabaseConnectionSettings databaseConnectionSettings3 = new ObtaTia.DocumentLibrary.DatabaseConnectionSettings();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
-            this.pageSize = new ObtaTia.ConfigurationItems.CheckComboConfig();
-            this.tempName = new ObtaTia.ConfigurationItems.CheckComboConfig();
-            this.LandingPosition = new ObtaTia.ConfigurationItems.CheckComboConfig();
-            this.rptWidthOp = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
-            this.rptHeightOp = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
+            this.printerName = new ObtaTia.ConfigurationItems.CheckComboConfig();
+            this.serverName = new ObtaTia.ConfigurationItems.CheckComboConfig();
+            this.userName = new ObtaTia.ConfigurationItems.CheckComboConfig();
+            this.rptTotalSizeOp = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
+            this.rptPageCountOp = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
             this.reportModule = new DevExpress.XtraEditors.ButtonEdit();
             this.splitContainer1.Panel1.SuspendLayout();
             this.splitContainer1.Panel2.SuspendLayout();
             this.splitContainer1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pageSize)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.tempName)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.LandingPosition)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.printerName)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.serverName)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.userName)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.reportModule.Properties)).BeginInit();
             this.SuspendLayout();
             // 
@@ -64,9 +64,9 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.splitContainer1.Panel1.AccessibleName = null;
             resources.ApplyResources(this.splitContainer1.Panel1, "splitContainer1.Panel1");
             this.splitContainer1.Panel1.BackgroundImage = null;
-            this.splitContainer1.Panel1.Controls.Add(this.pageSize);
-            this.splitContainer1.Panel1.Controls.Add(this.tempName);
-            this.splitContainer1.Panel1.Controls.Add(this.LandingPosition);
+            this.splitContainer1.Panel1.Controls.Add(this.printerName);
+            this.splitContainer1.Panel1.Controls.Add(this.serverName);
+            this.splitContainer1.Panel1.Controls.Add(this.userName);
             this.splitContainer1.Panel1.Font = null;
             // 
             // splitContainer1.Panel2
@@ -75,154 +75,154 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.splitContainer1.Panel2.AccessibleName = null;
             resources.ApplyResources(this.splitContainer1.Panel2, "splitContainer1.Panel2");
             this.splitContainer1.Panel2.BackgroundImage = null;
-            this.splitContainer1.Panel2.Controls.Add(this.rptWidthOp);
-            this.splitContainer1.Panel2.Controls.Add(this.rptHeightOp);
+            this.splitContainer1.Panel2.Controls.Add(this.rptTotalSizeOp);
+            this.splitContainer1.Panel2.Controls.Add(this.rptPageCountOp);
             this.splitContainer1.Panel2.Font = null;
             // 
-            // pageSize
+            // printerName
             // 
-            this.pageSize.AccessibleDescription = null;
-            this.pageSize.AccessibleName = null;
-            resources.ApplyResources(this.pageSize, "pageSize");
-            this.pageSize.BackgroundImage = null;
-            this.pageSize.CheckBox = true;
-            this.pageSize.Checked = false;
-            this.pageSize.ComboBox = true;
-            this.pageSize.ComboBoxItemsSorted = false;
-            this.pageSize.ComboBoxPosition = 106;
-            this.pageSize.ComboBoxSubstringChar = "*";
-            this.pageSize.ComboBoxSubstringItems = true;
-            this.pageSize.ComboBoxSubstringLeftRemove = false;
+            this.printerName.AccessibleDescription = null;
+            this.printerName.AccessibleName = null;
+            resources.ApplyResources(this.printerName, "pageSize");
+            this.printerName.BackgroundImage = null;
+            this.printerName.CheckBox = true;
+            this.printerName.Checked = false;
+            this.printerName.ComboBox = true;
+            this.printerName.ComboBoxItemsSorted = false;
+            this.printerName.ComboBoxPosition = 106;
+            this.printerName.ComboBoxSubstringChar = "*";
+            this.printerName.ComboBoxSubstringItems = true;
+            this.printerName.ComboBoxSubstringLeftRemove = false;
             databaseConnectionSettings1.ConnectionString = null;
             databaseConnectionSettings1.DatabaseProvider = null;
-            this.pageSize.DatabaseConfiguration = databaseConnectionSettings1;
-            this.pageSize.DisplayMember = "PageSize";
-            this.pageSize.Grayed = false;
-            this.pageSize.IdValue = null;
-            this.pageSize.MaximumSize = new System.Drawing.Size(500, 200);
-            this.pageSize.Name = "pageSize";
-            this.pageSize.ParentDisplayName = null;
-            this.pageSize.Query = null;
-            this.pageSize.ReceiveNotifications = true;
-            this.pageSize.SelectedIndex = -1;
-            this.pageSize.SelectedText = "";
-            this.pageSize.SendNotifications = true;
-            this.pageSize.TextEditDisabled = false;
-            this.pageSize.UseInternalValue = false;
+            this.printerName.DatabaseConfiguration = databaseConnectionSettings1;
+            this.printerName.DisplayMember = "PageSize";
+            this.printerName.Grayed = false;
+            this.printerName.IdValue = null;
+            this.printerName.MaximumSize = new System.Drawing.Size(500, 200);
+            this.printerName.Name = "pageSize";
+            this.printerName.ParentDisplayName = null;
+            this.printerName.Query = null;
+            this.printerName.ReceiveNotifications = true;
+            this.printerName.SelectedIndex = -1;
+            this.printerName.SelectedText = "";
+            this.printerName.SendNotifications = true;
+            this.printerName.TextEditDisabled = false;
+            this.printerName.UseInternalValue = false;
             // 
-            // tempName
+            // serverName
             // 
-            this.tempName.AccessibleDescription = null;
-            this.tempName.AccessibleName = null;
-            resources.ApplyResources(this.tempName, "tempName");
-            this.tempName.BackgroundImage = null;
-            this.tempName.CheckBox = true;
-            this.tempName.Checked = false;
-            this.tempName.ComboBox = true;
-            this.tempName.ComboBoxItemsSorted = false;
-            this.tempName.ComboBoxPosition = 106;
-            this.tempName.ComboBoxSubstringChar = "*";
-            this.tempName.ComboBoxSubstringItems = false;
-            this.tempName.ComboBoxSubstringLeftRemove = true;
+            this.serverName.AccessibleDescription = null;
+            this.serverName.AccessibleName = null;
+            resources.ApplyResources(this.serverName, "tempName");
+            this.serverName.BackgroundImage = null;
+            this.serverName.CheckBox = true;
+            this.serverName.Checked = false;
+            this.serverName.ComboBox = true;
+            this.serverName.ComboBoxItemsSorted = false;
+            this.serverName.ComboBoxPosition = 106;
+            this.serverName.ComboBoxSubstringChar = "*";
+            this.serverName.ComboBoxSubstringItems = false;
+            this.serverName.ComboBoxSubstringLeftRemove = true;
             databaseConnectionSettings2.ConnectionString = null;
             databaseConnectionSettings2.DatabaseProvider = null;
-            this.tempName.DatabaseConfiguration = databaseConnectionSettings2;
-            this.tempName.DisplayMember = "PrintingTemplate";
-            this.tempName.Grayed = false;
-            this.tempName.IdValue = null;
-            this.tempName.MaximumSize = new System.Drawing.Size(500, 200);
-            this.tempName.Name = "tempName";
-            this.tempName.ParentDisplayName = null;
-            this.tempName.Query = null;
-            this.tempName.ReceiveNotifications = true;
-            this.tempName.SelectedIndex = -1;
-            this.tempName.SelectedText = "";
-            this.tempName.SendNotifications = true;
-            this.tempName.TextEditDisabled = false;
-            this.tempName.UseInternalValue = false;
+            this.serverName.DatabaseConfiguration = databaseConnectionSettings2;
+            this.serverName.DisplayMember = "PrintingTemplate";
+            this.serverName.Grayed = false;
+            this.serverName.IdValue = null;
+            this.serverName.MaximumSize = new System.Drawing.Size(500, 200);
+            this.serverName.Name = "tempName";
+            this.serverName.ParentDisplayName = null;
+            this.serverName.Query = null;
+            this.serverName.ReceiveNotifications = true;
+            this.serverName.SelectedIndex = -1;
+            this.serverName.SelectedText = "";
+            this.serverName.SendNotifications = true;
+            this.serverName.TextEditDisabled = false;
+            this.serverName.UseInternalValue = false;
             // 
-            // LandingPosition
+            // userName
             // 
-            this.LandingPosition.AccessibleDescription = null;
-            this.LandingPosition.AccessibleName = null;
-            resources.ApplyResources(this.LandingPosition, "LandingPosition");
-            this.LandingPosition.BackgroundImage = null;
-            this.LandingPosition.CheckBox = true;
-            this.LandingPosition.Checked = false;
-            this.LandingPosition.ComboBox = true;
-            this.LandingPosition.ComboBoxItemsSorted = false;
-            this.LandingPosition.ComboBoxPosition = 106;
-            this.LandingPosition.ComboBoxSubstringChar = "*";
-            this.LandingPosition.ComboBoxSubstringItems = false;
-            this.LandingPosition.ComboBoxSubstringLeftRemove = true;
+            this.userName.AccessibleDescription = null;
+            this.userName.AccessibleName = null;
+            resources.ApplyResources(this.userName, "LandingPosition");
+            this.userName.BackgroundImage = null;
+            this.userName.CheckBox = true;
+            this.userName.Checked = false;
+            this.userName.ComboBox = true;
+            this.userName.ComboBoxItemsSorted = false;
+            this.userName.ComboBoxPosition = 106;
+            this.userName.ComboBoxSubstringChar = "*";
+            this.userName.ComboBoxSubstringItems = false;
+            this.userName.ComboBoxSubstringLeftRemove = true;
             databaseConnectionSettings3.ConnectionString = null;
             databaseConnectionSettings3.DatabaseProvider = null;
-            this.LandingPosition.DatabaseConfiguration = databaseConnectionSettings3;
-            this.LandingPosition.DisplayMember = "LandingPosition";
-            this.LandingPosition.Grayed = false;
-            this.LandingPosition.IdValue = null;
-            this.LandingPosition.MaximumSize = new System.Drawing.Size(500, 200);
-            this.LandingPosition.Name = "LandingPosition";
-            this.LandingPosition.ParentDisplayName = null;
-            this.LandingPosition.Query = null;
-            this.LandingPosition.ReceiveNotifications = true;
-            this.LandingPosition.SelectedIndex = -1;
-            this.LandingPosition.SelectedText = "";
-            this.LandingPosition.SendNotifications = true;
-            this.LandingPosition.TextEditDisabled = false;
-            this.LandingPosition.UseInternalValue = false;
+            this.userName.DatabaseConfiguration = databaseConnectionSettings3;
+            this.userName.DisplayMember = "LandingPosition";
+            this.userName.Grayed = false;
+            this.userName.IdValue = null;
+            this.userName.MaximumSize = new System.Drawing.Size(500, 200);
+            this.userName.Name = "LandingPosition";
+            this.userName.ParentDisplayName = null;
+            this.userName.Query = null;
+            this.userName.ReceiveNotifications = true;
+            this.userName.SelectedIndex = -1;
+            this.userName.SelectedText = "";
+            this.userName.SendNotifications = true;
+            this.userName.TextEditDisabled = false;
+            this.userName.UseInternalValue = false;
             // 
-            // rptWidthOp
+            // rptTotalSizeOp
             // 
-            this.rptWidthOp.AccessibleDescription = null;
-            this.rptWidthOp.AccessibleName = null;
-            resources.ApplyResources(this.rptWidthOp, "rptWidthOp");
-            this.rptWidthOp.BackgroundImage = null;
-            this.rptWidthOp.CheckBox = true;
-            this.rptWidthOp.Checked = false;
-            this.rptWidthOp.ComboBox = false;
-            this.rptWidthOp.ComboBoxPosition = 125;
-            this.rptWidthOp.DefaultUnit = -1;
-            this.rptWidthOp.Grayed = false;
-            this.rptWidthOp.MaximumSize = new System.Drawing.Size(500, 200);
-            this.rptWidthOp.Name = "rptWidthOp";
-            this.rptWidthOp.Operator = 3;
-            this.rptWidthOp.ParentDisplayName = null;
-            this.rptWidthOp.ReceiveNotifications = false;
-            this.rptWidthOp.SelectedIndex = -1;
-            this.rptWidthOp.SelectedText = "pageSize.Width";
-            this.rptWidthOp.SendNotifications = false;
-            this.rptWidthOp.TextEditDisabled = false;
-            this.rptWidthOp.Unit = "width";
-            this.rptWidthOp.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.Right;
-            this.rptWidthOp.UseInternalValue = false;
-            this.rptWidthOp.ValueType = System.TypeCode.Int32;
+            this.rptTotalSizeOp.AccessibleDescription = null;
+            this.rptTotalSizeOp.AccessibleName = null;
+            resources.ApplyResources(this.rptTotalSizeOp, "rptWidthOp");
+            this.rptTotalSizeOp.BackgroundImage = null;
+            this.rptTotalSizeOp.CheckBox = true;
+            this.rptTotalSizeOp.Checked = false;
+            this.rptTotalSizeOp.ComboBox = false;
+            this.rptTotalSizeOp.ComboBoxPosition = 125;
+            this.rptTotalSizeOp.DefaultUnit = -1;
+            this.rptTotalSizeOp.Grayed = false;
+            this.rptTotalSizeOp.MaximumSize = new System.Drawing.Size(500, 200);
+            this.rptTotalSizeOp.Name = "rptWidthOp";
+            this.rptTotalSizeOp.Operator = 3;
+            this.rptTotalSizeOp.ParentDisplayName = null;
+            this.rptTotalSizeOp.ReceiveNotifications = false;
+            this.rptTotalSizeOp.SelectedIndex = -1;
+            this.rptTotalSizeOp.SelectedText = "pageSize.Width";
+            this.rptTotalSizeOp.SendNotifications = false;
+            this.rptTotalSizeOp.TextEditDisabled = false;
+            this.rptTotalSizeOp.Unit = "width";
+            this.rptTotalSizeOp.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.Right;
+            this.rptTotalSizeOp.UseInternalValue = false;
+            this.rptTotalSizeOp.ValueType = System.TypeCode.Int32;
             // 
-            // rptHeightOp
+            // rptPageCountOp
             // 
-            this.rptHeightOp.AccessibleDescription = null;
-            this.rptHeightOp.AccessibleName = null;
-            resources.ApplyResources(this.rptHeightOp, "rptHeightOp");
-            this.rptHeightOp.BackgroundImage = null;
-            this.rptHeightOp.CheckBox = true;
-            this.rptHeightOp.Checked = false;
-            this.rptHeightOp.ComboBox = false;
-            this.rptHeightOp.ComboBoxPosition = 125;
-            this.rptHeightOp.DefaultUnit = -1;
-            this.rptHeightOp.Grayed = false;
-            this.rptHeightOp.MaximumSize = new System.Drawing.Size(500, 200);
-            this.rptHeightOp.Name = "rptHeightOp";
-            this.rptHeightOp.Operator = 3;
-            this.rptHeightOp.ParentDisplayName = null;
-            this.rptHeightOp.ReceiveNotifications = false;
-            this.rptHeightOp.SelectedIndex = -1;
-            this.rptHeightOp.SelectedText = "pageSize.Height";
-            this.rptHeightOp.SendNotifications = false;
-            this.rptHeightOp.TextEditDisabled = false;
-            this.rptHeightOp.Unit = "height";
-            this.rptHeightOp.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.Left;
-            this.rptHeightOp.UseInternalValue = false;
-            this.rptHeightOp.ValueType = System.TypeCode.Int32;
+            this.rptPageCountOp.AccessibleDescription = null;
+            this.rptPageCountOp.AccessibleName = null;
+            resources.ApplyResources(this.rptPageCountOp, "rptHeightOp");
+            this.rptPageCountOp.BackgroundImage = null;
+            this.rptPageCountOp.CheckBox = true;
+            this.rptPageCountOp.Checked = false;
+            this.rptPageCountOp.ComboBox = false;
+            this.rptPageCountOp.ComboBoxPosition = 125;
+            this.rptPageCountOp.DefaultUnit = -1;
+            this.rptPageCountOp.Grayed = false;
+            this.rptPageCountOp.MaximumSize = new System.Drawing.Size(500, 200);
+            this.rptPageCountOp.Name = "rptHeightOp";
+            this.rptPageCountOp.Operator = 3;
+            this.rptPageCountOp.ParentDisplayName = null;
+            this.rptPageCountOp.ReceiveNotifications = false;
+            this.rptPageCountOp.SelectedIndex = -1;
+            this.rptPageCountOp.SelectedText = "pageSize.Height";
+            this.rptPageCountOp.SendNotifications = false;
+            this.rptPageCountOp.TextEditDisabled = false;
+            this.rptPageCountOp.Unit = "height";
+            this.rptPageCountOp.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.Left;
+            this.rptPageCountOp.UseInternalValue = false;
+            this.rptPageCountOp.ValueType = System.TypeCode.Int32;
             // 
             // reportModule
             // 
@@ -256,9 +256,9 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel2.ResumeLayout(false);
             this.splitContainer1.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.pageSize)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.tempName)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.LandingPosition)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.printerName)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.serverName)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.userName)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.reportModule.Properties)).EndInit();
             this.ResumeLayout(false);
         }
@@ -266,11 +266,11 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
         #endregion
 
         private DevExpress.XtraEditors.ButtonEdit reportModule;
-        private ObtaTia.ConfigurationItems.CheckOperatorListConfig rptHeightOp;
-        private ObtaTia.ConfigurationItems.CheckComboConfig LandingPosition;
-        private ObtaTia.ConfigurationItems.CheckComboConfig tempName;
-        private ObtaTia.ConfigurationItems.CheckComboConfig pageSize;
-        private ObtaTia.ConfigurationItems.CheckOperatorListConfig rptWidthOp;
+        private ObtaTia.ConfigurationItems.CheckOperatorListConfig rptPageCountOp;
+        private ObtaTia.ConfigurationItems.CheckComboConfig userName;
+        private ObtaTia.ConfigurationItems.CheckComboConfig serverName;
+        private ObtaTia.ConfigurationItems.CheckComboConfig printerName;
+        private ObtaTia.ConfigurationItems.CheckOperatorListConfig rptTotalSizeOp;
         private SplitContainer splitContainer1;
 
 

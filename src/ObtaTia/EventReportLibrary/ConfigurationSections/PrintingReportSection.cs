@@ -24,20 +24,20 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 		{
             ResetLocalConditions();
 
-            // Height and Width conditions are added on every call, whatever the state of the width
-            // and height controls.
+            // Height and Width conditions are added on every call, whatever the state of the total size
+            // and page count controls.
             LocalConditions.Add(new ConditionListItem("Height"));
             LocalConditions.Add(new ConditionListItem("Width"));
 
             // These condition names must match the names given to GenerateQuery below, and differ
             // from each control's DisplayMember.
-            AddLocalCondition(pageSize, "PageSize");
-            AddLocalCondition(tempName, "PrintingTemp");
-            AddLocalCondition(LandingPosition, "Landingposition");
+            AddLocalCondition(printerName, "PageSize");
+            AddLocalCondition(serverName, "PrintingTemp");
+            AddLocalCondition(userName, "Landingposition");
 
-			GenerateQuery(pageSize, "PageSize");
-			GenerateQuery(tempName , "PrintingTemp");
-			GenerateQuery(LandingPosition , "Landingposition");
+			GenerateQuery(printerName, "PageSize");
+			GenerateQuery(serverName , "PrintingTemp");
+			GenerateQuery(userName , "Landingposition");
 		}
 
 		#endregion
