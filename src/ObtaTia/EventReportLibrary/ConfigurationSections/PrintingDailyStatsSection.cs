@@ -22,11 +22,11 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 		private IContainer components = null;
 		private SplitContainer splitContainer1;
 		private CheckComboConfig cmbTime;
-		private CheckOperatorListConfig oplResolved;
-		private CheckOperatorListConfig oplSolutions;
-		private CheckOperatorListConfig oplResponseCompliance;
-		private CheckComboConfig cmbSite;
-		private CheckComboConfig cmbType;
+		private CheckOperatorListConfig oplSize;
+		private CheckOperatorListConfig oplPages;
+		private CheckOperatorListConfig oplDocuments;
+		private CheckComboConfig cmbServer;
+		private CheckComboConfig cmbPrinter;
 		private CheckComboConfig cmbUser;
 
 		protected override void Dispose(bool disposing)
@@ -47,18 +47,18 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             DocumentLibrary.DatabaseConnectionSettings databaseConnectionSettings4 = new DocumentLibrary.DatabaseConnectionSettings();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.cmbTime = new ObtaTia.ConfigurationItems.CheckComboConfig();
-            this.cmbSite = new ObtaTia.ConfigurationItems.CheckComboConfig();
-            this.cmbType = new ObtaTia.ConfigurationItems.CheckComboConfig();
+            this.cmbServer = new ObtaTia.ConfigurationItems.CheckComboConfig();
+            this.cmbPrinter = new ObtaTia.ConfigurationItems.CheckComboConfig();
             this.cmbUser = new ObtaTia.ConfigurationItems.CheckComboConfig();
-            this.oplResolved = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
-            this.oplSolutions = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
-            this.oplResponseCompliance = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
+            this.oplSize = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
+            this.oplPages = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
+            this.oplDocuments = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
             this.splitContainer1.Panel1.SuspendLayout();
             this.splitContainer1.Panel2.SuspendLayout();
             this.splitContainer1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.cmbTime)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cmbSite)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cmbType)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbServer)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbPrinter)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cmbUser)).BeginInit();
             this.SuspendLayout();
             // 
@@ -78,8 +78,8 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             resources.ApplyResources(this.splitContainer1.Panel1, "splitContainer1.Panel1");
             this.splitContainer1.Panel1.BackgroundImage = null;
             this.splitContainer1.Panel1.Controls.Add(this.cmbTime);
-            this.splitContainer1.Panel1.Controls.Add(this.cmbSite);
-            this.splitContainer1.Panel1.Controls.Add(this.cmbType);
+            this.splitContainer1.Panel1.Controls.Add(this.cmbServer);
+            this.splitContainer1.Panel1.Controls.Add(this.cmbPrinter);
             this.splitContainer1.Panel1.Controls.Add(this.cmbUser);
             this.splitContainer1.Panel1.Font = null;
             // 
@@ -89,9 +89,9 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.splitContainer1.Panel2.AccessibleName = null;
             resources.ApplyResources(this.splitContainer1.Panel2, "splitContainer1.Panel2");
             this.splitContainer1.Panel2.BackgroundImage = null;
-            this.splitContainer1.Panel2.Controls.Add(this.oplResolved);
-            this.splitContainer1.Panel2.Controls.Add(this.oplSolutions);
-            this.splitContainer1.Panel2.Controls.Add(this.oplResponseCompliance);
+            this.splitContainer1.Panel2.Controls.Add(this.oplSize);
+            this.splitContainer1.Panel2.Controls.Add(this.oplPages);
+            this.splitContainer1.Panel2.Controls.Add(this.oplDocuments);
             this.splitContainer1.Panel2.Font = null;
             // 
             // cmbTime
@@ -129,65 +129,65 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.cmbTime.TextEditDisabled = true;
             this.cmbTime.UseInternalValue = false;
             // 
-            // cmbSite
+            // cmbServer
             // 
-            this.cmbSite.AccessibleDescription = null;
-            this.cmbSite.AccessibleName = null;
-            resources.ApplyResources(this.cmbSite, "cmbSite");
-            this.cmbSite.BackgroundImage = null;
-            this.cmbSite.CheckBox = true;
-            this.cmbSite.Checked = false;
-            this.cmbSite.ComboBox = true;
-            this.cmbSite.ComboBoxItemsSorted = false;
-            this.cmbSite.ComboBoxSubstringChar = "[";
-            this.cmbSite.ComboBoxSubstringItems = true;
-            this.cmbSite.ComboBoxSubstringLeftRemove = false;
+            this.cmbServer.AccessibleDescription = null;
+            this.cmbServer.AccessibleName = null;
+            resources.ApplyResources(this.cmbServer, "cmbSite");
+            this.cmbServer.BackgroundImage = null;
+            this.cmbServer.CheckBox = true;
+            this.cmbServer.Checked = false;
+            this.cmbServer.ComboBox = true;
+            this.cmbServer.ComboBoxItemsSorted = false;
+            this.cmbServer.ComboBoxSubstringChar = "[";
+            this.cmbServer.ComboBoxSubstringItems = true;
+            this.cmbServer.ComboBoxSubstringLeftRemove = false;
             databaseConnectionSettings2.ConnectionString = null;
             databaseConnectionSettings2.DatabaseProvider = null;
-            this.cmbSite.DatabaseConfiguration = databaseConnectionSettings2;
-            this.cmbSite.DisplayMember = "Site";
-            this.cmbSite.Grayed = false;
-            this.cmbSite.IdValue = null;
-            this.cmbSite.MaximumSize = new System.Drawing.Size(500, 200);
-            this.cmbSite.Name = "cmbSite";
-            this.cmbSite.ParentDisplayName = null;
-            this.cmbSite.Query = null;
-            this.cmbSite.ReceiveNotifications = true;
-            this.cmbSite.SelectedIndex = -1;
-            this.cmbSite.SelectedText = "";
-            this.cmbSite.SendNotifications = true;
-            this.cmbSite.TextEditDisabled = false;
-            this.cmbSite.UseInternalValue = false;
+            this.cmbServer.DatabaseConfiguration = databaseConnectionSettings2;
+            this.cmbServer.DisplayMember = "Site";
+            this.cmbServer.Grayed = false;
+            this.cmbServer.IdValue = null;
+            this.cmbServer.MaximumSize = new System.Drawing.Size(500, 200);
+            this.cmbServer.Name = "cmbSite";
+            this.cmbServer.ParentDisplayName = null;
+            this.cmbServer.Query = null;
+            this.cmbServer.ReceiveNotifications = true;
+            this.cmbServer.SelectedIndex = -1;
+            this.cmbServer.SelectedText = "";
+            this.cmbServer.SendNotifications = true;
+            this.cmbServer.TextEditDisabled = false;
+            this.cmbServer.UseInternalValue = false;
             // 
-            // cmbType
+            // cmbPrinter
             // 
-            this.cmbType.AccessibleDescription = null;
-            this.cmbType.AccessibleName = null;
-            resources.ApplyResources(this.cmbType, "cmbType");
-            this.cmbType.BackgroundImage = null;
-            this.cmbType.CheckBox = true;
-            this.cmbType.Checked = false;
-            this.cmbType.ComboBox = true;
-            this.cmbType.ComboBoxItemsSorted = false;
-            this.cmbType.ComboBoxSubstringChar = "+";
-            this.cmbType.ComboBoxSubstringItems = false;
-            this.cmbType.ComboBoxSubstringLeftRemove = true;
+            this.cmbPrinter.AccessibleDescription = null;
+            this.cmbPrinter.AccessibleName = null;
+            resources.ApplyResources(this.cmbPrinter, "cmbType");
+            this.cmbPrinter.BackgroundImage = null;
+            this.cmbPrinter.CheckBox = true;
+            this.cmbPrinter.Checked = false;
+            this.cmbPrinter.ComboBox = true;
+            this.cmbPrinter.ComboBoxItemsSorted = false;
+            this.cmbPrinter.ComboBoxSubstringChar = "+";
+            this.cmbPrinter.ComboBoxSubstringItems = false;
+            this.cmbPrinter.ComboBoxSubstringLeftRemove = true;
             databaseConnectionSettings3.ConnectionString = null;
             databaseConnectionSettings3.DatabaseProvider = null;
-            this.cmbType.DatabaseConfiguration = databaseConnectionSettings3;
-            this.cmbType.DisplayMember = "EventType";
-            this.cmbType.Grayed = false;
-            this.cmbType.IdValue = null;
-            this.cmbType.MaximumSize = new System.Drawing.Size(500, 200);
-            this.cmbType.Name = "cmbType";
-            this.cmbType.ParentDisplayName = null;
-            this.cmbType.Query = null;
-            this.cmbType.ReceiveNotifications = true;
-            this.cmbType.SelectedIndex = -1;
-            this.cmbType.SelectedText = "";
-            this.cmbType.SendNotifications = true;
-            this.cmbType.TextEditDisabled = false;
-            this.cmbType.UseInternalValue = false;
+            this.cmbPrinter.DatabaseConfiguration = databaseConnectionSettings3;
+            this.cmbPrinter.DisplayMember = "EventType";
+            this.cmbPrinter.Grayed = false;
+            this.cmbPrinter.IdValue = null;
+            this.cmbPrinter.MaximumSize = new System.Drawing.Size(500, 200);
+            this.cmbPrinter.Name = "cmbType";
+            this.cmbPrinter.ParentDisplayName = null;
+            this.cmbPrinter.Query = null;
+            this.cmbPrinter.ReceiveNotifications = true;
+            this.cmbPrinter.SelectedIndex = -1;
+            this.cmbPrinter.SelectedText = "";
+            this.cmbPrinter.SendNotifications = true;
+            this.cmbPrinter.TextEditDisabled = false;
+            this.cmbPrinter.UseInternalValue = false;
             // 
             // cmbUser
             // 
@@ -219,80 +219,80 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.cmbUser.TextEditDisabled = false;
             this.cmbUser.UseInternalValue = false;
             // 
-            // oplResolved
+            // oplSize
             // 
-            this.oplResolved.AccessibleDescription = null;
-            this.oplResolved.AccessibleName = null;
-            resources.ApplyResources(this.oplResolved, "oplResolved");
-            this.oplResolved.BackgroundImage = null;
-            this.oplResolved.CheckBox = true;
-            this.oplResolved.Checked = false;
-            this.oplResolved.ComboBox = false;
-            this.oplResolved.DefaultUnit = -1;
-            this.oplResolved.Grayed = false;
-            this.oplResolved.MaximumSize = new System.Drawing.Size(500, 200);
-            this.oplResolved.Name = "oplResolved";
-            this.oplResolved.Operator = 0;
-            this.oplResolved.ParentDisplayName = null;
-            this.oplResolved.ReceiveNotifications = false;
-            this.oplResolved.SelectedIndex = -1;
-            this.oplResolved.SelectedText = "0";
-            this.oplResolved.SendNotifications = false;
-            this.oplResolved.TextEditDisabled = false;
-            this.oplResolved.Unit = "%";
-            this.oplResolved.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.Percent;
-            this.oplResolved.UseInternalValue = false;
-            this.oplResolved.ValueType = System.TypeCode.Int32;
+            this.oplSize.AccessibleDescription = null;
+            this.oplSize.AccessibleName = null;
+            resources.ApplyResources(this.oplSize, "oplResolved");
+            this.oplSize.BackgroundImage = null;
+            this.oplSize.CheckBox = true;
+            this.oplSize.Checked = false;
+            this.oplSize.ComboBox = false;
+            this.oplSize.DefaultUnit = -1;
+            this.oplSize.Grayed = false;
+            this.oplSize.MaximumSize = new System.Drawing.Size(500, 200);
+            this.oplSize.Name = "oplResolved";
+            this.oplSize.Operator = 0;
+            this.oplSize.ParentDisplayName = null;
+            this.oplSize.ReceiveNotifications = false;
+            this.oplSize.SelectedIndex = -1;
+            this.oplSize.SelectedText = "0";
+            this.oplSize.SendNotifications = false;
+            this.oplSize.TextEditDisabled = false;
+            this.oplSize.Unit = "%";
+            this.oplSize.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.Percent;
+            this.oplSize.UseInternalValue = false;
+            this.oplSize.ValueType = System.TypeCode.Int32;
             // 
-            // oplSolutions
+            // oplPages
             // 
-            this.oplSolutions.AccessibleDescription = null;
-            this.oplSolutions.AccessibleName = null;
-            resources.ApplyResources(this.oplSolutions, "oplSolutions");
-            this.oplSolutions.BackgroundImage = null;
-            this.oplSolutions.CheckBox = true;
-            this.oplSolutions.Checked = false;
-            this.oplSolutions.ComboBox = false;
-            this.oplSolutions.DefaultUnit = -1;
-            this.oplSolutions.Grayed = false;
-            this.oplSolutions.MaximumSize = new System.Drawing.Size(500, 200);
-            this.oplSolutions.Name = "oplSolutions";
-            this.oplSolutions.Operator = 0;
-            this.oplSolutions.ParentDisplayName = null;
-            this.oplSolutions.ReceiveNotifications = false;
-            this.oplSolutions.SelectedIndex = -1;
-            this.oplSolutions.SelectedText = "0";
-            this.oplSolutions.SendNotifications = false;
-            this.oplSolutions.TextEditDisabled = false;
-            this.oplSolutions.Unit = "%";
-            this.oplSolutions.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.Value;
-            this.oplSolutions.UseInternalValue = false;
-            this.oplSolutions.ValueType = System.TypeCode.Int32;
+            this.oplPages.AccessibleDescription = null;
+            this.oplPages.AccessibleName = null;
+            resources.ApplyResources(this.oplPages, "oplSolutions");
+            this.oplPages.BackgroundImage = null;
+            this.oplPages.CheckBox = true;
+            this.oplPages.Checked = false;
+            this.oplPages.ComboBox = false;
+            this.oplPages.DefaultUnit = -1;
+            this.oplPages.Grayed = false;
+            this.oplPages.MaximumSize = new System.Drawing.Size(500, 200);
+            this.oplPages.Name = "oplSolutions";
+            this.oplPages.Operator = 0;
+            this.oplPages.ParentDisplayName = null;
+            this.oplPages.ReceiveNotifications = false;
+            this.oplPages.SelectedIndex = -1;
+            this.oplPages.SelectedText = "0";
+            this.oplPages.SendNotifications = false;
+            this.oplPages.TextEditDisabled = false;
+            this.oplPages.Unit = "%";
+            this.oplPages.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.Value;
+            this.oplPages.UseInternalValue = false;
+            this.oplPages.ValueType = System.TypeCode.Int32;
             // 
-            // oplResponseCompliance
+            // oplDocuments
             // 
-            this.oplResponseCompliance.AccessibleDescription = null;
-            this.oplResponseCompliance.AccessibleName = null;
-            resources.ApplyResources(this.oplResponseCompliance, "oplResponseCompliance");
-            this.oplResponseCompliance.BackgroundImage = null;
-            this.oplResponseCompliance.CheckBox = true;
-            this.oplResponseCompliance.Checked = false;
-            this.oplResponseCompliance.ComboBox = false;
-            this.oplResponseCompliance.DefaultUnit = -1;
-            this.oplResponseCompliance.Grayed = false;
-            this.oplResponseCompliance.MaximumSize = new System.Drawing.Size(500, 200);
-            this.oplResponseCompliance.Name = "oplResponseCompliance";
-            this.oplResponseCompliance.Operator = 0;
-            this.oplResponseCompliance.ParentDisplayName = null;
-            this.oplResponseCompliance.ReceiveNotifications = false;
-            this.oplResponseCompliance.SelectedIndex = -1;
-            this.oplResponseCompliance.SelectedText = "0";
-            this.oplResponseCompliance.SendNotifications = false;
-            this.oplResponseCompliance.TextEditDisabled = false;
-            this.oplResponseCompliance.Unit = "%";
-            this.oplResponseCompliance.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.Percent;
-            this.oplResponseCompliance.UseInternalValue = false;
-            this.oplResponseCompliance.ValueType = System.TypeCode.Int32;
+            this.oplDocuments.AccessibleDescription = null;
+            this.oplDocuments.AccessibleName = null;
+            resources.ApplyResources(this.oplDocuments, "oplResponseCompliance");
+            this.oplDocuments.BackgroundImage = null;
+            this.oplDocuments.CheckBox = true;
+            this.oplDocuments.Checked = false;
+            this.oplDocuments.ComboBox = false;
+            this.oplDocuments.DefaultUnit = -1;
+            this.oplDocuments.Grayed = false;
+            this.oplDocuments.MaximumSize = new System.Drawing.Size(500, 200);
+            this.oplDocuments.Name = "oplResponseCompliance";
+            this.oplDocuments.Operator = 0;
+            this.oplDocuments.ParentDisplayName = null;
+            this.oplDocuments.ReceiveNotifications = false;
+            this.oplDocuments.SelectedIndex = -1;
+            this.oplDocuments.SelectedText = "0";
+            this.oplDocuments.SendNotifications = false;
+            this.oplDocuments.TextEditDisabled = false;
+            this.oplDocuments.Unit = "%";
+            this.oplDocuments.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.Percent;
+            this.oplDocuments.UseInternalValue = false;
+            this.oplDocuments.ValueType = System.TypeCode.Int32;
             // 
             // PrintingDailyStatsSection
             // 
@@ -307,8 +307,8 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.splitContainer1.Panel2.ResumeLayout(false);
             this.splitContainer1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.cmbTime)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cmbSite)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cmbType)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbServer)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbPrinter)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cmbUser)).EndInit();
             this.ResumeLayout(false);
 		}
@@ -331,13 +331,13 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 			// every query carries them whatever the user checks.
 			LocalConditions.Add( new DocumentLibrary.ConfigurationControls.ConfigurationSection.ConditionListItem( PrintEventCondition ) );
 			LocalConditions.Add( new DocumentLibrary.ConfigurationControls.ConfigurationSection.ConditionListItem( EventTimeCondition ) );
-			AddLocalCondition( cmbSite, ServerField ) ;
-			AddLocalCondition( cmbType, PrinterField ) ;
+			AddLocalCondition( cmbServer, ServerField ) ;
+			AddLocalCondition( cmbPrinter, PrinterField ) ;
 			AddLocalCondition( cmbUser, UserField ) ;
 
 			// Queries are generated only after all local conditions are in place.
-			GenerateQuery( cmbSite, ServerField ) ;
-			GenerateQuery( cmbType, PrinterField ) ;
+			GenerateQuery( cmbServer, ServerField ) ;
+			GenerateQuery( cmbPrinter, PrinterField ) ;
 			GenerateQuery( cmbUser, UserField ) ;			
 		}
 	}
