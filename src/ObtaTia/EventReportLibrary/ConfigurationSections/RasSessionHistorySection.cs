@@ -32,12 +32,12 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.c_MainSplit = new System.Windows.Forms.SplitContainer();
             this.rgconServer = new ObtaTia.ConfigurationItems.CheckComboConfig();
             this.rgconUser = new ObtaTia.ConfigurationItems.CheckComboConfig();
-            this.rgchkUsePrefix = new ObtaTia.ConfigurationItems.CheckBoxConfig();
+            this.rgchkLogonWithoutLogoff = new ObtaTia.ConfigurationItems.CheckBoxConfig();
             this.rgcoConnectionType = new ObtaTia.ConfigurationItems.CheckComboConfig();
-            this.rgOperatorZaman = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
-            this.rgOperatorSessionTime = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
+            this.rgOperatorBytesSent = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
+            this.rgOperatorBytesReceived = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
             this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
-            this.rgOperatorStartDate = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
+            this.rgOperatorSessionLength = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
             this.txtSessionUniqueId = new DevExpress.XtraEditors.TextEdit();
             this.c_MainSplit.Panel1.SuspendLayout();
             this.c_MainSplit.Panel2.SuspendLayout();
@@ -65,7 +65,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.c_MainSplit.Panel1.BackgroundImage = null;
             this.c_MainSplit.Panel1.Controls.Add(this.rgconServer);
             this.c_MainSplit.Panel1.Controls.Add(this.rgconUser);
-            this.c_MainSplit.Panel1.Controls.Add(this.rgchkUsePrefix);
+            this.c_MainSplit.Panel1.Controls.Add(this.rgchkLogonWithoutLogoff);
             this.c_MainSplit.Panel1.Controls.Add(this.rgcoConnectionType);
             this.c_MainSplit.Panel1.Font = null;
             // 
@@ -75,10 +75,10 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.c_MainSplit.Panel2.AccessibleName = null;
             resources.ApplyResources(this.c_MainSplit.Panel2, "c_MainSplit.Panel2");
             this.c_MainSplit.Panel2.BackgroundImage = null;
-            this.c_MainSplit.Panel2.Controls.Add(this.rgOperatorZaman);
-            this.c_MainSplit.Panel2.Controls.Add(this.rgOperatorSessionTime);
+            this.c_MainSplit.Panel2.Controls.Add(this.rgOperatorBytesSent);
+            this.c_MainSplit.Panel2.Controls.Add(this.rgOperatorBytesReceived);
             this.c_MainSplit.Panel2.Controls.Add(this.labelControl2);
-            this.c_MainSplit.Panel2.Controls.Add(this.rgOperatorStartDate);
+            this.c_MainSplit.Panel2.Controls.Add(this.rgOperatorSessionLength);
             this.c_MainSplit.Panel2.Font = null;
             // 
             // rgconServer
@@ -143,20 +143,20 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.rgconUser.TextEditDisabled = false;
             this.rgconUser.UseInternalValue = false;
             // 
-            // rgchkUsePrefix
+            // rgchkLogonWithoutLogoff
             // 
-            this.rgchkUsePrefix.AccessibleDescription = null;
-            this.rgchkUsePrefix.AccessibleName = null;
-            resources.ApplyResources(this.rgchkUsePrefix, "rgchkUsePrefix");
-            this.rgchkUsePrefix.BackgroundImage = null;
-            this.rgchkUsePrefix.CheckBox = true;
-            this.rgchkUsePrefix.Checked = false;
-            this.rgchkUsePrefix.Grayed = false;
-            this.rgchkUsePrefix.MaximumSize = new System.Drawing.Size(500, 200);
-            this.rgchkUsePrefix.Name = "rgchkUsePrefix";
-            this.rgchkUsePrefix.ParentDisplayName = null;
-            this.rgchkUsePrefix.ReceiveNotifications = false;
-            this.rgchkUsePrefix.SendNotifications = false;
+            this.rgchkLogonWithoutLogoff.AccessibleDescription = null;
+            this.rgchkLogonWithoutLogoff.AccessibleName = null;
+            resources.ApplyResources(this.rgchkLogonWithoutLogoff, "rgchkUsePrefix");
+            this.rgchkLogonWithoutLogoff.BackgroundImage = null;
+            this.rgchkLogonWithoutLogoff.CheckBox = true;
+            this.rgchkLogonWithoutLogoff.Checked = false;
+            this.rgchkLogonWithoutLogoff.Grayed = false;
+            this.rgchkLogonWithoutLogoff.MaximumSize = new System.Drawing.Size(500, 200);
+            this.rgchkLogonWithoutLogoff.Name = "rgchkUsePrefix";
+            this.rgchkLogonWithoutLogoff.ParentDisplayName = null;
+            this.rgchkLogonWithoutLogoff.ReceiveNotifications = false;
+            this.rgchkLogonWithoutLogoff.SendNotifications = false;
             // 
             // rgcoConnectionType
             // 
@@ -189,57 +189,57 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.rgcoConnectionType.TextEditDisabled = false;
             this.rgcoConnectionType.UseInternalValue = false;
             // 
-            // rgOperatorZaman
+            // rgOperatorBytesSent
             // 
-            this.rgOperatorZaman.AccessibleDescription = null;
-            this.rgOperatorZaman.AccessibleName = null;
-            resources.ApplyResources(this.rgOperatorZaman, "rgOperatorZaman");
-            this.rgOperatorZaman.BackgroundImage = null;
-            this.rgOperatorZaman.CheckBox = true;
-            this.rgOperatorZaman.Checked = false;
-            this.rgOperatorZaman.ComboBox = false;
-            this.rgOperatorZaman.ComboBoxPosition = 125;
-            this.rgOperatorZaman.DefaultUnit = -1;
-            this.rgOperatorZaman.Grayed = false;
-            this.rgOperatorZaman.MaximumSize = new System.Drawing.Size(500, 200);
-            this.rgOperatorZaman.Name = "rgOperatorZaman";
-            this.rgOperatorZaman.Operator = 0;
-            this.rgOperatorZaman.ParentDisplayName = null;
-            this.rgOperatorZaman.ReceiveNotifications = false;
-            this.rgOperatorZaman.SelectedIndex = -1;
-            this.rgOperatorZaman.SelectedText = "V";
-            this.rgOperatorZaman.SendNotifications = false;
-            this.rgOperatorZaman.TextEditDisabled = false;
-            this.rgOperatorZaman.Unit = "Minuta";
-            this.rgOperatorZaman.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.Label;
-            this.rgOperatorZaman.UseInternalValue = false;
-            this.rgOperatorZaman.ValueType = System.TypeCode.Int32;
+            this.rgOperatorBytesSent.AccessibleDescription = null;
+            this.rgOperatorBytesSent.AccessibleName = null;
+            resources.ApplyResources(this.rgOperatorBytesSent, "rgOperatorZaman");
+            this.rgOperatorBytesSent.BackgroundImage = null;
+            this.rgOperatorBytesSent.CheckBox = true;
+            this.rgOperatorBytesSent.Checked = false;
+            this.rgOperatorBytesSent.ComboBox = false;
+            this.rgOperatorBytesSent.ComboBoxPosition = 125;
+            this.rgOperatorBytesSent.DefaultUnit = -1;
+            this.rgOperatorBytesSent.Grayed = false;
+            this.rgOperatorBytesSent.MaximumSize = new System.Drawing.Size(500, 200);
+            this.rgOperatorBytesSent.Name = "rgOperatorZaman";
+            this.rgOperatorBytesSent.Operator = 0;
+            this.rgOperatorBytesSent.ParentDisplayName = null;
+            this.rgOperatorBytesSent.ReceiveNotifications = false;
+            this.rgOperatorBytesSent.SelectedIndex = -1;
+            this.rgOperatorBytesSent.SelectedText = "V";
+            this.rgOperatorBytesSent.SendNotifications = false;
+            this.rgOperatorBytesSent.TextEditDisabled = false;
+            this.rgOperatorBytesSent.Unit = "Minuta";
+            this.rgOperatorBytesSent.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.Label;
+            this.rgOperatorBytesSent.UseInternalValue = false;
+            this.rgOperatorBytesSent.ValueType = System.TypeCode.Int32;
             // 
-            // rgOperatorSessionTime
+            // rgOperatorBytesReceived
             // 
-            this.rgOperatorSessionTime.AccessibleDescription = null;
-            this.rgOperatorSessionTime.AccessibleName = null;
-            resources.ApplyResources(this.rgOperatorSessionTime, "rgOperatorSessionTime");
-            this.rgOperatorSessionTime.BackgroundImage = null;
-            this.rgOperatorSessionTime.CheckBox = true;
-            this.rgOperatorSessionTime.Checked = false;
-            this.rgOperatorSessionTime.ComboBox = false;
-            this.rgOperatorSessionTime.ComboBoxPosition = 125;
-            this.rgOperatorSessionTime.DefaultUnit = -1;
-            this.rgOperatorSessionTime.Grayed = false;
-            this.rgOperatorSessionTime.MaximumSize = new System.Drawing.Size(500, 200);
-            this.rgOperatorSessionTime.Name = "rgOperatorSessionTime";
-            this.rgOperatorSessionTime.Operator = 0;
-            this.rgOperatorSessionTime.ParentDisplayName = null;
-            this.rgOperatorSessionTime.ReceiveNotifications = false;
-            this.rgOperatorSessionTime.SelectedIndex = -1;
-            this.rgOperatorSessionTime.SelectedText = "V";
-            this.rgOperatorSessionTime.SendNotifications = false;
-            this.rgOperatorSessionTime.TextEditDisabled = false;
-            this.rgOperatorSessionTime.Unit = "Minuta";
-            this.rgOperatorSessionTime.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.Label;
-            this.rgOperatorSessionTime.UseInternalValue = false;
-            this.rgOperatorSessionTime.ValueType = System.TypeCode.Int32;
+            this.rgOperatorBytesReceived.AccessibleDescription = null;
+            this.rgOperatorBytesReceived.AccessibleName = null;
+            resources.ApplyResources(this.rgOperatorBytesReceived, "rgOperatorSessionTime");
+            this.rgOperatorBytesReceived.BackgroundImage = null;
+            this.rgOperatorBytesReceived.CheckBox = true;
+            this.rgOperatorBytesReceived.Checked = false;
+            this.rgOperatorBytesReceived.ComboBox = false;
+            this.rgOperatorBytesReceived.ComboBoxPosition = 125;
+            this.rgOperatorBytesReceived.DefaultUnit = -1;
+            this.rgOperatorBytesReceived.Grayed = false;
+            this.rgOperatorBytesReceived.MaximumSize = new System.Drawing.Size(500, 200);
+            this.rgOperatorBytesReceived.Name = "rgOperatorSessionTime";
+            this.rgOperatorBytesReceived.Operator = 0;
+            this.rgOperatorBytesReceived.ParentDisplayName = null;
+            this.rgOperatorBytesReceived.ReceiveNotifications = false;
+            this.rgOperatorBytesReceived.SelectedIndex = -1;
+            this.rgOperatorBytesReceived.SelectedText = "V";
+            this.rgOperatorBytesReceived.SendNotifications = false;
+            this.rgOperatorBytesReceived.TextEditDisabled = false;
+            this.rgOperatorBytesReceived.Unit = "Minuta";
+            this.rgOperatorBytesReceived.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.Label;
+            this.rgOperatorBytesReceived.UseInternalValue = false;
+            this.rgOperatorBytesReceived.ValueType = System.TypeCode.Int32;
             // 
             // labelControl2
             // 
@@ -248,32 +248,32 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             resources.ApplyResources(this.labelControl2, "labelControl2");
             this.labelControl2.Name = "labelControl2";
             // 
-            // rgOperatorStartDate
+            // rgOperatorSessionLength
             // 
-            this.rgOperatorStartDate.AccessibleDescription = null;
-            this.rgOperatorStartDate.AccessibleName = null;
-            resources.ApplyResources(this.rgOperatorStartDate, "rgOperatorStartDate");
-            this.rgOperatorStartDate.BackgroundImage = null;
-            this.rgOperatorStartDate.CheckBox = true;
-            this.rgOperatorStartDate.Checked = false;
-            this.rgOperatorStartDate.ComboBox = false;
-            this.rgOperatorStartDate.ComboBoxPosition = 125;
-            this.rgOperatorStartDate.DefaultUnit = -1;
-            this.rgOperatorStartDate.Grayed = false;
-            this.rgOperatorStartDate.MaximumSize = new System.Drawing.Size(500, 200);
-            this.rgOperatorStartDate.Name = "rgOperatorStartDate";
-            this.rgOperatorStartDate.Operator = 0;
-            this.rgOperatorStartDate.ParentDisplayName = null;
-            this.rgOperatorStartDate.ReceiveNotifications = false;
-            this.rgOperatorStartDate.SelectedIndex = -1;
-            this.rgOperatorStartDate.SelectedText = "V";
-            this.rgOperatorStartDate.SendNotifications = false;
-            this.rgOperatorStartDate.TextEditDisabled = false;
-            this.rgOperatorStartDate.Unit = "Minuta";
-            this.rgOperatorStartDate.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.Label;
-            this.rgOperatorStartDate.UseInternalValue = false;
-            this.rgOperatorStartDate.ValueType = System.TypeCode.Int32;
-            this.rgOperatorStartDate.OnChanged += new System.EventHandler(this.rgOperatorStartDate_OnChanged);
+            this.rgOperatorSessionLength.AccessibleDescription = null;
+            this.rgOperatorSessionLength.AccessibleName = null;
+            resources.ApplyResources(this.rgOperatorSessionLength, "rgOperatorStartDate");
+            this.rgOperatorSessionLength.BackgroundImage = null;
+            this.rgOperatorSessionLength.CheckBox = true;
+            this.rgOperatorSessionLength.Checked = false;
+            this.rgOperatorSessionLength.ComboBox = false;
+            this.rgOperatorSessionLength.ComboBoxPosition = 125;
+            this.rgOperatorSessionLength.DefaultUnit = -1;
+            this.rgOperatorSessionLength.Grayed = false;
+            this.rgOperatorSessionLength.MaximumSize = new System.Drawing.Size(500, 200);
+            this.rgOperatorSessionLength.Name = "rgOperatorStartDate";
+            this.rgOperatorSessionLength.Operator = 0;
+            this.rgOperatorSessionLength.ParentDisplayName = null;
+            this.rgOperatorSessionLength.ReceiveNotifications = false;
+            this.rgOperatorSessionLength.SelectedIndex = -1;
+            this.rgOperatorSessionLength.SelectedText = "V";
+            this.rgOperatorSessionLength.SendNotifications = false;
+            this.rgOperatorSessionLength.TextEditDisabled = false;
+            this.rgOperatorSessionLength.Unit = "Minuta";
+            this.rgOperatorSessionLength.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.Label;
+            this.rgOperatorSessionLength.UseInternalValue = false;
+            this.rgOperatorSessionLength.ValueType = System.TypeCode.Int32;
+            this.rgOperatorSessionLength.OnChanged += new System.EventHandler(this.rgOperatorSessionLength_OnChanged);
             // 
             // txtSessionUniqueId
             // 
@@ -303,7 +303,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.Controls.Add(this.c_MainSplit);
             this.Name = "RasSessionHistorySection";
             this.ReceiveNotifications = true;
-            this.Load += new System.EventHandler(this.rgOperatorStartDate_OnChanged);
+            this.Load += new System.EventHandler(this.rgOperatorSessionLength_OnChanged);
             this.c_MainSplit.Panel1.ResumeLayout(false);
             this.c_MainSplit.Panel2.ResumeLayout(false);
             this.c_MainSplit.Panel2.PerformLayout();
@@ -317,16 +317,16 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 
         #endregion
 
-        private ObtaTia.ConfigurationItems.CheckBoxConfig rgchkUsePrefix;
+        private ObtaTia.ConfigurationItems.CheckBoxConfig rgchkLogonWithoutLogoff;
         private System.Windows.Forms.SplitContainer c_MainSplit;
         private ObtaTia.ConfigurationItems.CheckComboConfig rgconUser;
         private ObtaTia.ConfigurationItems.CheckComboConfig rgcoConnectionType;
         private ObtaTia.ConfigurationItems.CheckComboConfig rgconServer;
-        private ObtaTia.ConfigurationItems.CheckOperatorListConfig rgOperatorStartDate;
+        private ObtaTia.ConfigurationItems.CheckOperatorListConfig rgOperatorSessionLength;
         private DevExpress.XtraEditors.TextEdit txtSessionUniqueId;
         private DevExpress.XtraEditors.LabelControl labelControl2;
-        private ObtaTia.ConfigurationItems.CheckOperatorListConfig rgOperatorZaman;
-        private ObtaTia.ConfigurationItems.CheckOperatorListConfig rgOperatorSessionTime;
+        private ObtaTia.ConfigurationItems.CheckOperatorListConfig rgOperatorBytesSent;
+        private ObtaTia.ConfigurationItems.CheckOperatorListConfig rgOperatorBytesReceived;
 
         public RasSessionHistorySection()
         {
@@ -353,12 +353,12 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
         }
 
         /// <summary>
-        /// Runs both when the section loads and when the start-time value changes, so labelControl2
+        /// Runs both when the section loads and when the session length changes, so labelControl2
         /// shows the hour conversion of the minutes from the first display onward.
         /// </summary>
-        private void rgOperatorStartDate_OnChanged(object sender, System.EventArgs e)
+        private void rgOperatorSessionLength_OnChanged(object sender, System.EventArgs e)
         {
-            ConvertMinuteInHour(this.rgOperatorStartDate, this.labelControl2);
+            ConvertMinuteInHour(this.rgOperatorSessionLength, this.labelControl2);
         }
     }
 }
