@@ -8,37 +8,37 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
     {
         public const string SectionName = "RasSessionHistorySection";
 
-        public static class ServerNameSection
+        public static class ServerNameItem
         {
             public const string Caption = "rgconServer";
         }
 
-        public static class UserNameSection
+        public static class UserNameItem
         {
             public const string Caption = "rgconUser";
         }
 
-        public static class PortNameSection
+        public static class PortNameItem
         {
             public const string Caption = "rgcoConnectionType";
         }
 
-        public static class LogonWithoutLogoffSection
+        public static class LogonWithoutLogoffItem
         {
             public const string Caption = "rgchkUsePrefix";
         }
 
-        public static class BytesSentSection
+        public static class BytesSentItem
         {
             public const string Caption = "rgOperatorZaman";
         }
 
-        public static class BytesReceivedSection
+        public static class BytesReceivedItem
         {
             public const string Caption = "rgOperatorSessionTime";
         }
 
-        public static class SessionLengthSection
+        public static class SessionLengthItem
         {
             public const string Caption = "rgOperatorStartDate";
         }
