@@ -10,37 +10,37 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 
         public static class ServerNameItem
         {
-            public const string Caption = "rgconServer";
+            public const string Name = "rgconServer";
         }
 
         public static class UserNameItem
         {
-            public const string Caption = "rgconUser";
+            public const string Name = "rgconUser";
         }
 
         public static class PortNameItem
         {
-            public const string Caption = "rgcoConnectionType";
+            public const string Name = "rgcoConnectionType";
         }
 
         public static class LogonWithoutLogoffItem
         {
-            public const string Caption = "rgchkUsePrefix";
+            public const string Name = "rgchkUsePrefix";
         }
 
         public static class BytesSentItem
         {
-            public const string Caption = "rgOperatorZaman";
+            public const string Name = "rgOperatorZaman";
         }
 
         public static class BytesReceivedItem
         {
-            public const string Caption = "rgOperatorSessionTime";
+            public const string Name = "rgOperatorSessionTime";
         }
 
         public static class SessionLengthItem
         {
-            public const string Caption = "rgOperatorStartDate";
+            public const string Name = "rgOperatorStartDate";
         }
     }
 }

@@ -131,13 +131,13 @@ AND ET_Events.EventTime > LastDisconnection.LastDiconnectTime
 			// Missing keys fall back to the defaults given here: null strings, no open-session
 			// filter, and Equal comparisons.
 			XmlSection section = GetSection(RasSessionHistorySection.SectionName);
-			fServerName = section.ReadStringBoolEx(RasSessionHistorySection.ServerNameItem.Caption, null);//for host
-			fUserName = section.ReadStringBoolEx(RasSessionHistorySection.UserNameItem.Caption, null);
-			fPortName = section.ReadStringBoolEx(RasSessionHistorySection.PortNameItem.Caption, null);
-			fLogonWithoutLogoff = section.ReadBool(RasSessionHistorySection.LogonWithoutLogoffItem.Caption, false);
-			fBytesSent = section.ReadIntBoolOp(RasSessionHistorySection.BytesSentItem.Caption, BytesCountCompareTypeEnum.Equal);
-			fBytesReceived = section.ReadIntBoolOp(RasSessionHistorySection.BytesReceivedItem.Caption, BytesCountCompareTypeEnum.Equal);
-			fSessionLength = section.ReadIntBoolOp(RasSessionHistorySection.SessionLengthItem.Caption, BytesCountCompareTypeEnum.Equal);
+			fServerName = section.ReadStringBoolEx(RasSessionHistorySection.ServerNameItem.Name, null);//for host
+			fUserName = section.ReadStringBoolEx(RasSessionHistorySection.UserNameItem.Name, null);
+			fPortName = section.ReadStringBoolEx(RasSessionHistorySection.PortNameItem.Name, null);
+			fLogonWithoutLogoff = section.ReadBool(RasSessionHistorySection.LogonWithoutLogoffItem.Name, false);
+			fBytesSent = section.ReadIntBoolOp(RasSessionHistorySection.BytesSentItem.Name, BytesCountCompareTypeEnum.Equal);
+			fBytesReceived = section.ReadIntBoolOp(RasSessionHistorySection.BytesReceivedItem.Name, BytesCountCompareTypeEnum.Equal);
+			fSessionLength = section.ReadIntBoolOp(RasSessionHistorySection.SessionLengthItem.Name, BytesCountCompareTypeEnum.Equal);
 		}
 
 		public override object GetDocument()
