@@ -33,7 +33,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 		private GroupControl eventTypesGroup;
 		private SplitContainer filtersSplitContainer;
 		private CheckComboConfig Category;
-		private CheckComboConfig Description;
+		private CheckComboConfig UserName;
 		private CheckComboConfig EventId;
 		private GroupControl logsGroup;
 		protected CheckComboConfig Source;
@@ -115,12 +115,12 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 				LocalConditions.Add(new ConfigurationSection.ConditionListItem(string.Format("({0})", typeConditions)));
 			}
 			AddLocalCondition(Source, "Source");
-			AddLocalCondition(Description, "Detailed");
+			AddLocalCondition(UserName, "Detailed");
 			AddLocalCondition(Category, "Category", true);
 			AddLocalCondition(EventId, "EventId");
 			AddLocalCondition(Computer, "ComputerName");
 			GenerateQuery(Source);
-			GenerateQuery(Description);
+			GenerateQuery(UserName);
 			GenerateQuery(Category);
 			GenerateQuery(EventId);
 			GenerateQuery(Computer);
@@ -233,7 +233,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 			this.Error = new CheckBoxConfig();
 			this.filtersSplitContainer = new SplitContainer();
 			this.Category = new CheckComboConfig();
-			this.Description = new CheckComboConfig();
+			this.UserName = new CheckComboConfig();
 			this.Source = new CheckComboConfig();
 			this.Detailed = new CheckBoxConfig();
 			this.Computer = new CheckComboConfig();
@@ -251,7 +251,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 			this.filtersSplitContainer.Panel2.SuspendLayout();
 			this.filtersSplitContainer.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.Category)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.Description)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.UserName)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.Source)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.Computer)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.EventId)).BeginInit();
@@ -409,7 +409,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 			resources.ApplyResources(this.filtersSplitContainer.Panel1, "filtersSplitContainer.Panel1");
 			this.filtersSplitContainer.Panel1.BackgroundImage = null;
 			this.filtersSplitContainer.Panel1.Controls.Add(this.Category);
-			this.filtersSplitContainer.Panel1.Controls.Add(this.Description);
+			this.filtersSplitContainer.Panel1.Controls.Add(this.UserName);
 			this.filtersSplitContainer.Panel1.Controls.Add(this.Source);
 			this.filtersSplitContainer.Panel1.Font = null;
 			// 
@@ -454,35 +454,35 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 			this.Category.TextEditDisabled = false;
 			this.Category.UseInternalValue = false;
 			// 
-			// Description
+			// UserName
 			// 
-			this.Description.AccessibleDescription = null;
-			this.Description.AccessibleName = null;
-			resources.ApplyResources(this.Description, "Description");
-			this.Description.BackgroundImage = null;
-			this.Description.CheckBox = true;
-			this.Description.Checked = false;
-			this.Description.ComboBox = true;
-			this.Description.ComboBoxItemsSorted = false;
-			this.Description.ComboBoxSubstringChar = "\\";
-			this.Description.ComboBoxSubstringItems = false;
-			this.Description.ComboBoxSubstringLeftRemove = true;
+			this.UserName.AccessibleDescription = null;
+			this.UserName.AccessibleName = null;
+			resources.ApplyResources(this.UserName, "Description");
+			this.UserName.BackgroundImage = null;
+			this.UserName.CheckBox = true;
+			this.UserName.Checked = false;
+			this.UserName.ComboBox = true;
+			this.UserName.ComboBoxItemsSorted = false;
+			this.UserName.ComboBoxSubstringChar = "\\";
+			this.UserName.ComboBoxSubstringItems = false;
+			this.UserName.ComboBoxSubstringLeftRemove = true;
 			databaseConnectionSettings2.ConnectionString = null;
 			databaseConnectionSettings2.DatabaseProvider = null;
-			this.Description.DatabaseConfiguration = databaseConnectionSettings2;
-			this.Description.DisplayMember = null;
-			this.Description.Grayed = false;
-			this.Description.IdValue = null;
-			this.Description.MaximumSize = new System.Drawing.Size(500, 200);
-			this.Description.Name = "Description";
-			this.Description.ParentDisplayName = null;
-			this.Description.Query = null;
-			this.Description.ReceiveNotifications = true;
-			this.Description.SelectedIndex = -1;
-			this.Description.SelectedText = "";
-			this.Description.SendNotifications = true;
-			this.Description.TextEditDisabled = false;
-			this.Description.UseInternalValue = false;
+			this.UserName.DatabaseConfiguration = databaseConnectionSettings2;
+			this.UserName.DisplayMember = null;
+			this.UserName.Grayed = false;
+			this.UserName.IdValue = null;
+			this.UserName.MaximumSize = new System.Drawing.Size(500, 200);
+			this.UserName.Name = "Description";
+			this.UserName.ParentDisplayName = null;
+			this.UserName.Query = null;
+			this.UserName.ReceiveNotifications = true;
+			this.UserName.SelectedIndex = -1;
+			this.UserName.SelectedText = "";
+			this.UserName.SendNotifications = true;
+			this.UserName.TextEditDisabled = false;
+			this.UserName.UseInternalValue = false;
 			// 
 			// Source
 			// 
@@ -645,7 +645,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 			this.filtersSplitContainer.Panel2.ResumeLayout(false);
 			this.filtersSplitContainer.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.Category)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.Description)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.UserName)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.Source)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.Computer)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.EventId)).EndInit();
