@@ -40,7 +40,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.BytesReceivedCheckOperatorListConfigBase1 = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
             this.ServerCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
-            this.SessionDurationCheckOperatorListConfigBase1 = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
+            this.IntervalLengthCheckOperatorListConfigBase1 = new ObtaTia.ConfigurationItems.CheckOperatorListConfig();
             this.PortCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
             this.IntervalCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
             this.GraphCheckComboConfigBase1 = new ObtaTia.ConfigurationItems.CheckComboConfig();
@@ -82,7 +82,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             resources.ApplyResources(this.SplitPanel.Panel2, "SplitPanel.Panel2");
             this.SplitPanel.Panel2.BackgroundImage = null;
             this.SplitPanel.Panel2.Controls.Add(this.labelControl1);
-            this.SplitPanel.Panel2.Controls.Add(this.SessionDurationCheckOperatorListConfigBase1);
+            this.SplitPanel.Panel2.Controls.Add(this.IntervalLengthCheckOperatorListConfigBase1);
             this.SplitPanel.Panel2.Controls.Add(this.PortCheckComboConfigBase1);
             this.SplitPanel.Panel2.Controls.Add(this.IntervalCheckComboConfigBase1);
             this.SplitPanel.Panel2.Controls.Add(this.GraphCheckComboConfigBase1);
@@ -209,32 +209,32 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             resources.ApplyResources(this.labelControl1, "labelControl1");
             this.labelControl1.Name = "labelControl1";
             // 
-            // SessionDurationCheckOperatorListConfigBase1
+            // IntervalLengthCheckOperatorListConfigBase1
             // 
-            this.SessionDurationCheckOperatorListConfigBase1.AccessibleDescription = null;
-            this.SessionDurationCheckOperatorListConfigBase1.AccessibleName = null;
-            resources.ApplyResources(this.SessionDurationCheckOperatorListConfigBase1, "SessionDurationCheckOperatorListConfigBase1");
-            this.SessionDurationCheckOperatorListConfigBase1.BackgroundImage = null;
-            this.SessionDurationCheckOperatorListConfigBase1.CheckBox = false;
-            this.SessionDurationCheckOperatorListConfigBase1.Checked = true;
-            this.SessionDurationCheckOperatorListConfigBase1.ComboBox = false;
-            this.SessionDurationCheckOperatorListConfigBase1.ComboBoxPosition = 115;
-            this.SessionDurationCheckOperatorListConfigBase1.DefaultUnit = -1;
-            this.SessionDurationCheckOperatorListConfigBase1.Grayed = false;
-            this.SessionDurationCheckOperatorListConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
-            this.SessionDurationCheckOperatorListConfigBase1.Name = "SessionDurationCheckOperatorListConfigBase1";
-            this.SessionDurationCheckOperatorListConfigBase1.Operator = 4;
-            this.SessionDurationCheckOperatorListConfigBase1.ParentDisplayName = null;
-            this.SessionDurationCheckOperatorListConfigBase1.ReceiveNotifications = false;
-            this.SessionDurationCheckOperatorListConfigBase1.SelectedIndex = -1;
-            this.SessionDurationCheckOperatorListConfigBase1.SelectedText = "";
-            this.SessionDurationCheckOperatorListConfigBase1.SendNotifications = false;
-            this.SessionDurationCheckOperatorListConfigBase1.TextEditDisabled = false;
-            this.SessionDurationCheckOperatorListConfigBase1.Unit = "4";
-            this.SessionDurationCheckOperatorListConfigBase1.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.ShowIfUsed;
-            this.SessionDurationCheckOperatorListConfigBase1.UseInternalValue = false;
-            this.SessionDurationCheckOperatorListConfigBase1.ValueType = System.TypeCode.Int32;
-            this.SessionDurationCheckOperatorListConfigBase1.OnChanged += new System.EventHandler(this.ConvertTime);
+            this.IntervalLengthCheckOperatorListConfigBase1.AccessibleDescription = null;
+            this.IntervalLengthCheckOperatorListConfigBase1.AccessibleName = null;
+            resources.ApplyResources(this.IntervalLengthCheckOperatorListConfigBase1, "SessionDurationCheckOperatorListConfigBase1");
+            this.IntervalLengthCheckOperatorListConfigBase1.BackgroundImage = null;
+            this.IntervalLengthCheckOperatorListConfigBase1.CheckBox = false;
+            this.IntervalLengthCheckOperatorListConfigBase1.Checked = true;
+            this.IntervalLengthCheckOperatorListConfigBase1.ComboBox = false;
+            this.IntervalLengthCheckOperatorListConfigBase1.ComboBoxPosition = 115;
+            this.IntervalLengthCheckOperatorListConfigBase1.DefaultUnit = -1;
+            this.IntervalLengthCheckOperatorListConfigBase1.Grayed = false;
+            this.IntervalLengthCheckOperatorListConfigBase1.MaximumSize = new System.Drawing.Size(500, 200);
+            this.IntervalLengthCheckOperatorListConfigBase1.Name = "SessionDurationCheckOperatorListConfigBase1";
+            this.IntervalLengthCheckOperatorListConfigBase1.Operator = 4;
+            this.IntervalLengthCheckOperatorListConfigBase1.ParentDisplayName = null;
+            this.IntervalLengthCheckOperatorListConfigBase1.ReceiveNotifications = false;
+            this.IntervalLengthCheckOperatorListConfigBase1.SelectedIndex = -1;
+            this.IntervalLengthCheckOperatorListConfigBase1.SelectedText = "";
+            this.IntervalLengthCheckOperatorListConfigBase1.SendNotifications = false;
+            this.IntervalLengthCheckOperatorListConfigBase1.TextEditDisabled = false;
+            this.IntervalLengthCheckOperatorListConfigBase1.Unit = "4";
+            this.IntervalLengthCheckOperatorListConfigBase1.UnitMode = ObtaTia.DocumentLibrary.ConfigurationControls.CheckOperatorConfigBase.OperatorUnitMode.ShowIfUsed;
+            this.IntervalLengthCheckOperatorListConfigBase1.UseInternalValue = false;
+            this.IntervalLengthCheckOperatorListConfigBase1.ValueType = System.TypeCode.Int32;
+            this.IntervalLengthCheckOperatorListConfigBase1.OnChanged += new System.EventHandler(this.ConvertTime);
             // 
             // PortCheckComboConfigBase1
             // 
@@ -368,7 +368,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
         private ObtaTia.ConfigurationItems.CheckOperatorListConfig BytesReceivedCheckOperatorListConfigBase1;
         private ObtaTia.ConfigurationItems.CheckComboConfig ServerCheckComboConfigBase1;
         private DevExpress.XtraEditors.LabelControl labelControl1;
-        private ObtaTia.ConfigurationItems.CheckOperatorListConfig SessionDurationCheckOperatorListConfigBase1;
+        private ObtaTia.ConfigurationItems.CheckOperatorListConfig IntervalLengthCheckOperatorListConfigBase1;
         private ObtaTia.ConfigurationItems.CheckComboConfig PortCheckComboConfigBase1;
         private ObtaTia.ConfigurationItems.CheckComboConfig IntervalCheckComboConfigBase1;
         private ObtaTia.ConfigurationItems.CheckComboConfig GraphCheckComboConfigBase1;

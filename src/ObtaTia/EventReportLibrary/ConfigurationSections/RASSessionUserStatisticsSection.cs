@@ -35,27 +35,27 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
         }
 
         /// <summary>
-        /// Called whenever the session duration changes, so the label beside it always shows that
-        /// duration in hours.
+        /// Called whenever the interval length changes, so the label beside it always shows that
+        /// length in hours.
         /// </summary>
         private void ConvertTime(object sender, EventArgs e)
         {
-            this.ConvertMinuteInHour(SessionDurationCheckOperatorListConfigBase1, labelControl1);
+            this.ConvertMinuteInHour(IntervalLengthCheckOperatorListConfigBase1, labelControl1);
         }
 
         private void EnableIntervalLength(object sender, EventArgs e)
         {
-            // The session duration filter is usable only while the averaging interval is checked;
-            // unchecking it disables the duration control.
+            // The interval length is usable only while the averaging interval is checked;
+            // unchecking it disables the interval length.
             if (IntervalCheckComboConfigBase1.Checked)
-                SessionDurationCheckOperatorListConfigBase1.Enabled = true;
+                IntervalLengthCheckOperatorListConfigBase1.Enabled = true;
             else
-                SessionDurationCheckOperatorListConfigBase1.Enabled = false;
+                IntervalLengthCheckOperatorListConfigBase1.Enabled = false;
         }
 
         private void RASSessionUserStatisticsSection_Load(object sender, EventArgs e)
         {
-            // Runs both handlers once on load so the duration filter's enabled state and the hours
+            // Runs both handlers once on load so the interval length's enabled state and the hours
             // label match the starting values before any change event fires.
             EnableIntervalLength(sender, e);
             ConvertTime(sender, e);
