@@ -46,7 +46,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
         private CheckComboConfig cmbMachine;
         private CheckComboConfig cmbApplication;
         private CheckComboConfig cmbTable;
-        private CheckBoxConfig chkSpecifyTables;
+        private CheckBoxConfig chkShowChildren;
         private CheckComboConfig cmbDisplayedOn;
         private CheckComboConfig cmbProcessActionName;
         private System.Windows.Forms.SplitContainer splitContainer1;
@@ -231,7 +231,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
 
         private void cmbDisplayedOn_OnChanged(object obj, EventArgs args)
         {
-            chkSpecifyTables.Enabled = cmbDisplayedOn.Checked;
+            chkShowChildren.Enabled = cmbDisplayedOn.Checked;
         }
 
         private void btnGetEventsFromList_Click(object sender, EventArgs e)
@@ -616,7 +616,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             ObtaTia.DocumentLibrary.DatabaseConnectionSettings dbConnSettings6 = new ObtaTia.DocumentLibrary.DatabaseConnectionSettings();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.cmbProcDefn = new ObtaTia.ConfigurationItems.CheckComboConfig();
-            this.chkSpecifyTables = new ObtaTia.ConfigurationItems.CheckBoxConfig();
+            this.chkShowChildren = new ObtaTia.ConfigurationItems.CheckBoxConfig();
             this.cmbDisplayedOn = new ObtaTia.ConfigurationItems.CheckComboConfig();
             this.cmbUser = new ObtaTia.ConfigurationItems.CheckComboConfig();
             this.cmbMachine = new ObtaTia.ConfigurationItems.CheckComboConfig();
@@ -650,7 +650,7 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             // splitContainer1.Panel1
             // 
             this.splitContainer1.Panel1.Controls.Add(this.cmbProcDefn);
-            this.splitContainer1.Panel1.Controls.Add(this.chkSpecifyTables);
+            this.splitContainer1.Panel1.Controls.Add(this.chkShowChildren);
             this.splitContainer1.Panel1.Controls.Add(this.cmbDisplayedOn);
             this.splitContainer1.Panel1.Controls.Add(this.cmbUser);
             this.splitContainer1.Panel1.Controls.Add(this.cmbMachine);
@@ -697,17 +697,17 @@ namespace ObtaTia.EventReportLibrary.ConfigurationSections
             this.cmbProcDefn.TextEditDisabled = true;
             this.cmbProcDefn.UseInternalValue = false;
             // 
-            // chkSpecifyTables
+            // chkShowChildren
             // 
-            resources.ApplyResources(this.chkSpecifyTables, "chkSpecifyTables");
-            this.chkSpecifyTables.CheckBox = true;
-            this.chkSpecifyTables.Checked = false;
-            this.chkSpecifyTables.Grayed = false;
-            this.chkSpecifyTables.MaximumSize = new System.Drawing.Size(500, 200);
-            this.chkSpecifyTables.Name = "chkSpecifyTables";
-            this.chkSpecifyTables.ParentDisplayName = null;
-            this.chkSpecifyTables.ReceiveNotifications = false;
-            this.chkSpecifyTables.SendNotifications = false;
+            resources.ApplyResources(this.chkShowChildren, "chkSpecifyTables");
+            this.chkShowChildren.CheckBox = true;
+            this.chkShowChildren.Checked = false;
+            this.chkShowChildren.Grayed = false;
+            this.chkShowChildren.MaximumSize = new System.Drawing.Size(500, 200);
+            this.chkShowChildren.Name = "chkSpecifyTables";
+            this.chkShowChildren.ParentDisplayName = null;
+            this.chkShowChildren.ReceiveNotifications = false;
+            this.chkShowChildren.SendNotifications = false;
             // 
             // cmbDisplayedOn
             // 
